@@ -1,0 +1,475 @@
+using System;
+using System.Collections;
+using System.Threading;
+using System.Net;
+using System.Net.Sockets;
+using System.Collections.Generic;
+using System.Text;
+using System.Windows.Forms;
+using System.Xml;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Security;
+using System.Text.RegularExpressions;
+
+namespace ConfiguteTool
+{
+    class CommonFun
+    {
+        public static string lang="";
+        private static bool IsConnectionSuccessful = false;
+        private static Exception socketexception;
+        private static ManualResetEvent TimeoutObject = new ManualResetEvent(false);
+
+        public static TcpClient TryConnect(IPEndPoint remoteEndPoint, int timeoutMiliSecond)
+        {
+            // Reset before each attempt so a Set left over from an earlier connect cannot end this
+            // wait early. The event and flag are static and shared with ConSocket, so two attempts
+            // must never run at once.
+            TimeoutObject.Reset();
+            socketexception = null;
+            String ipAdd = Convert.ToString(remoteEndPoint.Address);
+            int portNum = remoteEndPoint.Port;
+            TcpClient tcpc = new TcpClient();
+            tcpc.BeginConnect(ipAdd, portNum, new AsyncCallback(CallBackMethod), tcpc);
+            // True means the callback ran and finished (success or failure); false means the
+            // timeout passed first. The socket is closed then and null comes back.
+            if (TimeoutObject.WaitOne(timeoutMiliSecond, false))
+            {
+                if (IsConnectionSuccessful)
+                {
+                    // The connected client goes to the caller, who must close it.
+                    return tcpc;
+                }
+                return null;
+            }
+            else
+            {
+                tcpc.Close();
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Probe only: says whether a TCP connect to the endpoint finishes within timeoutMSec. The
+        /// socket is always closed before returning.
+        /// </summary>
+        public static Boolean ConSocket(IPEndPoint remoteEndPoint, int timeoutMSec)
+        {
+            TimeoutObject.Reset();
+            socketexception = null;
+            String ipAdd = Convert.ToString(remoteEndPoint.Address);
+            int portNum = remoteEndPoint.Port;
+            TcpClient tcpc = new TcpClient();
+            tcpc.BeginConnect(ipAdd, portNum, new AsyncCallback(CallBackMethod), tcpc);
+            if (TimeoutObject.WaitOne(timeoutMSec, false))
+            {
+                if (IsConnectionSuccessful)
+                {
+                    tcpc.Close();
+                    return true;
+                }
+                tcpc.Close();
+                return false;
+            }
+            else
+            {
+                tcpc.Close();
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Runs on a thread-pool thread when BeginConnect completes. The finally block always
+        /// signals TimeoutObject, so the waiting thread wakes on failure as well.
+        /// </summary>
+        private static void CallBackMethod(IAsyncResult asyncresult)
+        {
+            try
+            {
+                IsConnectionSuccessful = false;
+                TcpClient tcpclient = asyncresult.AsyncState as TcpClient;
+
+                // After a timeout the caller has closed the client and Client is null, so
+                // EndConnect is skipped and the flag stays false.
+                if (tcpclient.Client != null)
+                {
+                    tcpclient.EndConnect(asyncresult);
+                    IsConnectionSuccessful = true;
+                }
+            }
+            catch (Exception e)
+            {
+                IsConnectionSuccessful = false;
+                socketexception = e;
+            }
+            finally
+            {
+                TimeoutObject.Set();
+            }
+        }
+
+        /// <summary>
+        /// Stores the inner text of the first node matching filter in lang. If nothing matches,
+        /// lang keeps its previous value.
+        /// </summary>
+        public static void GetDefaultLang(string xmlPath, string filter)
+        {
+            XmlTextReader xmReader = new XmlTextReader(xmlPath);
+            xmReader.XmlResolver = null;
+            XmlDocument xmDoc = new XmlDocument();
+            xmDoc.XmlResolver = null;
+            xmDoc.Load(xmReader);
+            
+            XmlNode xmlDocumentElement = xmDoc.DocumentElement;     
+            // The result of this call is thrown away; only the SelectSingleNode below has any
+            // effect.
+            xmlDocumentElement.SelectNodes(filter);
+            
+            XmlNode xmlnode= xmlDocumentElement.SelectSingleNode(filter);
+            if (xmlnode != null)
+            {
+                lang = xmlnode.InnerText;
+            }
+
+            xmReader.Close();
+        }
+
+        public static Hashtable XmlToHasTable(string xmlPath, string frm)
+        {
+            Hashtable table = new Hashtable();
+            XmlTextReader xmReader = new XmlTextReader(xmlPath);
+            xmReader.XmlResolver = null;
+            XmlDocument xmDoc = new XmlDocument();
+            xmDoc.XmlResolver = null;
+            xmDoc.Load(xmReader);
+
+            XmlNode xmlDocumentElement = xmDoc.DocumentElement;
+            // frm is put straight into the XPath, so a name containing a single quote breaks the
+            // expression.
+            XmlNodeList nodes = xmlDocumentElement.SelectNodes("Form[Name='" + frm + "']/Controls/Control");
+            
+            foreach (XmlNode node in nodes)
+            {
+                try
+                {
+                    XmlNode Keyxmlnode = node.SelectSingleNode("@name");
+                    XmlNode Txtxmlnode = node.SelectSingleNode("@text");
+                    // A Control without @text throws on Txtxmlnode.InnerText, and a duplicate name
+                    // makes Hashtable.Add throw. Either way the catch below skips that entry and
+                    // the first one wins.
+                    if (Keyxmlnode != null)
+                    {
+                        table.Add(Keyxmlnode.InnerText.ToLower(), Txtxmlnode.InnerText);
+                    }
+                }
+                catch (Exception)
+                { }
+            }
+            xmReader.Close();
+            return table;
+        }
+        /// <summary>
+        /// Walks the tree recursively and sets Text on the listed control types from table, keyed
+        /// by lowercased Name. A name missing from table sets Text to null, which clears the
+        /// control.
+        /// </summary>
+        public static void SetControlText(Hashtable table, Control.ControlCollection controls)
+        {
+            Type type;
+            foreach (Control control in controls)
+            {
+                //若该类型为以下格时，将遍历其子控件
+                type = control.GetType();
+                // IPTextBox is skipped whole, so its child controls are never relabeled.
+                if (typeof(IPTextBox) == type)
+                    continue;
+                if (control.HasChildren)
+                {
+                    SetControlText(table, control.Controls);
+                }
+                if (typeof(Label) == type || typeof(GroupBox) == type || typeof(Button) == type
+                    || typeof(TabPage) == type || typeof(CheckBox) == type || typeof(RichTextBox) == type)
+                {
+                    //设置对应的字符值
+                    control.Text = (string)table[control.Name.ToLower()]; 
+                }
+            }
+        }
+
+        /// <summary>
+        /// Replaces cmb's items with Form[Name=frm]/Combobox[Name=cmb.Name]/items/item and selects
+        /// the first one. When the query matches nothing, SelectNodes returns an empty list, not
+        /// null, so Items is cleared and SelectedIndex = 0 throws.
+        /// </summary>
+        public static void AddCmbItem(string xmlPath, string frm, ComboBox cmb)
+        {
+            XmlTextReader xmReader = new XmlTextReader(xmlPath);
+            xmReader.XmlResolver = null;
+            XmlDocument xmDoc = new XmlDocument();
+            xmDoc.XmlResolver = null;
+            xmDoc.Load(xmReader);
+
+            XmlNode xmlDocumentElement = xmDoc.DocumentElement;
+            XmlNodeList nodes = xmlDocumentElement.SelectNodes("Form[Name='" + frm + "']/Combobox[Name='" + cmb.Name + "']/items/item");
+            
+            if (nodes != null)
+            {
+                cmb.Items.Clear();
+                foreach (XmlNode node in nodes)
+                {
+                    cmb.Items.Add(node.InnerText);
+                }
+                cmb.SelectedIndex = 0;
+            }
+            xmReader.Close();
+        }
+
+        /// <summary>
+        /// Recurses only into Panel, GroupBox, TabControl and TabPage, then fills their direct
+        /// ComboBox children. ComboBoxes placed straight on the top-level collection are not
+        /// filled.
+        /// </summary>
+        public static void GetCombos(Control.ControlCollection controls, string xmlPath, string frm)
+        {
+            Type type;
+            foreach (Control control in controls)
+            {
+                //若该类型为以下格时，将遍历其子控件
+                type = control.GetType();
+                if (typeof(Panel) == type || typeof(GroupBox) == type || typeof(TabControl) == type
+                    || typeof(TabPage) == type)
+                {
+                    GetCombos(control.Controls,xmlPath,frm);
+                    IEnumerable<ComboBox> collection = control.Controls.OfType<ComboBox>();
+                    if(collection !=null)
+                        foreach(ComboBox cmb in collection)
+                            AddCmbItem(xmlPath, frm, cmb);
+                }
+            }
+        }
+
+        // Convert a C char array to a C# string
+        public string CharsToStr(char[] chars)
+        {
+            // Starts as null, so an array with no non-zero chars returns null, not "". Every '\0'
+            // is dropped, including ones in the middle.
+            string retStr = null;
+            foreach (char m_hsCh in chars)
+            {
+                if (m_hsCh != '\0')
+                    retStr = retStr + m_hsCh;
+            }
+            return retStr;
+        }
+        /// <summary>
+        /// Marshals a struct with its declared layout into a new byte array of Marshal.SizeOf
+        /// bytes. If StructureToPtr or Copy throws, the HGlobal block is not freed.
+        /// </summary>
+        public static byte[] StrutsToBytesArray(Object structObj)
+        {
+            //Allocate a byte array for the struct data
+            int datasize = Marshal.SizeOf(structObj);
+            byte[] data = new byte[datasize];
+
+            //Allocate [unmanaged] memory to hold the struct.
+            IntPtr ptr = Marshal.AllocHGlobal(datasize);
+
+            //Copy the struct to unmanaged memory.
+            Marshal.StructureToPtr(structObj, ptr, false);
+
+            //Copy the struct from unmanaged memory to the byte array.
+            Marshal.Copy(ptr, data, 0, datasize);
+
+            //Free the unmanaged memory.
+            Marshal.FreeHGlobal(ptr);
+            return data;
+        }
+        public static Object BytesToStruts(byte[] bytes, Type type)
+        {
+            int size = Marshal.SizeOf(type);
+            // Returns null when bytes is shorter than the struct; extra trailing bytes are
+            // ignored.
+            if (size > bytes.Length)
+                return null;
+            //Allocate some unmanaged memory.
+            IntPtr structPtr = Marshal.AllocHGlobal(size);
+
+            //Copy the byte array to unmanaged memory.
+            Marshal.Copy(bytes, 0, structPtr, size);
+
+            //Marshal the unmanaged memory to a struct.
+            Object obj = Marshal.PtrToStructure(structPtr, type);
+
+            //Free the unmanaged memory.
+            Marshal.FreeHGlobal(structPtr);
+
+            return obj;
+        }
+
+        /// <summary>
+        /// Splits the chars into four fixed 32-char fields at offsets 0, 32, 64 and 96, each cut at
+        /// its first '\0'. A field is null if the input is too short for it or if the field has no
+        /// '\0' (IndexOf gives -1 and Substring throws).
+        /// </summary>
+        public static string[] CharstoStrs(Char[] pnlChars)
+        {
+            string[] strList = new string[4];
+            String pnlString = new String(pnlChars);
+            String str;
+            try
+            {
+                str = pnlString.Substring(0, 32);
+                str = str.Substring(0, str.IndexOf('\0'));
+            }
+            catch
+            {
+                str = null;
+            }
+            String str1;
+            try
+            {
+                str1 = pnlString.Substring(32, 32);
+                str1 = str1.Substring(0, str1.IndexOf('\0'));
+            }
+            catch
+            {
+                str1 = null;
+            }
+            String str2;
+            try
+            {
+                str2 = pnlString.Substring(64, 32);
+                str2 = str2.Substring(0, str2.IndexOf('\0'));
+            }
+            catch
+            {
+                str2 = null;
+            }
+            String str3;
+            try
+            {
+                str3 = pnlString.Substring(96, 32);
+                str3 = str3.Substring(0, str3.IndexOf('\0'));
+            }
+            catch
+            {
+                str3 = null;
+            }
+
+            strList[0] = str;
+            strList[1] = str1;
+            strList[2] = str2;
+            strList[3] = str3;
+            return strList;
+        }
+
+        public static Boolean IPCheck(String IP)
+        {
+            // One octet from 0 to 255; three-digit forms like 001 also match through [0-1]\d{2}.
+            string num = "(25[0-5]|2[0-4]\\d|[0-1]\\d{2}|[1-9]?\\d)";
+            return Regex.IsMatch(IP, ("^" + num + "\\." + num + "\\." + num + "\\." + num + "$"));
+        }
+
+        /// <summary>
+        /// Returns the third dot-separated part as an int, or 0 when there is none or it does not
+        /// parse. Example: "2.1.37" gives 37.
+        /// </summary>
+        public static int GetLastVer(string StrVersion)
+        {
+            int result = 0;
+            string[] verlist = StrVersion.Split('.');
+            if (verlist.Length > 2)
+                Int32.TryParse(verlist[2], out result);
+            return result;
+        }
+        public static String BytesToIPStr(Byte[] IpBytes)
+        {
+            string IpStr = null;
+            if (IpBytes.Length != 4)
+            {
+                return null;
+            }
+            foreach (Byte b in IpBytes)
+            {
+                if (IpStr == null)
+                    IpStr = b.ToString();
+                else
+                    IpStr = IpStr + "." + b.ToString();
+            }
+            return IpStr;
+        }
+        public static byte[] IPStrToBytes(String IPStr)
+        {
+            Byte[] IpBytes = new byte[4];
+
+            // Only "" gives null. Fewer than four dot parts throws IndexOutOfRangeException, and
+            // an unparsable octet is left as 0.
+            if (IPStr == "")
+            {
+                return null;
+            }
+            String[] IpList = IPStr.Split('.');
+            for (int i = 0; i < 4; i++)
+            {
+                Byte.TryParse(IpList[i], out IpBytes[i]);
+            }
+             return IpBytes;
+        }
+        public static String BytesToMacStr(Byte[] MacBytes)
+        {
+            string MacStr = null;
+            if (MacBytes.Length != 6)
+            {
+                return null;
+            }
+            string StrCon;
+            foreach (Byte b in MacBytes)
+            {
+                // Lowercase hex, padded to two digits. Example: {0,26,...} gives "00:1a:...".
+                StrCon = Convert.ToString(b, 16);
+                if (StrCon.Length == 1)
+                    StrCon = "0" + StrCon;
+                if (MacStr == null)
+                    MacStr = StrCon;
+                else
+                    MacStr = MacStr + ":" + StrCon;
+            }
+            return MacStr;
+        }
+        public static byte[] MacStrToBytes(String MacStr)
+        {
+            Byte[] MacBytes = new byte[6];
+
+            if (MacStr == "")
+            {
+                return null;
+            }
+            // Each of six colon parts must be valid hex that fits a byte, otherwise Convert.ToByte
+            // throws. Fewer than six parts throws IndexOutOfRangeException.
+            String[] MacList = MacStr.Split(':');
+            for (int i = 0; i < 6; i++)
+            {
+                MacBytes[i] = Convert.ToByte(MacList[i], 16);
+            }
+            return MacBytes;
+        }
+
+        public static String BytesToStr(Byte[] MacBytes)
+        {
+            String StrConvert = null;
+            // The device uses the GB2312 code page, so these byte fields are decoded and encoded
+            // with it instead of UTF-8.
+            StrConvert = System.Text.Encoding.GetEncoding("gb2312").GetString(MacBytes);
+            return StrConvert;
+        }
+
+        public static byte[] StrToBytes(String StrConvert)
+        {
+            Byte[] MacBytes;
+            MacBytes = System.Text.Encoding.GetEncoding("gb2312").GetBytes(StrConvert);
+            return MacBytes;
+        }
+
+    }
+ }
