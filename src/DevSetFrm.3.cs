@@ -471,7 +471,7 @@ namespace ConfiguteTool
             DevInfoRow["NseOnOff"] = cmbnoiseOnOff.SelectedIndex;
             DevInfoRow["NseTimeOnOff"] = cmbnoiseTime.SelectedIndex;
             DevInfoRow["NseStartTime"] =timeToInt(edtnosStaTime.Text.Trim());
-            DevInfoRow["NseEndTime"] = timeToInt(edtnosStaTime.Text.Trim());
+            DevInfoRow["NseEndTime"] = timeToInt(edtnosEndTime.Text.Trim());
             DevInfoRow["NseInterval"] = numnoiseInterval.Value;
             DevInfoRow["NseDurateTime"] = numnoiseArmTime.Value;
             DevInfoRow["NseVolume"] = numnoiseVolume.Value;
@@ -598,8 +598,11 @@ namespace ConfiguteTool
             setInfo.DevInfo = tmpInfo;
             // The packet goes to the address already in the record, not the edited one, so a
             // changed IP is still delivered to the device at its current address. setBaseInfo then
-            // writes the new address into the record, and only if the send succeeded.
+            // writes the new address into the record, and only if the send succeeded. With scan
+            // way 2 SetIP stays the scanned address, as the constructor set it.
             SetIP = DevInfoRow["DevIP"].ToString();
+            if (scanType == 2)
+                SetIP = netIP;
             this.Cursor = Cursors.WaitCursor;
             // The struct is turned into raw bytes for the TCP send. Its layout and the header's
             // iLength must match what the device expects.

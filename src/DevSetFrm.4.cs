@@ -3,10 +3,8 @@ using System.IO;
 using System.Windows.Forms;
 using System.Net.Sockets;
 using System.Net;
-using ConfiguteTool.DeviceStruct;
+using static ConfiguteTool.DeviceStruct;
 using System.Linq;
-using com.Daldezo.JSSDK.DocAccss;
-using com;
 using System.Runtime.InteropServices;
 
 namespace ConfiguteTool
@@ -1003,7 +1001,7 @@ namespace ConfiguteTool
                 }
                 return;
             }
-            CheckLanOrWan();
+            this.Invoke(new dlgCheckNet(CheckLanOrWan));
         }
         /// <summary>
         /// ResidentFlash is looked up first, and UserDev only when ResidentFlash is absent. If
