@@ -274,6 +274,9 @@ namespace ConfiguteTool
 
             //Allocate [unmanaged] memory to hold the struct.
             IntPtr ptr = Marshal.AllocHGlobal(datasize);
+            // AllocHGlobal does not clear the block, and Mono leaves null arrays and padding
+            // unwritten, so the block is zeroed first.
+            Marshal.Copy(data, 0, ptr, datasize);
 
             //Copy the struct to unmanaged memory.
             Marshal.StructureToPtr(structObj, ptr, false);
@@ -383,6 +386,18 @@ namespace ConfiguteTool
                 Int32.TryParse(verlist[2], out result);
             return result;
         }
+        /// <summary>
+        /// 字符串转整数，不是数字时返回默认值
+        /// </summary>
+        public static int StrToInt(string str, int defValue)
+        {
+            int result;
+            if (Int32.TryParse(str, out result))
+            {
+                return result;
+            }
+            return defValue;
+        }
         public static String BytesToIPStr(Byte[] IpBytes)
         {
             string IpStr = null;
@@ -469,6 +484,34 @@ namespace ConfiguteTool
             Byte[] MacBytes;
             MacBytes = System.Text.Encoding.GetEncoding("gb2312").GetBytes(StrConvert);
             return MacBytes;
+        }
+
+        /// <summary>
+        /// 把表格的可见列导出为97-2003 Excel可打开的文件：第一行为列标题，其后每行一条记录，
+        /// 制表符分隔，GB2312编码
+        /// </summary>
+        /// <param name="grid">要导出的表格</param>
+        /// <param name="fileName">导出文件名</param>
+        /// <returns>文件写成为true，否则为false</returns>
+        public static bool ExportToXlsByGrid(DataGridView grid, string fileName)
+        {
+            try
+            {
+                List<DataGridViewColumn> columns = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).ToList();
+                using (System.IO.StreamWriter writer = new System.IO.StreamWriter(fileName, false, Encoding.GetEncoding("gb2312")))
+                {
+                    writer.WriteLine(string.Join("\t", columns.Select(c => c.HeaderText)));
+                    foreach (DataGridViewRow row in grid.Rows)
+                    {
+                        writer.WriteLine(string.Join("\t", columns.Select(c => Convert.ToString(row.Cells[c.Index].Value))));
+                    }
+                }
+                return true;
+            }
+            catch
+            {
+                return false;
+            }
         }
 
     }

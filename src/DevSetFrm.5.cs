@@ -8,6 +8,7 @@ using System.Net.Sockets;
 using System.Runtime.InteropServices;
 using System.Threading;
 using ConfiguteTool.DevSetFrmCS;
+using ConfiguteTool.Phone;
 
 namespace ConfiguteTool
 {

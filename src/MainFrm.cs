@@ -23,7 +23,7 @@ namespace ConfiguteTool
         private DeviceStruct devStru = new DeviceStruct();
 
         //多播和tcp端口
-        private IPAddress multiIP = IPAddress.Parse("239.239.239.1");
+        private IPAddress multiIP = IPAddress.Parse(Properties.Settings.Default.ScanGroupIP);
         /// <summary>
         /// This holds the "DeviceInfo" table that backs dgvDevInfo. It is cleared and refilled,
         /// never replaced, so the grid binding stays valid.
@@ -1191,10 +1191,11 @@ namespace ConfiguteTool
             SetingInfo.Hdr = gZdHdr;
             //赋值
             byte.TryParse(edtSetID.Text.Trim(), out relayInfo.id);
-            // This buffer is replaced two lines below by the bytes of the entered name.
+            // The entered name is copied into this fixed 10-byte buffer, cut to fit.
             relayInfo.name = new byte[10];
             relayInfo.ip = CommonFun.IPStrToBytes(edtSetIP.Text.Trim());
-            relayInfo.name = CommonFun.StrToBytes(edtSetName.Text.Trim());
+            byte[] nameBytes = CommonFun.StrToBytes(edtSetName.Text.Trim());
+            Array.Copy(nameBytes, relayInfo.name, Math.Min(nameBytes.Length, relayInfo.name.Length));
             relayInfo.mac = CommonFun.MacStrToBytes(edtSetMac.Text.Trim());
             relayInfo.getway = CommonFun.IPStrToBytes(edtSetGW.Text.Trim());
             relayInfo.subnet = CommonFun.IPStrToBytes(edtSetMask.Text.Trim());
@@ -1931,8 +1932,8 @@ namespace ConfiguteTool
             if (dlgSaveFile.ShowDialog() == DialogResult.OK)
             {
                 string path = dlgSaveFile.FileName;
-                // The export writes the grid as displayed, so the hidden DNS column is handled
-                // however ExportToXlsByGrid treats hidden columns.
+                // The export writes the grid's visible columns, so the hidden DNS column is left
+                // out. Prompt 3 is shown on success, 4 on failure.
                 if (CommonFun.ExportToXlsByGrid(dgvDevInfo, path))
                 {
                     if (promptStrList != null)
@@ -1948,7 +1949,7 @@ namespace ConfiguteTool
                 {
                     if (promptStrList != null)
                     {
-                        MessageBox.Show(promptStrList[3]);
+                        MessageBox.Show(promptStrList[4]);
                     }
                     else
                     {
@@ -2007,11 +2008,11 @@ namespace ConfiguteTool
         {
             // Port and group match multiPort and multiIP, the group the scan and set commands are
             // sent to.
-            multiSvr = new CUDMultiServer(3550, "239.239.239.1");
+            multiSvr = new CUDMultiServer(3550, Properties.Settings.Default.ScanGroupIP);
             // The callbacks are installed before Start so the first reply already has a handler.
             CommonParam.ServerReceiveInfo = new CommonParam.SocketReceiveCallBack(proRecvData);
             CommonParam.ServerStateInfo = new CommonParam.SocketStateCallBack(addSvrLog);
-            multiSvr.Start("239.239.239.2");
+            multiSvr.Start(Properties.Settings.Default.ReplyGroupIP);
         }
 
         private void addSvrLog(string StateTxt, int StaType)
@@ -2066,10 +2067,11 @@ namespace ConfiguteTool
                 try
                 {
                     // Only rows selected in the history grid are removed. The first failure stops
-                    // the rest without a message.
+                    // the rest without a message. The bound table row is deleted, so the grid
+                    // follows its data source.
                     foreach (DataGridViewRow item in this.gridDevInfoHistory.SelectedRows)
                     {
-                        gridDevInfoHistory.Rows.Remove(item);
+                        ((DataRowView)item.DataBoundItem).Row.Delete();
                     }
                 }
                 catch

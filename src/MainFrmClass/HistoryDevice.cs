@@ -329,6 +329,7 @@ namespace ConfiguteTool.MainFrmClass
             if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 string filePath = dlg.FileName; //获得文件路径
+                ImportExcel(filePath);
             }
         }
 
@@ -365,10 +366,18 @@ namespace ConfiguteTool.MainFrmClass
                 int rowNum = sheet.UsedRange.Rows.Count;
                 //得到总列数    
                 int ColumnNum = sheet.UsedRange.Columns.Count;
+                // 第1行为列标题；其后每行一条记录，第j列对应历史表格的第j个可见列（导出时的列序）
                 for (int i = 1; i < rowNum; i++)
                 {
-                    table_History.Rows.Add();
-                    
+                    DataRow newRow = table_History.Rows.Add();
+                    int j = 1;
+                    foreach (DataGridViewColumn column in grid_History.Columns)
+                    {
+                        if (column.Visible && j <= ColumnNum)
+                        {
+                            newRow[column.DataPropertyName] = ((Range)sheet.Cells[i + 1, j++]).Value2;
+                        }
+                    }
                 }
             }
             catch (Exception Message)

@@ -12,5 +12,23 @@ namespace ConfiguteTool.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("239.239.239.1")]
+        public string ScanGroupIP {
+            get {
+                return ((string)(this["ScanGroupIP"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("239.239.239.2")]
+        public string ReplyGroupIP {
+            get {
+                return ((string)(this["ReplyGroupIP"]));
+            }
+        }
     }
 }
