@@ -939,8 +939,10 @@ namespace ConfiguteTool
                 {
                     string[] array1 = CommonFun.CharstoStrs(SipBaseInfo.call_account);
                     // Backup IDs come two per call ID, in order: parts 0–1 belong to ID 1, 2–3 to
-                    // ID 2, and 4–5 to ID 3.
+                    // ID 2, and 4–5 to ID 3. CharstoStrs splits four fields, so parts 4–5 are
+                    // taken from the block's last 64 chars.
                     string[] array2 = CommonFun.CharstoStrs(SipBaseInfo.call_account_backup);
+                    string[] array3 = CommonFun.CharstoStrs(new string(SipBaseInfo.call_account_backup, 128, 64).ToCharArray());
                     drBaseInfo["SipLocalPort"] = SipBaseInfo.local_sip_port;
                     drBaseInfo["SipNewCallMode"] = SipBaseInfo.call_strategy;
                     drBaseInfo["SipServerIP"] = SipBaseInfo.sipserver_addr.address;
@@ -955,8 +957,8 @@ namespace ConfiguteTool
                     drBaseInfo["SipNewCallID1Res2"] = array2[1];
                     drBaseInfo["SipNewCallID2Res1"] = array2[2];
                     drBaseInfo["SipNewCallID2Res2"] = array2[3];
-                    drBaseInfo["SipNewCallID3Res1"] = array2[4];
-                    drBaseInfo["SipNewCallID3Res2"] = array2[5];
+                    drBaseInfo["SipNewCallID3Res1"] = array3[0];
+                    drBaseInfo["SipNewCallID3Res2"] = array3[1];
 
 
                     drBaseInfo["SipAccount"] = SipBaseInfo.local_account;
