@@ -629,12 +629,12 @@ namespace ConfiguteTool
 
         private void button6_Click_1(object sender, EventArgs e)
         {
-            // Restarts the phone CID module after confirmation. A failure shows promptlist[29].
+            // Restarts the phone CID module after confirmation. A failure shows promptlist[19].
             if (MessageBox.Show(promptlist[22], promptlist[23], MessageBoxButtons.OKCancel) == System.Windows.Forms.DialogResult.OK)
             {
                  if (!phoneCID_c.RestartPhoneCid())
                  {
-                     MessageBox.Show(promptlist[29]);
+                     MessageBox.Show(promptlist[19]);
                  }
             }
         }
@@ -664,7 +664,7 @@ namespace ConfiguteTool
                 return;
             if (!phoneCID_c.SelDialCount())
             {
-                MessageBox.Show(promptlist[29]);
+                MessageBox.Show(promptlist[19]);
             }
         }
 
