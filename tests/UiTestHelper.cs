@@ -12,20 +12,56 @@ namespace ConfiguteTool.Tests
     /// </summary>
     static class Ui
     {
+        private static MainFrm main;
+
         /// <summary>
-        /// 执行 act；其间每个模态窗口（消息框或对话框）都被记下（消息框记其文字，其他记窗体类名）并以 answer 关闭
+        /// 整个测试进程只开一个主窗口（扫描组指向 127.0.0.2，回复在回环上收），与程序本身一样：
+        /// 每个主窗口都留下一个不退出的接收线程，有两个以上时 Mono 退不出进程。各测试用前清空它的表格
         /// </summary>
-        public static List<string> Run(Action act, DialogResult answer = DialogResult.OK)
+        public static MainFrm MainWindow()
+        {
+            if (main == null)
+            {
+                Properties.Settings.Default["ScanGroupIP"] = "127.0.0.2";
+                Properties.Settings.Default["ReplyGroupIP"] = "127.0.0.1";
+                main = new MainFrm();
+                main.Show();
+            }
+            Get<System.Data.DataSet>(main, "dataDS").Tables["DeviceInfo"].Rows.Clear();
+            Get<MainFrmClass.HistoryDevice>(main, "history_CS").ClearGrid();
+            Get<CheckBox>(main, "ckbxAddToHistory").Checked = false;
+            Get<ComboBox>(main, "cmbScanWay").SelectedIndex = 0;
+            Get<ToolTip>(main, "tipMain").SetToolTip(Get<DataGridView>(main, "dgvDevInfo"), "");
+            return main;
+        }
+
+        /// <summary>
+        /// 执行 act；其间每个模态窗口（消息框或对话框）都被记下（消息框记其文字，其他记窗体类名）并以 answer 关闭。
+        /// 给了 file 时，文件对话框填入该文件名并按其确认按钮；不是消息框的窗口开着 keepOpenMs 毫秒后才关
+        /// </summary>
+        public static List<string> Run(Action act, DialogResult answer = DialogResult.OK, string file = null, int keepOpenMs = 0)
         {
             List<string> seen = new List<string>();
+            Dictionary<Form, DateTime> opened = new Dictionary<Form, DateTime>();
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += delegate
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
+                    if (!opened.ContainsKey(f))
+                        opened[f] = DateTime.Now;
+                    if (f.GetType().Name != "MessageBoxForm" && DateTime.Now < opened[f].AddMilliseconds(keepOpenMs))
+                        continue;
                     FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     seen.Add(text != null ? (string)text.GetValue(f) : f.GetType().Name);
-                    f.DialogResult = answer;
+                    ComboBox name = All(f).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                    if (file != null && name != null && f.AcceptButton != null)
+                    {
+                        name.Text = file;
+                        f.AcceptButton.PerformClick();
+                    }
+                    else
+                        f.DialogResult = answer;
                 }
             };
             timer.Start();
@@ -39,6 +75,16 @@ namespace ConfiguteTool.Tests
                 timer.Dispose();
             }
             return seen;
+        }
+
+        private static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control child in All(c))
+                    yield return child;
+            }
         }
 
         /// <summary>
