@@ -50,7 +50,8 @@ namespace ConfiguteTool
             this.BackColor = System.Drawing.SystemColors.Window;
             this.BorderStyle = BorderStyle.Fixed3D;
             this.Size = new System.Drawing.Size(130, 21);
-            this.Resize += new System.EventHandler(this.IPTextBox_Resize);
+            // 在 Layout 中排各段：窗体缩放会移动子控件，之后总会再布局一次
+            this.Layout += new LayoutEventHandler(this.IPTextBox_Resize);
             this.ResumeLayout(false);
         }
 
