@@ -429,7 +429,8 @@ namespace ConfiguteTool
                 cmbBtnLink4.SelectedIndex = 0;
             }
 
-            numPnlCount.Text = DevInfoRow["PnlCount"].ToString();
+            // 经 Value 赋值：Mono 下只改 Text 时 Value 仍为旧值，发送与保存的面板个数会是 0
+            numPnlCount.Value = CommonFun.StrToInt(DevInfoRow["PnlCount"].ToString(), 0);
             edtPnlKind.Text = DevInfoRow["PnlExportType"].ToString();
 
             int temp = 0;

@@ -113,6 +113,12 @@ namespace ConfiguteTool.Tests
         public readonly Dictionary<int, byte[]> Replies = new Dictionary<int, byte[]>();
         private readonly List<KeyValuePair<int, byte[]>> received = new List<KeyValuePair<int, byte[]>>();
         private readonly TcpListener listener = new TcpListener(IPAddress.Parse(IP), 34952);
+        private int accepted;
+
+        /// <summary>
+        /// 已接受的连接数（含不发数据的连接探测）
+        /// </summary>
+        public int Accepted { get { return accepted; } }
 
         public LoopbackTcpDevice()
         {
@@ -128,6 +134,7 @@ namespace ConfiguteTool.Tests
                 {
                     using (TcpClient c = listener.AcceptTcpClient())
                     {
+                        Interlocked.Increment(ref accepted);
                         NetworkStream ns = c.GetStream();
                         ns.ReadTimeout = 300;
                         List<byte> data = new List<byte>();

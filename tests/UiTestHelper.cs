@@ -37,9 +37,10 @@ namespace ConfiguteTool.Tests
 
         /// <summary>
         /// 执行 act；其间每个模态窗口（消息框或对话框）都被记下（消息框记其文字，其他记窗体类名）并以 answer 关闭。
-        /// 给了 file 时，文件对话框填入该文件名并按其确认按钮；不是消息框的窗口开着 keepOpenMs 毫秒后才关
+        /// 给了 file 时，文件对话框填入该文件名并按其确认按钮；不是消息框的窗口开着 keepOpenMs 毫秒后才关。
+        /// 给了 onForm 时，不是消息框的窗口初次出现后在其模态循环中调用 onForm（可在其中操作该窗口，其间的消息框照样回答）
         /// </summary>
-        public static List<string> Run(Action act, DialogResult answer = DialogResult.OK, string file = null, int keepOpenMs = 0)
+        public static List<string> Run(Action act, DialogResult answer = DialogResult.OK, string file = null, int keepOpenMs = 0, Action<Form> onForm = null)
         {
             List<string> seen = new List<string>();
             Dictionary<Form, DateTime> opened = new Dictionary<Form, DateTime>();
@@ -49,7 +50,11 @@ namespace ConfiguteTool.Tests
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
                     if (!opened.ContainsKey(f))
+                    {
                         opened[f] = DateTime.Now;
+                        if (onForm != null && f.GetType().Name != "MessageBoxForm")
+                            f.BeginInvoke(onForm, f);
+                    }
                     if (f.GetType().Name != "MessageBoxForm" && DateTime.Now < opened[f].AddMilliseconds(keepOpenMs))
                         continue;
                     FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);

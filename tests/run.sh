@@ -6,10 +6,18 @@ cd "$(dirname "$0")"
 dotnet build ConfiguteTool.Tests.csproj -nologo -v q
 cd bin/Debug/net48
 set +e
-MONO_IOMAP=all xvfb-run -a mono xunit.console.exe ConfiguteTool.Tests.dll -noappdomain -xml results.xml "$@"
-rc=$?
+rm -f results.xml
+MONO_IOMAP=all timeout 1200 xvfb-run -a mono xunit.console.exe ConfiguteTool.Tests.dll -noappdomain -xml results.xml "$@" &
+run=$!
+# Mono 偶尔在测试全部跑完、结果文件写好之后退不出进程：写好 20 秒后仍在就结束它，结果以结果文件为准
+while kill -0 $run 2>/dev/null && [ ! -s results.xml ]; do sleep 1; done
+for i in $(seq 20); do kill -0 $run 2>/dev/null || break; sleep 1; done
+kill -0 $run 2>/dev/null && pkill -P $run
+wait $run
+[ -s results.xml ] || exit 1
 python3 -c "
-import xml.etree.ElementTree as E
+import sys, xml.etree.ElementTree as E
 a = E.parse('results.xml').getroot().find('assembly')
-print(int(a.get('passed')), 'passed,', int(a.get('failed')) + int(a.get('errors', 0)), 'failed')"
-exit $rc
+failed = int(a.get('failed')) + int(a.get('errors', 0))
+print(int(a.get('passed')), 'passed,', failed, 'failed')
+sys.exit(1 if failed or int(a.get('total')) == 0 else 0)"

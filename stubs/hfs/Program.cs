@@ -11,7 +11,9 @@ namespace ConfiguteTool
         static int Main(string[] args)
         {
             string port = args.Length > 0 ? args[0] : "80";
-            string dir = args.Length > 1 ? args[1] : AppDomain.CurrentDomain.BaseDirectory;
+            // 本程序所在的文件夹取自启动路径：设置窗口以“程序文件夹\hfs.exe”启动它，Mono 下 BaseDirectory 会把“\”前的
+            // 程序文件夹当作文件名，得到其上一级
+            string dir = args.Length > 1 ? args[1] : System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(Environment.GetCommandLineArgs()[0].Replace('\\', '/')));
             // 标准输入接到本程序：本程序一退出，管道关闭，http.server 随之退出
             string code = "import os,sys,threading,runpy;"
                 + "threading.Thread(target=lambda:(sys.stdin.read(),os._exit(0)),daemon=True).start();"

@@ -1,0 +1,441 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ConfiguteTool.Tests
+{
+    /// <summary>
+    /// 测试用的设备 FTP：Debian 的 pyftpdlib 在 127.0.0.2:21 上匿名可写地提供一个临时文件夹，整个测试类共用
+    /// </summary>
+    public sealed class FtpPeer : IDisposable
+    {
+        public readonly string Dir = Path.Combine(Path.GetTempPath(), "cfgftp" + Process.GetCurrentProcess().Id);
+        private readonly Process server;
+
+        public FtpPeer()
+        {
+            Directory.CreateDirectory(Dir);
+            server = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.2 -p 21 -w -d " + Dir)
+            { UseShellExecute = false, RedirectStandardError = true, RedirectStandardOutput = true });
+            server.ErrorDataReceived += delegate { };
+            server.BeginErrorReadLine();
+            server.OutputDataReceived += delegate { };
+            server.BeginOutputReadLine();
+            Assert.True(Ui.Pump(() => DevSetFrmNetTests.Listening("127.0.0.2", 21)) && !server.HasExited);
+        }
+
+        public void Dispose()
+        {
+            server.Kill();
+            server.WaitForExit();
+            Directory.Delete(Dir, true);
+        }
+    }
+
+    /// <summary>
+    /// 设置窗口的网络类任务（HTTP 升级、FTP、话机 CID、HT 报警类型、扩展信息、内外网模式）：窗口以扫描得到的行打开，
+    /// 设备的 TCP 一方为 127.0.0.2:34952 上的 LoopbackTcpDevice，FTP 一方为 FtpPeer。
+    /// </summary>
+    public class DevSetFrmNetTests : IDisposable, IClassFixture<FtpPeer>
+    {
+        private readonly LoopbackDevice udp = new LoopbackDevice();
+        private readonly LoopbackTcpDevice peer = new LoopbackTcpDevice();
+        private readonly string ftp;
+        private DevSetFrm frm;
+
+        public DevSetFrmNetTests(FtpPeer ftpPeer)
+        {
+            ftp = ftpPeer.Dir;
+            foreach (string d in Directory.GetDirectories(ftp))
+                Directory.Delete(d, true);
+            Directory.CreateDirectory(Path.Combine(ftp, "FlashDev/IMAGE"));
+            Directory.CreateDirectory(Path.Combine(ftp, "ResidentFlash"));
+            File.WriteAllText(Path.Combine(ftp, "ResidentFlash/NatServer.txt"), "wan");
+            File.WriteAllText(Path.Combine(ftp, "FlashDev/app1.exe"), "app");
+        }
+
+        public void Dispose()
+        {
+            if (frm != null)
+            {
+                frm.Close();
+                frm.Dispose();
+            }
+            peer.Dispose();
+            udp.Dispose();
+            KillHfs();
+        }
+
+        /// <summary>
+        /// 经主窗口扫描得到设备行（IP 127.0.0.2），像双击那样以它打开设置窗口，并等打开时的检查做完（内外网单选框之一选中）
+        /// </summary>
+        private void Open(bool handset = false)
+        {
+            udp.Records.Add(handset ? LoopbackDevice.Handset("20000001", LoopbackTcpDevice.IP, "00:1a:00:00:00:12")
+                : LoopbackDevice.Terminal("10000001", LoopbackTcpDevice.IP, "00:1a:00:00:00:02"));
+            MainFrm main = Ui.MainWindow();
+            DataTable devices = Ui.Get<DataSet>(main, "dataDS").Tables["DeviceInfo"];
+            Ui.Click(main, "btnScan");
+            Assert.True(Ui.Pump(() => devices.Rows.Count == 1));
+            frm = new DevSetFrm(devices.Rows[0], "", 0);
+            frm.Show();
+            Assert.True(Ui.Pump(() => Get<RadioButton>("rbtnWan").Checked || Get<RadioButton>("rbtnLan").Checked));
+        }
+
+        private T Get<T>(string name) { return Ui.Get<T>(frm, name); }
+        private string Prompt(int i) { return Ui.Get<List<string>>(frm, "promptlist")[i]; }
+        private List<string> Click(string button) { return Ui.Run(() => Ui.Click(frm, button)); }
+
+        internal static bool Listening(string ip, int port)
+        {
+            try
+            {
+                using (new TcpClient(ip, port))
+                    return true;
+            }
+            catch (SocketException)
+            {
+                return false;
+            }
+        }
+
+        private static byte[] Bytes(object s) { return CommonFun.StrutsToBytesArray(s); }
+
+        private static DeviceStruct.CMDHDR_T Hdr(int cmd) { return new DeviceStruct.CMDHDR_T { iVer = 0x6666AAAA, iCmdType = cmd }; }
+
+        /// <summary>
+        /// 结束本进程启动的 hfs.exe（按进程号；它的 http.server 随之退出）
+        /// </summary>
+        private static void KillHfs()
+        {
+            int me = Process.GetCurrentProcess().Id;
+            foreach (string d in Directory.GetDirectories("/proc").Where(d => char.IsDigit(Path.GetFileName(d)[0])))
+            {
+                try
+                {
+                    string stat = File.ReadAllText(d + "/stat");
+                    if (stat.Substring(stat.LastIndexOf(')') + 2).Split(' ')[1] == me.ToString() && File.ReadAllText(d + "/cmdline").Contains("hfs.exe"))
+                        using (Process p = Process.GetProcessById(int.Parse(Path.GetFileName(d))))
+                        {
+                            p.Kill();
+                            p.WaitForExit(3000);
+                        }
+                }
+                catch (IOException) { }
+            }
+            Ui.Pump(() => !Listening("127.0.0.1", 80), 3000);
+        }
+
+        private static string Sql(string sql)
+        {
+            ProcessStartInfo psi = new ProcessStartInfo("sqlite3", "\"" + Application.StartupPath + "/ScanInfoDB.mdb\" \"" + sql + "\"")
+            { UseShellExecute = false, RedirectStandardOutput = true };
+            using (Process p = Process.Start(psi))
+            {
+                string output = p.StandardOutput.ReadToEnd().Trim();
+                p.WaitForExit();
+                return output;
+            }
+        }
+
+        #region HTTP 升级
+        [Fact]
+        public void HttpUpgradeStartsHfsAndSendsTheUrlFromTheDialog()
+        {
+            Sql("update HttpInfoTB set HttpIP='127.0.0.1', HttpPort=80, HttpFName='image_zd.dd'");
+            peer.Replies[275] = Bytes(new DeviceStruct.FEEDBACK_STATUS_T { Hdr = Hdr(275), iStatus = 1 });
+            Open();
+            string shown = null;
+            bool hfsUp = false;
+            List<string> seen = Ui.Run(() => Ui.Click(frm, "btnotherHandUp"), keepOpenMs: 60000, onForm: f =>
+            {
+                shown = Ui.Get<TextBox>(f, "edtIP").Text + ":" + Ui.Get<TextBox>(f, "edtPort").Text + "/" + Ui.Get<TextBox>(f, "edtFName").Text;
+                hfsUp = Ui.Pump(() => Listening("127.0.0.1", 80), 10000);
+                Ui.Get<TextBox>(f, "edtPort").Text = "八十";
+                Ui.Click(f, "btnSend");
+                Ui.Get<TextBox>(f, "edtPort").Text = "80";
+                Ui.Get<TextBox>(f, "edtFName").Text = "new_zd.dd";
+                Ui.Click(f, "btnSend");
+                f.Close();
+            });
+            Assert.Equal("127.0.0.1:80/image_zd.dd", shown);
+            Assert.True(hfsUp);
+            Assert.Equal(new[] { "保存Http信息失败，请输入正确的格式！", "执行成功" }, seen);
+            DeviceStruct.SET_UPGRADE_CMD_T cmd = (DeviceStruct.SET_UPGRADE_CMD_T)peer.Last(275, typeof(DeviceStruct.SET_UPGRADE_CMD_T));
+            Assert.Equal("http://127.0.0.1:80/new_zd.dd", cmd.wszAppUrl);
+            Assert.Equal("127.0.0.1|80|new_zd.dd", Sql("select * from HttpInfoTB"));
+        }
+
+        [Fact]
+        public void HttpUpgradeIsRefusedForAHandset()
+        {
+            Open(handset: true);
+            Assert.Equal(new[] { Prompt(5) }, Click("btnotherHandUp"));
+            Assert.False(Listening("127.0.0.1", 80));
+        }
+        #endregion
+
+        #region FTP：图标、内外网、改名
+        [Fact]
+        public void LogoUploadPutsOnlyALogoBitmapOnTheDevice()
+        {
+            // 文件对话框开着 0.5 s 再确认：Mono 的对话框在确认时等其缩略图线程，太早确认会互等。
+            // 图片放在临时文件夹中，只删文件：对话框记住最后的文件夹，它没了，之后的文件对话框确认时会报错
+            Open();
+            string dir = Path.GetTempPath();
+            File.WriteAllBytes(Path.Combine(dir, "LOGO_CH.bmp"), Enumerable.Range(0, 5000).Select(i => (byte)i).ToArray());
+            File.WriteAllText(Path.Combine(dir, "logo.bmp"), "x");
+            Assert.Single(Ui.Run(() => Ui.Click(frm, "btnUpdHtLogo"), file: Path.Combine(dir, "LOGO_CH.bmp"), keepOpenMs: 500));
+            Assert.Single(Ui.Run(() => Ui.Click(frm, "btnUpdHtLogo"), file: Path.Combine(dir, "logo.bmp"), keepOpenMs: 500));
+            Assert.Equal(File.ReadAllBytes(Path.Combine(dir, "LOGO_CH.bmp")), File.ReadAllBytes(Path.Combine(ftp, "FlashDev/IMAGE/LOGO_CH.bmp")));
+            Assert.Equal(new[] { "LOGO_CH.bmp" }, Directory.GetFiles(Path.Combine(ftp, "FlashDev/IMAGE")).Select(Path.GetFileName));
+            File.Delete(Path.Combine(dir, "LOGO_CH.bmp"));
+            File.Delete(Path.Combine(dir, "logo.bmp"));
+        }
+
+        [Fact]
+        public void LanWanModeIsReadAtLoadAndSetOverFtp()
+        {
+            Open();
+            string nat = Path.Combine(ftp, "ResidentFlash/NatServer.txt");
+            Assert.True(Get<RadioButton>("rbtnWan").Checked);
+            Get<RadioButton>("rbtnLan").Checked = true;
+            Assert.Equal(new[] { Prompt(0) }, Click("btnSetLanWan"));
+            Assert.False(File.Exists(nat));
+            Get<RadioButton>("rbtnWan").Checked = true;
+            Assert.Equal(new[] { Prompt(0) }, Click("btnSetLanWan"));
+            Assert.Equal(File.ReadAllText(Path.Combine(Application.StartupPath, "NatServer.txt")), File.ReadAllText(nat));
+        }
+
+        [Fact]
+        public void FtpRenameRenamesTheAppAndReportsAMissingOne()
+        {
+            Open();
+            Assert.Empty(Click("btnFtpReName"));
+            Assert.True(File.Exists(Path.Combine(ftp, "FlashDev/app15.exe")));
+            Assert.False(File.Exists(Path.Combine(ftp, "FlashDev/app1.exe")));
+            Assert.Single(Click("btnFtpReName"));
+        }
+        #endregion
+
+        #region 话机 CID
+        /// <summary>
+        /// 对端收到的透传命令（0x115）中的话机帧：操作码与内容；取后清空，下次等新的一条
+        /// </summary>
+        private string LastFrame()
+        {
+            DeviceStruct.TRANSFER_DATA_T t = (DeviceStruct.TRANSFER_DATA_T)peer.Last(0x115, typeof(DeviceStruct.TRANSFER_DATA_T));
+            peer.Clear();
+            byte[] f = t.DataBuffer.Take(t.DataLen).ToArray();
+            Assert.Equal(new byte[] { 0x55, 0x01, (byte)f.Length }, f.Take(3));
+            Assert.Equal(0xAA, f.Last());
+            return BitConverter.ToString(f.Skip(3).Take(f.Length - 5).ToArray());
+        }
+
+        [Fact]
+        public void PhoneCidButtonsSendTheirFramesToTheDevice()
+        {
+            Open();
+            for (int i = 1; i <= 3; i++)
+            {
+                Get<TextBox>("edtPhoneNum" + i).Text = "12#";
+                Get<TextBox>("edtCidAccount" + i).Text = "12ab";
+                Get<TextBox>("edtCidNum" + i).Text = "0009";
+                Assert.Empty(Click("btnSetNum" + i));
+                Assert.Equal("CC-0" + (9 + i).ToString("X") + "-01-02-0F-0E-" + string.Join("-", Enumerable.Repeat("00", 14)) + "-01-02-0A-0B-00-00-00-09", LastFrame());
+                Assert.Empty(Click("btnGetNum" + i));
+                Assert.Equal("DD-0" + (9 + i).ToString("X"), LastFrame());
+                Assert.Equal("", Get<TextBox>("edtPhoneNum" + i).Text);
+            }
+            Get<ComboBox>("cbxCidDialMode").SelectedIndex = 1;
+            Get<NumericUpDown>("numCidDailCount").Value = 5;
+            var sends = new[] { new[] { "btnSetDialMode", "CC-10-01" }, new[] { "btnGetDialMode", "DD-10" }, new[] { "btnSetDialCount", "CC-11-05" },
+                new[] { "btnGetDialCount", "DD-11" }, new[] { "btncidSelSta", "DD-00" }, new[] { "btncidRestart", "CC-06-08" }, new[] { "btncidSendAlarm", "CC-08" } };
+            foreach (string[] s in sends)
+            {
+                List<string> seen = Click(s[0]);
+                Assert.Equal(s[1], LastFrame());
+                Assert.Equal(s[0] == "btncidRestart" ? new[] { Prompt(22) } : s[0] == "btncidSendAlarm" ? new[] { Prompt(21) } : new string[0], seen);
+            }
+
+            Get<TextBox>("edtPhoneNum1").Text = "12a";
+            Assert.Equal(new[] { Prompt(16) }, Click("btnSetNum1"));
+            Assert.Null(peer.LastBytes(0x115));
+        }
+
+        /// <summary>
+        /// 像设备那样连到窗口的透传服务器（34952），发一条 0x116 应答帧：55 01 长度 操作 内容… 校验 AA
+        /// </summary>
+        private void Answer(byte op, params byte[] content)
+        {
+            List<byte> f = new List<byte> { 0x55, 0x01, (byte)(content.Length + 6), op };
+            f.AddRange(content);
+            f.Add((byte)(f.Skip(1).Sum(b => b) % 255));
+            f.Add(0xAA);
+            DeviceStruct.TRANSFER_DATA_T t = new DeviceStruct.TRANSFER_DATA_T { Hdr = Hdr(0x116), DataLen = f.Count, DataBuffer = new byte[2048] };
+            f.CopyTo(t.DataBuffer);
+            t.Hdr.iLength = 2052;
+            using (TcpClient c = new TcpClient("127.0.0.1", 34952))
+                c.GetStream().Write(Bytes(t), 0, 2068);
+        }
+
+        [Fact]
+        public void PhoneCidServerShowsTheDevicesAnswers()
+        {
+            Open();
+            peer.Dispose();
+            Ui.Call(Get<TabPage>("tpgPhoneCid"), "OnEnter", EventArgs.Empty);
+            List<string> seen = Ui.Run(() =>
+            {
+                Answer(0xDD, new byte[] { 0x0B, 1, 2, 0x0F, 0x0E }.Concat(new byte[14]).Concat(new byte[] { 1, 2, 0xA, 0xB, 0, 0, 0, 9 }).ToArray());
+                Answer(0xDD, 0x00, 0, 2);
+                Answer(0xDD, 0x10, 1);
+                Answer(0xDD, 0x11, 7);
+                Answer(0xCC, 0x0A, 0);
+                Ui.Pump(() => false, 1000);
+            });
+            Assert.Equal(new[] { Prompt(0) + ",命令位：10；状态位：0" }, seen);
+            Assert.Equal("12#|12AB|0009", Get<TextBox>("edtPhoneNum2").Text + "|" + Get<TextBox>("edtCidAccount2").Text + "|" + Get<TextBox>("edtCidNum2").Text);
+            Assert.Equal(Prompt(24) + "|" + Prompt(28), Get<TextBox>("edtcidSta").Text + "|" + Get<TextBox>("edtcidWorkSta").Text);
+            Assert.Equal(1, Get<ComboBox>("cbxCidDialMode").SelectedIndex);
+            Assert.Equal(7, Get<NumericUpDown>("numCidDailCount").Value);
+
+            Ui.Call(Get<TabPage>("tpgPhoneCid"), "OnLeave", EventArgs.Empty);
+            Assert.False(Listening("127.0.0.1", 34952));
+            Assert.Equal(new[] { Prompt(19) }, Click("btnGetNum1"));
+        }
+        #endregion
+
+        #region HT 报警类型
+        private DataGridView Grid { get { return Get<DataGridView>("grid_htexd_AlarmType"); } }
+        private string Names { get { return string.Join(",", Grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value)); } }
+
+        [Fact]
+        public void HtAlarmTypesAreReadEditedAndSent()
+        {
+            DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T[] types =
+            {
+                new DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T { alarmTimes = 3, alarmType = 4, triggerDstOutIndex = 2, alarmTypeName = "火警", musicName = "fire.wav" },
+                new DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T { alarmTimes = 1, alarmType = 0, triggerDstOutIndex = 0, alarmTypeName = "求助", musicName = "help.wav" }
+            };
+            byte[] list = types.SelectMany(t => Bytes(t)).ToArray();
+            peer.Replies[0x301] = Bytes(new DeviceStruct.CMD_SET_LINKED_ALARM_T
+            {
+                hdr = Hdr(0x301),
+                alarmInfo = new DeviceStruct.CMD_LINKED_ALARM_INFO_T { alarmTypeCount = 2, structVer = 1, iLength = (uint)list.Length }
+            }).Concat(list).ToArray();
+            Open(handset: true);
+            Assert.Empty(Click("btnhtexdGetAlarmInfo"));
+            Assert.Equal("火警,求助", Names);
+            Assert.Equal("fire.wav", Grid.Rows[0].Cells[2].Value);
+
+            string edited = null;
+            Action<Form> fill = f =>
+            {
+                edited = Ui.Get<TextBox>(f, "edthtexdAlarmTypeName").Text;
+                Ui.Get<TextBox>(f, "edthtexdAlarmTypeName").Text = "地震";
+                Ui.Get<TextBox>(f, "edthtexdMusicName").Text = "quake.wav";
+                Ui.Click(f, "btnOK");
+            };
+            Ui.Run(() => Ui.Click(frm, "tsbtnhtexdAddAlarm"), keepOpenMs: 5000, onForm: fill);
+            Assert.Equal("火警,求助,地震", Names);
+            Assert.Equal("", edited);
+            Grid.Rows[1].Selected = true;
+            Ui.Run(() => Ui.Click(frm, "tsbtnhtexdUpdAlarm"), keepOpenMs: 5000, onForm: fill);
+            Assert.Equal("求助", edited);
+            Assert.Equal("火警,地震,地震", Names);
+            Grid.Rows[0].Selected = true;
+            Assert.Equal(new[] { Prompt(45) }, Click("tsbtnhtexdDelAlarm"));
+            Assert.Equal("地震,地震", Names);
+
+            Assert.Equal(new[] { Prompt(0) }, Click("btnhtexdAalrmSet"));
+            byte[] sent = peer.LastBytes(0x300);
+            DeviceStruct.CMD_SET_LINKED_ALARM_T head = (DeviceStruct.CMD_SET_LINKED_ALARM_T)CommonFun.BytesToStruts(sent, typeof(DeviceStruct.CMD_SET_LINKED_ALARM_T));
+            Assert.Equal(2, head.alarmInfo.alarmTypeCount);
+            DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T first = (DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T)CommonFun.BytesToStruts(
+                sent.Skip(sent.Length - (int)head.alarmInfo.iLength).ToArray(), typeof(DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T));
+            Assert.Equal("地震|quake.wav|1", first.alarmTypeName + "|" + first.musicName + "|" + first.alarmTimes);
+
+            peer.Dispose();
+            Assert.Equal(new[] { Prompt(35) }, Click("btnhtexdGetAlarmInfo"));
+        }
+
+        [Fact]
+        public void HtAlarmTypesAreCreatedClearedAndLimitedToFour()
+        {
+            Open(handset: true);
+            Assert.Equal(new[] { Prompt(44) }, Click("tsbtnhtexdCreateType"));
+            Assert.Equal("处突维稳-001,506行动-002,防卫作战-003,抢险救灾-004", Names);
+            Ui.Run(() => Ui.Click(frm, "tsbtnhtexdAddAlarm"), keepOpenMs: 5000, onForm: f => Ui.Click(f, "btnOK"));
+            Assert.Equal(5, Grid.Rows.Count);
+            Assert.Equal(new[] { Prompt(47) }, Click("btnhtexdAalrmSet"));
+            Assert.Null(peer.LastBytes(0x300));
+            Assert.Equal(new[] { Prompt(46) }, Click("tsbtnhtexdClearAlarm"));
+            Assert.Equal(0, Grid.Rows.Count);
+        }
+        #endregion
+
+        #region 扩展信息与内外网模式
+        [Fact]
+        public void ZdExtendedInfoIsReadAndSet()
+        {
+            DeviceStruct.ZD_ExtendInfo info = new DeviceStruct.ZD_ExtendInfo
+            {
+                m_broadcastConfirmEnable = 1, m_broadcastConfirmValidTime = 30, m_callPriority = 2, m_keyRingTime_In = 10,
+                m_keyRingTime_Out = 20, m_keyManualAction = 0x09, m_keyManualEnable = 0x03, m_ftpOnOff = 1
+            };
+            peer.Replies[0x134] = Bytes(new DeviceStruct.CMD_ZD_ExtendInfo_T { Hdr = Hdr(0x134), Exdinfo = info });
+            Open();
+            Assert.Empty(Click("btnzdexGetInfo"));
+            Assert.Equal(1, Get<ComboBox>("cbxzdexAcceptHangUpType").SelectedIndex);
+            Assert.True(Get<CheckBox>("ckxzdexAccept1").Checked && Get<CheckBox>("ckxzdexAccept2").Checked && Get<CheckBox>("ckxzdexCallInAccept").Checked);
+            Assert.Equal(30, Get<NumericUpDown>("numZdexGBEnsureTime").Value);
+            Assert.Equal(20, Get<NumericUpDown>("numzdexRingTime_Out").Value);
+
+            Assert.Equal(new[] { Prompt(0) }, Click("btnzdexSetInfo"));
+            DeviceStruct.CMD_ZD_ExtendInfo_T sent = (DeviceStruct.CMD_ZD_ExtendInfo_T)peer.Last(0x135, typeof(DeviceStruct.CMD_ZD_ExtendInfo_T));
+            Assert.Equal(info, sent.Exdinfo);
+
+            Get<CheckBox>("ckxzdexHangUp_Ring1").Checked = true;
+            Assert.Equal(new[] { Prompt(37) }, Click("btnzdexSetInfo"));
+            peer.Dispose();
+            Assert.Equal(new[] { Prompt(36) }, Click("btnzdexGetInfo"));
+        }
+
+        [Fact]
+        public void HtExtendedInfoIsReadAndSet()
+        {
+            DeviceStruct.HT_EXTEND_INFO_T info = new DeviceStruct.HT_EXTEND_INFO_T { m_restart_interval = 3, m_restart_start_time = 2, m_restart_end_time = 4, m_is_high_autoaccept = 1 };
+            peer.Replies[0x132] = Bytes(new DeviceStruct.CMD_HT_ExtendInfo_T { Hdr = Hdr(0x132), Exdinfo = info });
+            Open(handset: true);
+            Assert.Empty(Click("btnhtexdInfoRead"));
+            Assert.Equal(3, Get<NumericUpDown>("numhtexdDayInterval").Value);
+            Assert.Equal(1, Get<ComboBox>("cbxhtexdPriorityAccept").SelectedIndex);
+            Assert.Equal(new[] { Prompt(0) }, Click("btnhtexdInfoSet"));
+            Assert.Equal(info, ((DeviceStruct.CMD_HT_ExtendInfo_T)peer.Last(0x133, typeof(DeviceStruct.CMD_HT_ExtendInfo_T))).Exdinfo);
+            peer.Dispose();
+            Assert.Equal(new[] { Prompt(36) }, Click("btnhtexdInfoRead"));
+        }
+
+        [Fact]
+        public void NetModeIsReadAndSet()
+        {
+            peer.Replies[369] = Bytes(new DeviceStruct.CMD_OP_NETMODE_T { hdr = Hdr(369), netmode = 1 });
+            Open();
+            Assert.Empty(Click("btnspclGetNetMode"));
+            Assert.True(Get<RadioButton>("rbtnspclWan").Checked);
+            Get<RadioButton>("rbtnspclLan").Checked = true;
+            Assert.Equal(new[] { Prompt(2) }, Click("btnspclSetNetMode"));
+            Assert.Equal(0, ((DeviceStruct.CMD_OP_NETMODE_T)peer.Last(368, typeof(DeviceStruct.CMD_OP_NETMODE_T))).netmode);
+            peer.Dispose();
+            Assert.Equal(new[] { Prompt(36) }, Click("btnspclGetNetMode"));
+        }
+        #endregion
+    }
+}
