@@ -77,14 +77,8 @@ namespace ConfiguteTool.Tests
         /// </summary>
         private void Open(bool handset = false)
         {
-            udp.Records.Add(handset ? LoopbackDevice.Handset("20000001", LoopbackTcpDevice.IP, "00:1a:00:00:00:12")
+            frm = Ui.OpenSettings(udp, handset ? LoopbackDevice.Handset("20000001", LoopbackTcpDevice.IP, "00:1a:00:00:00:12")
                 : LoopbackDevice.Terminal("10000001", LoopbackTcpDevice.IP, "00:1a:00:00:00:02"));
-            MainFrm main = Ui.MainWindow();
-            DataTable devices = Ui.Get<DataSet>(main, "dataDS").Tables["DeviceInfo"];
-            Ui.Click(main, "btnScan");
-            Assert.True(Ui.Pump(() => devices.Rows.Count == 1));
-            frm = new DevSetFrm(devices.Rows[0], "", 0);
-            frm.Show();
             Assert.True(Ui.Pump(() => Get<RadioButton>("rbtnWan").Checked || Get<RadioButton>("rbtnLan").Checked));
         }
 

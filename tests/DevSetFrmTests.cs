@@ -43,15 +43,9 @@ namespace ConfiguteTool.Tests
         private void Open(byte[] record)
         {
             Close();
-            MainFrm main = Ui.MainWindow();
-            DataTable devices = Ui.Get<DataSet>(main, "dataDS").Tables["DeviceInfo"];
-            udp.Records = new List<byte[]> { record };
-            Ui.Click(main, "btnScan");
-            Assert.True(Ui.Pump(() => devices.Rows.Count == 1));
-            row = devices.Rows[0];
             int accepted = tcp.Accepted;
-            frm = new DevSetFrm(row, "", 0) { ShowInTaskbar = false };
-            Assert.Empty(Ui.Run(() => frm.Show()));
+            frm = Ui.OpenSettings(udp, record);
+            row = Ui.Get<DataRow>(frm, "DevInfoRow");
             Assert.True(Ui.Pump(() => tcp.Accepted > accepted));
             Ui.Pump(() => false, 300);
         }

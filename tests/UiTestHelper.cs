@@ -36,6 +36,20 @@ namespace ConfiguteTool.Tests
         }
 
         /// <summary>
+        /// 设备以 record 回复主窗口的组播扫描；像双击该行那样以得到的行开设置窗口（不模态，打开时不得弹出消息框）
+        /// </summary>
+        public static DevSetFrm OpenSettings(LoopbackDevice udp, byte[] record)
+        {
+            System.Data.DataTable devices = Get<System.Data.DataSet>(MainWindow(), "dataDS").Tables["DeviceInfo"];
+            udp.Records = new List<byte[]> { record };
+            Click(main, "btnScan");
+            Xunit.Assert.True(Pump(() => devices.Rows.Count == 1));
+            DevSetFrm frm = new DevSetFrm(devices.Rows[0], "", 0) { ShowInTaskbar = false };
+            Xunit.Assert.Empty(Run(() => frm.Show()));
+            return frm;
+        }
+
+        /// <summary>
         /// 执行 act；其间每个模态窗口（消息框或对话框）都被记下（消息框记其文字，其他记窗体类名）并以 answer 关闭。
         /// 给了 file 时，文件对话框填入该文件名并按其确认按钮；不是消息框的窗口开着 keepOpenMs 毫秒后才关。
         /// 给了 onForm 时，不是消息框的窗口初次出现后在其模态循环中调用 onForm（可在其中操作该窗口，其间的消息框照样回答）
