@@ -18,7 +18,7 @@ namespace ConfiguteTool
     {
         public string Name;                          // 初值文件中的前缀：zd、ht、relay
         public int DevType;                          // 1 终端，2 主机手柄，4 继电器
-        public object Rec;                           // ZD_SETING_NEWSIP_EXD、HT_SETIING_EXTEND_T、RELAY_BASEINFO_OP
+        public object Rec;                           // 回复结构体：初值键 zd.record、ht.record 所选的布局，继电器为 RELAY_BASEINFO_OP
         public object Exd;                           // ZD_ExtendInfo、HT_EXTEND_INFO_T；继电器为 null
         public int NetMode;
         public byte AlarmMode, AlarmCount;

@@ -2,7 +2,8 @@
 // 每台有自己的地址，用 src/DeviceStruct.cs 的结构应答本工具：UDP 3550 上的组播扫描与强制配置，TCP 34952 上的扫描、
 // 各项设置与读取、HTTP 升级和话机 CID 透传。初值取自初值文件（每行 键=值），之后工具设置什么就持有什么（只在内存中）。
 // 每收到一条命令打印一行：类型、长度和要紧的字段。
-// 用法：mono DeviceStub.exe [初值文件] [键=值 ...]（默认为程序旁的 devices.txt；group=扫描组，默认 239.239.239.1）
+// 用法：mono DeviceStub.exe [初值文件] [键=值 ...]（默认为程序旁的 devices.txt；group=扫描组，默认 239.239.239.1；
+// zd.record、ht.record=回复扫描的布局，默认 ZD_SETING_NEWSIP_EXD、HT_SETIING_EXTEND_T）
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -29,17 +30,22 @@ namespace ConfiguteTool
             List<string> over = args.Where(a => a.Contains("=")).ToList();
             foreach (string a in args.Where(a => !a.Contains("=")))
                 file = a;
-            devs.Add(new Dev("zd", 1, typeof(ZD_SETING_NEWSIP_EXD), typeof(ZD_ExtendInfo)));
-            devs.Add(new Dev("ht", 2, typeof(HT_SETIING_EXTEND_T), typeof(HT_EXTEND_INFO_T)));
-            devs.Add(new Dev("relay", 4, typeof(RELAY_BASEINFO_OP), null));
-            string group = "239.239.239.1";
+            List<KeyValuePair<string, string>> keys = new List<KeyValuePair<string, string>>();
             foreach (string raw in File.ReadAllLines(file).Concat(over))
             {
                 string line = raw.Trim();
                 int eq = line.IndexOf('=');
                 if (line.StartsWith("#") || eq < 0)
                     continue;
-                string key = line.Substring(0, eq).Trim(), val = line.Substring(eq + 1).Trim();
+                keys.Add(new KeyValuePair<string, string>(line.Substring(0, eq).Trim(), line.Substring(eq + 1).Trim()));
+            }
+            devs.Add(new Dev("zd", 1, Layout(keys, "zd", typeof(ZD_SETING_NEWSIP_EXD)), typeof(ZD_ExtendInfo)));
+            devs.Add(new Dev("ht", 2, Layout(keys, "ht", typeof(HT_SETIING_EXTEND_T)), typeof(HT_EXTEND_INFO_T)));
+            devs.Add(new Dev("relay", 4, typeof(RELAY_BASEINFO_OP), null));
+            string group = "239.239.239.1";
+            foreach (KeyValuePair<string, string> kv in keys)
+            {
+                string key = kv.Key, val = kv.Value;
                 if (key == "group")
                 {
                     group = val;
@@ -49,7 +55,17 @@ namespace ConfiguteTool
                 Dev d = devs.Find(x => dot > 0 && x.Name == key.Substring(0, dot));
                 if (d == null)
                     throw new Exception("未知的键：" + key);
-                d.Set(key.Substring(dot + 1), val);
+                if (key.EndsWith(".record"))
+                    continue;
+                // 所选布局中没有的块（如旧式 SIP 块之于新布局）不存，打印一行
+                try
+                {
+                    d.Set(key.Substring(dot + 1), val);
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine("{0} 初值 {1} 未保存：{2}", Now(), key, ex.Message);
+                }
             }
             foreach (Dev d in devs)
             {
@@ -62,6 +78,20 @@ namespace ConfiguteTool
                     d.Rec.GetType().Name, Marshal.SizeOf(d.Rec.GetType()));
             }
             UdpLoop(IPAddress.Parse(group));
+        }
+
+        /// <summary>
+        /// 设备回复扫描的布局：键 设备.record 的最后一个值，为 src/DeviceStruct.cs 中回复结构体的名字；没有该键时为 def
+        /// </summary>
+        static Type Layout(List<KeyValuePair<string, string>> keys, string dev, Type def)
+        {
+            string name = keys.Where(k => k.Key == dev + ".record").Select(k => k.Value).LastOrDefault();
+            if (name == null)
+                return def;
+            Type t = typeof(DeviceStruct).GetNestedType(name);
+            if (t == null)
+                throw new Exception("未知的布局：" + name);
+            return t;
         }
 
         static string Now()

@@ -3,7 +3,7 @@
 # 建网络命名空间 cfgdev 和一对 veth：本机一侧 cfgdev0 为 10.77.0.1/24，命名空间内 cfgdev1 上为设备 10.77.0.2（终端）、
 # 10.77.0.3（主机手柄）、10.77.0.4（继电器）。本机把 239.0.0.0/8 路由进 cfgdev0，工具的组播扫描只到这些设备，不出本机。
 # 命名空间内为每台设备起一个 FTP 服务（Debian 的 python3-pyftpdlib，匿名可写，端口 21，根目录含 ResidentFlash/、UserDev/、
-# FlashDev/IMAGE/），再起设备程序（mono）。日志与 FTP 根目录在 /tmp/cfgdev/ 下；stop.sh 拆除这一切。
+# FlashDev/IMAGE/），再起设备程序（mono；参数 键=值 覆盖初值，如 zd.record=ZD_SETING_SIP_OUTTIME3）。日志与 FTP 根目录在 /tmp/cfgdev/ 下；stop.sh 拆除这一切。
 set -e
 NS=cfgdev
 RUN=/tmp/cfgdev
@@ -37,7 +37,7 @@ for n in 2 3 4; do
     ip netns exec $NS /usr/bin/python3 -m pyftpdlib -i 10.77.0.$n -p 21 -w -d "$root" > "$RUN/ftp-10.77.0.$n.log" 2>&1 &
     echo $! > "$RUN/ftp-$n.pid"
 done
-ip netns exec $NS mono "$RUN/bin/DeviceStub.exe" "$DIR/devices.txt" > "$RUN/device.log" 2>&1 &
+ip netns exec $NS mono "$RUN/bin/DeviceStub.exe" "$DIR/devices.txt" "$@" > "$RUN/device.log" 2>&1 &
 echo $! > "$RUN/device.pid"
 
 # 等设备入组、FTP 起来
