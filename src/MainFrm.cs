@@ -1662,6 +1662,11 @@ namespace ConfiguteTool
                     }
                     return;
                 }
+                else
+                {
+                    // 长度不合任何回复布局的包不是设备记录，不加行
+                    return;
+                }
 
                 // Every terminal layout that does not return early above ends here. AllInfo then
                 // holds only the blocks that layout carries, and absent array blocks stay null.

@@ -4,7 +4,9 @@ using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Net.Sockets;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Xunit;
 
@@ -126,31 +128,34 @@ namespace ConfiguteTool.Tests
             Ui.Pump(() => !Listening("127.0.0.1", 80), 3000);
         }
 
-        private static string Sql(string sql)
-        {
-            ProcessStartInfo psi = new ProcessStartInfo("sqlite3", "\"" + Application.StartupPath + "/ScanInfoDB.mdb\" \"" + sql + "\"")
-            { UseShellExecute = false, RedirectStandardOutput = true };
-            using (Process p = Process.Start(psi))
-            {
-                string output = p.StandardOutput.ReadToEnd().Trim();
-                p.WaitForExit();
-                return output;
-            }
-        }
-
         #region HTTP 升级
         [Fact]
         public void HttpUpgradeStartsHfsAndSendsTheUrlFromTheDialog()
         {
-            Sql("update HttpInfoTB set HttpIP='127.0.0.1', HttpPort=80, HttpFName='image_zd.dd'");
-            peer.Replies[275] = Bytes(new DeviceStruct.FEEDBACK_STATUS_T { Hdr = Hdr(275), iStatus = 1 });
+            Ui.Sql("update HttpInfoTB set HttpIP='127.0.0.1', HttpPort=80, HttpFName='image_zd.dd'");
+            // 升级文件放在程序旁；对端像设备那样下载命令中的地址，取到该文件的字节时回复 1，否则 0
+            string image = Path.Combine(Application.StartupPath, "new_zd.dd");
+            File.WriteAllBytes(image, Enumerable.Range(0, 3000).Select(i => (byte)(i * 7)).ToArray());
+            peer.Answers[275] = req =>
+            {
+                if (req.Length < Marshal.SizeOf(typeof(DeviceStruct.SET_UPGRADE_CMD_T)))
+                    return null;
+                string url = ((DeviceStruct.SET_UPGRADE_CMD_T)CommonFun.BytesToStruts(req, typeof(DeviceStruct.SET_UPGRADE_CMD_T))).wszAppUrl;
+                int status = 0;
+                try
+                {
+                    using (WebClient web = new WebClient { Proxy = null })
+                        status = web.DownloadData(url).SequenceEqual(File.ReadAllBytes(image)) ? 1 : 0;
+                }
+                catch (WebException) { }
+                return Bytes(new DeviceStruct.FEEDBACK_STATUS_T { Hdr = Hdr(275), iStatus = status });
+            };
             Open();
             string shown = null;
-            bool hfsUp = false;
             List<string> seen = Ui.Run(() => Ui.Click(frm, "btnotherHandUp"), keepOpenMs: 60000, onForm: f =>
             {
                 shown = Ui.Get<TextBox>(f, "edtIP").Text + ":" + Ui.Get<TextBox>(f, "edtPort").Text + "/" + Ui.Get<TextBox>(f, "edtFName").Text;
-                hfsUp = Ui.Pump(() => Listening("127.0.0.1", 80), 10000);
+                Ui.Pump(() => Listening("127.0.0.1", 80), 10000);
                 Ui.Get<TextBox>(f, "edtPort").Text = "八十";
                 Ui.Click(f, "btnSend");
                 Ui.Get<TextBox>(f, "edtPort").Text = "80";
@@ -158,12 +163,12 @@ namespace ConfiguteTool.Tests
                 Ui.Click(f, "btnSend");
                 f.Close();
             });
+            File.Delete(image);
             Assert.Equal("127.0.0.1:80/image_zd.dd", shown);
-            Assert.True(hfsUp);
             Assert.Equal(new[] { "保存Http信息失败，请输入正确的格式！", "执行成功" }, seen);
             DeviceStruct.SET_UPGRADE_CMD_T cmd = (DeviceStruct.SET_UPGRADE_CMD_T)peer.Last(275, typeof(DeviceStruct.SET_UPGRADE_CMD_T));
             Assert.Equal("http://127.0.0.1:80/new_zd.dd", cmd.wszAppUrl);
-            Assert.Equal("127.0.0.1|80|new_zd.dd", Sql("select * from HttpInfoTB"));
+            Assert.Equal("127.0.0.1|80|new_zd.dd", Ui.Sql("select * from HttpInfoTB"));
         }
 
         [Fact]

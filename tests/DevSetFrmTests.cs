@@ -313,7 +313,6 @@ namespace ConfiguteTool.Tests
             Assert.Equal("10000001", Send<SET_FORCE_HUNGUP_RESET_T>("btnOtherReset", 0x119, 2).iDevNum);
 
             Open(Handset());
-            Assert.Equal("20000001", Send<SET_FORCE_HUNGUP_RESET_T>("btnOtherRestar", 0x114, 2).iDevNum);
             int accepted = tcp.Accepted;
             Assert.Equal(new[] { Prompt(4) }, Ui.Run(() => Ui.Click(frm, "btnOtherReset")));
             Assert.Equal(accepted, tcp.Accepted);

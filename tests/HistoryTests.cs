@@ -66,8 +66,19 @@ namespace ConfiguteTool.Tests
         [Fact]
         public void DeviceGridExportReportsSuccessAndFailure()
         {
+            using (LoopbackDevice device = new LoopbackDevice())
+            {
+                device.Records.Add(LoopbackDevice.Terminal("10000007", "127.0.0.7", "00:1a:00:00:00:07"));
+                Ui.Click(frm, "btnScan");
+                Assert.True(Ui.Pump(() => Ui.Get<DataGridView>(frm, "dgvDevInfo").Rows.Count == 1));
+            }
             Assert.Equal(frm.promptStrList[3], Ui.Run(() => Ui.Click(frm, "btnExportExl"), file: file).Last());
-            Assert.True(File.Exists(file));
+            // 设备表格的可见列（DNS 列隐藏），每行一台设备
+            Assert.Equal(new[]
+            {
+                "授权码\t设备名称\tIP地址\t网关\t子网掩码\t服务器IP\t设备MAC\t版本号\tDevType\tDHCP\t终端DHCP",
+                "10000007\t终端10000007\t127.0.0.7\t10.77.0.1\t255.255.255.0\t10.77.0.9\t00:1a:00:00:00:07\t2.1.37\t1\t0\t1"
+            }, File.ReadAllLines(file, System.Text.Encoding.GetEncoding("gb2312")));
             Assert.Equal(frm.promptStrList[4], Ui.Run(() => Ui.Click(frm, "btnExportExl"), file: "/nonexistent-dir/x.xls").Last());
         }
     }

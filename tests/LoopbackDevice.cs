@@ -105,12 +105,13 @@ namespace ConfiguteTool.Tests
 {
     /// <summary>
     /// 测试用的回环对端：在 127.0.0.2:34952 上收设置窗口的 TCP 命令，记下每条命令（按 iCmdType），
-    /// 对 Replies 中有的命令类型回复给定字节。
+    /// 对 Replies 中有的命令类型回复给定字节，对 Answers 中有的回复其函数由已收到的字节算出的结果（null 时接着收）。
     /// </summary>
     sealed class LoopbackTcpDevice : IDisposable
     {
         public const string IP = "127.0.0.2";
         public readonly Dictionary<int, byte[]> Replies = new Dictionary<int, byte[]>();
+        public readonly Dictionary<int, Func<byte[], byte[]>> Answers = new Dictionary<int, Func<byte[], byte[]>>();
         private readonly List<KeyValuePair<int, byte[]>> received = new List<KeyValuePair<int, byte[]>>();
         private readonly TcpListener listener = new TcpListener(IPAddress.Parse(IP), 34952);
         private int accepted;
@@ -145,7 +146,9 @@ namespace ConfiguteTool.Tests
                             {
                                 data.AddRange(new ArraySegment<byte>(buf, 0, n));
                                 byte[] reply;
-                                if (data.Count >= 16 && Replies.TryGetValue(BitConverter.ToInt32(data.ToArray(), 4), out reply))
+                                Func<byte[], byte[]> answer;
+                                int cmd = data.Count >= 16 ? BitConverter.ToInt32(data.ToArray(), 4) : 0;
+                                if (Replies.TryGetValue(cmd, out reply) || Answers.TryGetValue(cmd, out answer) && (reply = answer(data.ToArray())) != null)
                                     ns.Write(reply, 0, reply.Length);
                             }
                         }

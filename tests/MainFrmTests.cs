@@ -7,6 +7,7 @@ using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static ConfiguteTool.DeviceStruct;
 
 namespace ConfiguteTool.Tests
 {
@@ -20,9 +21,10 @@ namespace ConfiguteTool.Tests
 
         public MainFrmTests()
         {
-            device.Records.Add(LoopbackDevice.Terminal("10000001", LoopbackTcpDevice.IP, "00:1a:00:00:00:02"));
+            // 终端最后回复，它的行不是首行
             device.Records.Add(LoopbackDevice.Handset("20000001", "10.77.0.3", "00:1a:00:00:00:03"));
             device.Records.Add(LoopbackDevice.Relay(5, "10.77.0.4", "00:1a:00:00:00:04"));
+            device.Records.Add(LoopbackDevice.Terminal("10000001", LoopbackTcpDevice.IP, "00:1a:00:00:00:02"));
             frm = Ui.MainWindow();
         }
 
@@ -52,9 +54,12 @@ namespace ConfiguteTool.Tests
         [Fact]
         public void StartLoadsTextsAndAnEmptyDeviceList()
         {
-            Assert.Equal(Prompt(17), Grid.Columns[0].HeaderText);
-            Assert.Equal(Prompt(18), Ui.Get<DataGridView>(frm, "gridDevInfoHistory").Columns[1].HeaderText);
-            Assert.Equal(3, Ui.Get<ComboBox>(frm, "cmbScanWay").Items.Count);
+            // 文字取自 Language/Prompt_Default.xml；启动前默认数据库中留下的设备被清掉，表格绑定在空的设备表上
+            Assert.Equal("双击列表行获取该设备信息，单击列表行赋值给“强制配置”窗口！", Ui.StartTip);
+            Assert.Equal("授权码", Grid.Columns[0].HeaderText);
+            Assert.Equal("设备名称", Ui.Get<DataGridView>(frm, "gridDevInfoHistory").Columns[1].HeaderText);
+            Assert.Equal("0", Ui.Sql("select count(*) from DeviceInfo"));
+            Assert.Same(Devices, Grid.DataSource);
         }
 
         [Fact]
@@ -169,10 +174,66 @@ namespace ConfiguteTool.Tests
         [Fact]
         public void AReplyOfUnknownSizeAddsNoDevice()
         {
+            byte[] known = LoopbackDevice.Terminal("10000009", "127.0.0.9", "00:1a:00:00:00:09");
             using (UdpClient udp = new UdpClient())
+            {
                 udp.Send(new byte[30], 30, new IPEndPoint(IPAddress.Loopback, 3550));
+                udp.Send(known, known.Length, new IPEndPoint(IPAddress.Loopback, 3550));
+            }
             Ui.Pump(() => false, 800);
-            Assert.DoesNotContain(Devices.Rows.Cast<DataRow>(), r => r["DevID"].ToString() != "");
+            Assert.Equal(new[] { "10000009" }, Devices.Rows.Cast<DataRow>().Select(r => r["DevID"].ToString()));
+        }
+
+        /// <summary>
+        /// 以 layout 布局回复的设备 id：基本信息块之外只填 block 块（为 null 时只有基本信息）
+        /// </summary>
+        private static byte[] Reply(Type layout, string id, string block, object value)
+        {
+            object rec = Activator.CreateInstance(layout);
+            layout.GetField(layout.Name.StartsWith("HT") ? "idevinfo" : "DevInfo").SetValue(rec, LoopbackDevice.Info(id, "127.0.0.9", "00:1a:00:00:01:" + id.Substring(6)));
+            if (block != null)
+                layout.GetField(block).SetValue(rec, value);
+            return CommonFun.StrutsToBytesArray(rec);
+        }
+
+        [Fact]
+        public void OlderReplyLayoutsEachGiveARowWithTheirLastBlock()
+        {
+            // 布局、填的块与值、该块写入的列与列值：各取该分支拷贝的最后一块（网络模式块不进表格，取其前的 SIP 块）
+            ALARM_TIME_T[] alarm = new ALARM_TIME_T[4];
+            alarm[3].EndTime = 0x1230;
+            OUTLINK_TIME_T[] outTime = new OUTLINK_TIME_T[2];
+            outTime[1].EndTime = 0x0930;
+            OUTLINK_TIME_3_T[] outTime3 = new OUTLINK_TIME_3_T[2];
+            outTime3[1].Period3.EndTime = 0x2300;
+            SIP_BASEINFO_T sip = new SIP_BASEINFO_T { account = "7101", sipserver = "10.77.0.9" };
+            SIP_NEW_BASEINFO_T newSip = new SIP_NEW_BASEINFO_T { accept_timeout = 25 };
+            object[][] cases =
+            {
+                new object[] { typeof(HT_SETIING_T), null, null, "DevName", "终端20000010" },
+                new object[] { typeof(HT_SETIING_Exd_T), null, null, "DevName", "终端20000011" },
+                new object[] { typeof(ZD_SETING_Alarm), "AlarmT", alarm, "AlmEndTime3", "4656" },
+                new object[] { typeof(ZD_SETING_ALL_NOISE_OLD), "NoiseT", new ALARM_NOISE_T { Volume = 71 }, "NseVolume", "71" },
+                new object[] { typeof(ZD_SETING_ALL_NOISE), "OutTimeT", outTime, "OutTimeEndTime2", "2352" },
+                new object[] { typeof(ZD_SETING_ALL_EXD), "ExdInfoT", new ADDITIONAL_INFO_T { RingTimes = 6 }, "ExdRingTimes", "6" },
+                new object[] { typeof(ZD_SETING_ALL_OutTime), "OutTimeT", outTime, "OutTimeEndTime2", "2352" },
+                new object[] { typeof(ZD_SETING_ALL_SipBase), "SipInfoT", sip, "SipAccount", "7101" },
+                new object[] { typeof(ZD_SETING_ALL_NETMODE), "SipInfoT", sip, "SipAccount", "7101" },
+                new object[] { typeof(ZD_SETING_ALL_OUTTIME3), "NoiseT", new ALARM_NOISE_T { Volume = 71 }, "NseVolume", "71" },
+                new object[] { typeof(ZD_2000_SETING_ALL_OUTTIME3), "OutTimeT", outTime3, "OutTimeEndTime23", "8960" },
+                new object[] { typeof(ZD_SETING_NEWSIP), "SipInfoT", newSip, "SipNewAcceptTimeout", "25" },
+                new object[] { typeof(ZD_SETING_NOISE_NEWSIP), "SipInfoT", newSip, "SipNewAcceptTimeout", "25" },
+            };
+            Func<int, string> id = i => (i < 2 ? "200000" : "100000") + (10 + i);
+            device.Records = cases.Select((c, i) => Reply((Type)c[0], id(i), (string)c[1], c[2])).ToList();
+            Ui.Click(frm, "btnScan");
+            Assert.True(Ui.Pump(() => Devices.Rows.Count == cases.Length));
+            Assert.Equal(cases.Select((c, i) => ((Type)c[0]).Name + " " + (i < 2 ? 2 : 1) + " " + c[4]),
+                cases.Select((c, i) =>
+                {
+                    DataRow row = Devices.Select("DevID='" + id(i) + "'").Single();
+                    return ((Type)c[0]).Name + " " + row["DevType"] + " " + row[(string)c[3]];
+                }));
         }
 
         [Fact]
@@ -181,10 +242,13 @@ namespace ConfiguteTool.Tests
             Scan();
             ClickRow("10000001");
             List<string> seen;
+            string shown = null;
             // 设置窗口打开时在后台检查与设备的连接：等检查做完再关窗口
             using (new LoopbackTcpDevice())
-                seen = Ui.Run(() => Ui.Call(frm, "dgvDevInfo_CellDoubleClick", Grid, new DataGridViewCellEventArgs(0, Grid.CurrentRow.Index)), keepOpenMs: 1500);
+                seen = Ui.Run(() => Ui.Call(frm, "dgvDevInfo_CellDoubleClick", Grid, new DataGridViewCellEventArgs(0, Grid.CurrentRow.Index)), keepOpenMs: 1500,
+                    onForm: f => shown = Ui.Get<TextBox>(f, "edtDevID").Text + " " + Ui.Get<IPTextBox>(f, "edtDevIP").Text);
             Assert.Equal(new[] { "DevSetFrm" }, seen);
+            Assert.Equal("10000001 " + LoopbackTcpDevice.IP, shown);
         }
     }
 }

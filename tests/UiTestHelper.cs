@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -15,8 +16,14 @@ namespace ConfiguteTool.Tests
         private static MainFrm main;
 
         /// <summary>
+        /// 主窗口启动后设备表格上的提示
+        /// </summary>
+        public static string StartTip;
+
+        /// <summary>
         /// 整个测试进程只开一个主窗口（扫描组指向 127.0.0.2，回复在回环上收），与程序本身一样：
-        /// 每个主窗口都留下一个不退出的接收线程，有两个以上时 Mono 退不出进程。各测试用前清空它的表格
+        /// 每个主窗口都留下一个不退出的接收线程，有两个以上时 Mono 退不出进程。启动前默认数据库中留有一台设备。
+        /// 各测试用前清空它的表格
         /// </summary>
         public static MainFrm MainWindow()
         {
@@ -24,8 +31,10 @@ namespace ConfiguteTool.Tests
             {
                 Properties.Settings.Default["ScanGroupIP"] = "127.0.0.2";
                 Properties.Settings.Default["ReplyGroupIP"] = "127.0.0.1";
+                Sql("insert into DeviceInfo (DevID, DevType) values ('19999999', 1)");
                 main = new MainFrm();
                 main.Show();
+                StartTip = Get<ToolTip>(main, "tipMain").GetToolTip(Get<DataGridView>(main, "dgvDevInfo"));
             }
             Get<System.Data.DataSet>(main, "dataDS").Tables["DeviceInfo"].Rows.Clear();
             Get<MainFrmClass.HistoryDevice>(main, "history_CS").ClearGrid();
@@ -33,6 +42,21 @@ namespace ConfiguteTool.Tests
             Get<ComboBox>(main, "cmbScanWay").SelectedIndex = 0;
             Get<ToolTip>(main, "tipMain").SetToolTip(Get<DataGridView>(main, "dgvDevInfo"), "");
             return main;
+        }
+
+        /// <summary>
+        /// 以 sqlite3 在程序旁的 ScanInfoDB.mdb 上执行 sql，返回其输出
+        /// </summary>
+        public static string Sql(string sql)
+        {
+            ProcessStartInfo psi = new ProcessStartInfo("sqlite3", "\"" + Application.StartupPath + "/ScanInfoDB.mdb\" \"" + sql + "\"")
+            { UseShellExecute = false, RedirectStandardOutput = true };
+            using (Process p = Process.Start(psi))
+            {
+                string output = p.StandardOutput.ReadToEnd().Trim();
+                p.WaitForExit();
+                return output;
+            }
         }
 
         /// <summary>
