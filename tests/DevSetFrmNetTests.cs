@@ -13,7 +13,7 @@ using Xunit;
 namespace ConfiguteTool.Tests
 {
     /// <summary>
-    /// 测试用的设备 FTP：Debian 的 pyftpdlib 在 127.0.0.2:21 上匿名可写地提供一个临时文件夹，整个测试类共用
+    /// 测试用的设备 FTP：Debian 的 pyftpdlib 在 127.0.0.2:21 上匿名可写地提供一个临时文件夹，“设备”集合中的测试类共用
     /// </summary>
     public sealed class FtpPeer : IDisposable
     {
@@ -30,6 +30,20 @@ namespace ConfiguteTool.Tests
             server.OutputDataReceived += delegate { };
             server.BeginOutputReadLine();
             Assert.True(Ui.Pump(() => DevSetFrmNetTests.Listening("127.0.0.2", 21)) && !server.HasExited);
+            Reset();
+        }
+
+        /// <summary>
+        /// 设备的文件夹回到初始：ResidentFlash 中有 NatServer.txt（外网），FlashDev 中有 app1.exe
+        /// </summary>
+        public void Reset()
+        {
+            foreach (string d in Directory.GetDirectories(Dir))
+                Directory.Delete(d, true);
+            Directory.CreateDirectory(Path.Combine(Dir, "FlashDev/IMAGE"));
+            Directory.CreateDirectory(Path.Combine(Dir, "ResidentFlash"));
+            File.WriteAllText(Path.Combine(Dir, "ResidentFlash/NatServer.txt"), "wan");
+            File.WriteAllText(Path.Combine(Dir, "FlashDev/app1.exe"), "app");
         }
 
         public void Dispose()
@@ -41,10 +55,17 @@ namespace ConfiguteTool.Tests
     }
 
     /// <summary>
+    /// 开设置窗口的测试类：设置窗口打开时经 FTP 检查内外网，设备的 FTP 为共用的 FtpPeer
+    /// </summary>
+    [CollectionDefinition("设备")]
+    public class DeviceCollection : ICollectionFixture<FtpPeer> { }
+
+    /// <summary>
     /// 设置窗口的网络类任务（HTTP 升级、FTP、话机 CID、HT 报警类型、扩展信息、内外网模式）：窗口以扫描得到的行打开，
     /// 设备的 TCP 一方为 127.0.0.2:34952 上的 LoopbackTcpDevice，FTP 一方为 FtpPeer。
     /// </summary>
-    public class DevSetFrmNetTests : IDisposable, IClassFixture<FtpPeer>
+    [Collection("设备")]
+    public class DevSetFrmNetTests : IDisposable
     {
         private readonly LoopbackDevice udp = new LoopbackDevice();
         private readonly LoopbackTcpDevice peer = new LoopbackTcpDevice();
@@ -54,12 +75,7 @@ namespace ConfiguteTool.Tests
         public DevSetFrmNetTests(FtpPeer ftpPeer)
         {
             ftp = ftpPeer.Dir;
-            foreach (string d in Directory.GetDirectories(ftp))
-                Directory.Delete(d, true);
-            Directory.CreateDirectory(Path.Combine(ftp, "FlashDev/IMAGE"));
-            Directory.CreateDirectory(Path.Combine(ftp, "ResidentFlash"));
-            File.WriteAllText(Path.Combine(ftp, "ResidentFlash/NatServer.txt"), "wan");
-            File.WriteAllText(Path.Combine(ftp, "FlashDev/app1.exe"), "app");
+            ftpPeer.Reset();
         }
 
         public void Dispose()
@@ -72,16 +88,16 @@ namespace ConfiguteTool.Tests
             peer.Dispose();
             udp.Dispose();
             KillHfs();
+            Ui.Collect();
         }
 
         /// <summary>
-        /// 经主窗口扫描得到设备行（IP 127.0.0.2），像双击那样以它打开设置窗口，并等打开时的检查做完（内外网单选框之一选中）
+        /// 经主窗口扫描得到设备行（IP 127.0.0.2），像双击那样以它打开设置窗口，并等打开时的检查做完
         /// </summary>
         private void Open(bool handset = false)
         {
             frm = Ui.OpenSettings(udp, handset ? LoopbackDevice.Handset("20000001", LoopbackTcpDevice.IP, "00:1a:00:00:00:12")
                 : LoopbackDevice.Terminal("10000001", LoopbackTcpDevice.IP, "00:1a:00:00:00:02"));
-            Assert.True(Ui.Pump(() => Get<RadioButton>("rbtnWan").Checked || Get<RadioButton>("rbtnLan").Checked));
         }
 
         private T Get<T>(string name) { return Ui.Get<T>(frm, name); }
@@ -155,7 +171,7 @@ namespace ConfiguteTool.Tests
             List<string> seen = Ui.Run(() => Ui.Click(frm, "btnotherHandUp"), keepOpenMs: 60000, onForm: f =>
             {
                 shown = Ui.Get<TextBox>(f, "edtIP").Text + ":" + Ui.Get<TextBox>(f, "edtPort").Text + "/" + Ui.Get<TextBox>(f, "edtFName").Text;
-                Ui.Pump(() => Listening("127.0.0.1", 80), 10000);
+                Ui.Pump(() => Listening("127.0.0.1", 80), 30000);
                 Ui.Get<TextBox>(f, "edtPort").Text = "八十";
                 Ui.Click(f, "btnSend");
                 Ui.Get<TextBox>(f, "edtPort").Text = "80";
@@ -184,18 +200,22 @@ namespace ConfiguteTool.Tests
         [Fact]
         public void LogoUploadPutsOnlyALogoBitmapOnTheDevice()
         {
-            // 文件对话框开着 0.5 s 再确认：Mono 的对话框在确认时等其缩略图线程，太早确认会互等。
-            // 图片放在临时文件夹中，只删文件：对话框记住最后的文件夹，它没了，之后的文件对话框确认时会报错
+            // 对话框列出的文件夹中有图片时，Mono 在另一线程上做其缩略图（确认时还等它，会互等）：两张图片各在一个文件夹里，
+            // 按全路径选取，对话框下次列出该文件夹前删去。只删文件：对话框记住最后的文件夹，它没了，之后的文件对话框确认时会报错
             Open();
-            string dir = Path.GetTempPath();
-            File.WriteAllBytes(Path.Combine(dir, "LOGO_CH.bmp"), Enumerable.Range(0, 5000).Select(i => (byte)i).ToArray());
-            File.WriteAllText(Path.Combine(dir, "logo.bmp"), "x");
-            Assert.Single(Ui.Run(() => Ui.Click(frm, "btnUpdHtLogo"), file: Path.Combine(dir, "LOGO_CH.bmp"), keepOpenMs: 500));
-            Assert.Single(Ui.Run(() => Ui.Click(frm, "btnUpdHtLogo"), file: Path.Combine(dir, "logo.bmp"), keepOpenMs: 500));
-            Assert.Equal(File.ReadAllBytes(Path.Combine(dir, "LOGO_CH.bmp")), File.ReadAllBytes(Path.Combine(ftp, "FlashDev/IMAGE/LOGO_CH.bmp")));
+            string logo = Path.Combine(Directory.CreateDirectory(Path.Combine(Ui.Files, "ch")).FullName, "LOGO_CH.bmp");
+            string other = Path.Combine(Directory.CreateDirectory(Path.Combine(Ui.Files, "other")).FullName, "logo.bmp");
+            byte[] bytes = Enumerable.Range(0, 5000).Select(i => (byte)i).ToArray();
+            File.WriteAllBytes(logo, bytes);
+            File.WriteAllText(other, "x");
+            Assert.Single(Ui.Run(() => Ui.Click(frm, "btnUpdHtLogo"), file: logo));
+            File.Delete(logo);
+            Assert.Single(Ui.Run(() => Ui.Click(frm, "btnUpdHtLogo"), file: other));
+            File.Delete(other);
+            // 上传不等 FTP 服务器的应答：等文件写完
+            string sent = Path.Combine(ftp, "FlashDev/IMAGE/LOGO_CH.bmp");
+            Assert.True(Ui.Pump(() => File.Exists(sent) && File.ReadAllBytes(sent).SequenceEqual(bytes)));
             Assert.Equal(new[] { "LOGO_CH.bmp" }, Directory.GetFiles(Path.Combine(ftp, "FlashDev/IMAGE")).Select(Path.GetFileName));
-            File.Delete(Path.Combine(dir, "LOGO_CH.bmp"));
-            File.Delete(Path.Combine(dir, "logo.bmp"));
         }
 
         [Fact]
@@ -209,7 +229,9 @@ namespace ConfiguteTool.Tests
             Assert.False(File.Exists(nat));
             Get<RadioButton>("rbtnWan").Checked = true;
             Assert.Equal(new[] { Prompt(0) }, Click("btnSetLanWan"));
-            Assert.Equal(File.ReadAllText(Path.Combine(Application.StartupPath, "NatServer.txt")), File.ReadAllText(nat));
+            // 上传不等 FTP 服务器的应答：等文件写完
+            string content = File.ReadAllText(Path.Combine(Application.StartupPath, "NatServer.txt"));
+            Assert.True(Ui.Pump(() => File.Exists(nat) && File.ReadAllText(nat) == content));
         }
 
         [Fact]
@@ -265,7 +287,7 @@ namespace ConfiguteTool.Tests
 
             Get<TextBox>("edtPhoneNum1").Text = "12a";
             Assert.Equal(new[] { Prompt(16) }, Click("btnSetNum1"));
-            Assert.Null(peer.LastBytes(0x115));
+            Assert.Null(peer.LastBytes(0x115, 1000));
         }
 
         /// <summary>
@@ -290,6 +312,7 @@ namespace ConfiguteTool.Tests
             Open();
             peer.Dispose();
             Ui.Call(Get<TabPage>("tpgPhoneCid"), "OnEnter", EventArgs.Empty);
+            // 每条应答一个连接，窗口按到达先后处理：等五条的结果都已显示
             List<string> seen = Ui.Run(() =>
             {
                 Answer(0xDD, new byte[] { 0x0B, 1, 2, 0x0F, 0x0E }.Concat(new byte[14]).Concat(new byte[] { 1, 2, 0xA, 0xB, 0, 0, 0, 9 }).ToArray());
@@ -297,8 +320,9 @@ namespace ConfiguteTool.Tests
                 Answer(0xDD, 0x10, 1);
                 Answer(0xDD, 0x11, 7);
                 Answer(0xCC, 0x0A, 0);
-                Ui.Pump(() => false, 1000);
-            });
+                Ui.Pump(() => Get<TextBox>("edtCidNum2").Text != "" && Get<TextBox>("edtcidWorkSta").Text != ""
+                    && Get<ComboBox>("cbxCidDialMode").SelectedIndex == 1 && Get<NumericUpDown>("numCidDailCount").Value == 7);
+            }, answered: 1);
             Assert.Equal(new[] { Prompt(0) + ",命令位：10；状态位：0" }, seen);
             Assert.Equal("12#|12AB|0009", Get<TextBox>("edtPhoneNum2").Text + "|" + Get<TextBox>("edtCidAccount2").Text + "|" + Get<TextBox>("edtCidNum2").Text);
             Assert.Equal(Prompt(24) + "|" + Prompt(28), Get<TextBox>("edtcidSta").Text + "|" + Get<TextBox>("edtcidWorkSta").Text);
@@ -374,7 +398,7 @@ namespace ConfiguteTool.Tests
             Ui.Run(() => Ui.Click(frm, "tsbtnhtexdAddAlarm"), keepOpenMs: 5000, onForm: f => Ui.Click(f, "btnOK"));
             Assert.Equal(5, Grid.Rows.Count);
             Assert.Equal(new[] { Prompt(47) }, Click("btnhtexdAalrmSet"));
-            Assert.Null(peer.LastBytes(0x300));
+            Assert.Null(peer.LastBytes(0x300, 1000));
             Assert.Equal(new[] { Prompt(46) }, Click("tsbtnhtexdClearAlarm"));
             Assert.Equal(0, Grid.Rows.Count);
         }

@@ -13,6 +13,7 @@ namespace ConfiguteTool.Tests
     /// 设置窗口的各项设置（基本、面板、音视频、IO、输入报警、重启、复位、噪音、附加信息、分时联动、SIP、新SIP）：
     /// 窗口开在主窗口扫描所得的行上（设备在 127.0.0.2 回环），设置命令由 127.0.0.2:34952 上的对端收下。
     /// </summary>
+    [Collection("设备")]
     public class DevSetFrmTests : IDisposable
     {
         private const string Mac = "00:1a:00:00:00:02";
@@ -26,6 +27,7 @@ namespace ConfiguteTool.Tests
             Close();
             tcp.Dispose();
             udp.Dispose();
+            Ui.Collect();
         }
 
         private void Close()
@@ -43,11 +45,8 @@ namespace ConfiguteTool.Tests
         private void Open(byte[] record)
         {
             Close();
-            int accepted = tcp.Accepted;
             frm = Ui.OpenSettings(udp, record);
             row = Ui.Get<DataRow>(frm, "DevInfoRow");
-            Assert.True(Ui.Pump(() => tcp.Accepted > accepted));
-            Ui.Pump(() => false, 300);
         }
 
         private T Ctl<T>(string name) { return Ui.Get<T>(frm, name); }

@@ -15,7 +15,7 @@ namespace ConfiguteTool.Tests
         private readonly MainFrm frm;
         private readonly MainFrmClass.HistoryDevice history;
         private readonly DataGridView grid;
-        private readonly string file = Path.Combine(Path.GetTempPath(), "history-test.xls");
+        private readonly string file = Path.Combine(Ui.Files, "history-test.xls");
 
         public HistoryTests()
         {
@@ -31,6 +31,7 @@ namespace ConfiguteTool.Tests
         public void Dispose()
         {
             File.Delete(file);
+            Ui.Collect();
         }
 
         private List<string> Rows()

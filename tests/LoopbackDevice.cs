@@ -104,7 +104,7 @@ namespace ConfiguteTool.Tests
 namespace ConfiguteTool.Tests
 {
     /// <summary>
-    /// 测试用的回环对端：在 127.0.0.2:34952 上收设置窗口的 TCP 命令，记下每条命令（按 iCmdType），
+    /// 测试用的回环对端：在 127.0.0.2:34952 上收设置窗口的 TCP 命令（每个连接一个线程），记下每条命令（按 iCmdType），
     /// 对 Replies 中有的命令类型回复给定字节，对 Answers 中有的回复其函数由已收到的字节算出的结果（null 时接着收）。
     /// </summary>
     sealed class LoopbackTcpDevice : IDisposable
@@ -115,6 +115,7 @@ namespace ConfiguteTool.Tests
         private readonly List<KeyValuePair<int, byte[]>> received = new List<KeyValuePair<int, byte[]>>();
         private readonly TcpListener listener = new TcpListener(IPAddress.Parse(IP), 34952);
         private int accepted;
+        private int open;
 
         /// <summary>
         /// 已接受的连接数（含不发数据的连接探测）
@@ -133,30 +134,10 @@ namespace ConfiguteTool.Tests
             {
                 while (true)
                 {
-                    using (TcpClient c = listener.AcceptTcpClient())
-                    {
-                        Interlocked.Increment(ref accepted);
-                        NetworkStream ns = c.GetStream();
-                        ns.ReadTimeout = 300;
-                        List<byte> data = new List<byte>();
-                        byte[] buf = new byte[4096];
-                        try
-                        {
-                            for (int n; (n = ns.Read(buf, 0, buf.Length)) > 0; )
-                            {
-                                data.AddRange(new ArraySegment<byte>(buf, 0, n));
-                                byte[] reply;
-                                Func<byte[], byte[]> answer;
-                                int cmd = data.Count >= 16 ? BitConverter.ToInt32(data.ToArray(), 4) : 0;
-                                if (Replies.TryGetValue(cmd, out reply) || Answers.TryGetValue(cmd, out answer) && (reply = answer(data.ToArray())) != null)
-                                    ns.Write(reply, 0, reply.Length);
-                            }
-                        }
-                        catch (System.IO.IOException) { }
-                        if (data.Count >= 16)
-                            lock (received)
-                                received.Add(new KeyValuePair<int, byte[]>(BitConverter.ToInt32(data.ToArray(), 4), data.ToArray()));
-                    }
+                    TcpClient c = listener.AcceptTcpClient();
+                    Interlocked.Increment(ref accepted);
+                    Interlocked.Increment(ref open);
+                    new Thread(() => Serve(c)) { IsBackground = true }.Start();
                 }
             }
             catch (SocketException) { }
@@ -164,7 +145,38 @@ namespace ConfiguteTool.Tests
         }
 
         /// <summary>
-        /// 最后收到的一条 cmd 类型命令（最多等 2 秒），按 type 还原；没有则为 null
+        /// 一个连接：收到对方关闭为止（连接探测不发数据即关闭），命令在关闭时记下
+        /// </summary>
+        private void Serve(TcpClient c)
+        {
+            using (c)
+            {
+                NetworkStream ns = c.GetStream();
+                ns.ReadTimeout = 10000;
+                List<byte> data = new List<byte>();
+                byte[] buf = new byte[4096];
+                try
+                {
+                    for (int n; (n = ns.Read(buf, 0, buf.Length)) > 0; )
+                    {
+                        data.AddRange(new ArraySegment<byte>(buf, 0, n));
+                        byte[] reply;
+                        Func<byte[], byte[]> answer;
+                        int cmd = data.Count >= 16 ? BitConverter.ToInt32(data.ToArray(), 4) : 0;
+                        if (Replies.TryGetValue(cmd, out reply) || Answers.TryGetValue(cmd, out answer) && (reply = answer(data.ToArray())) != null)
+                            ns.Write(reply, 0, reply.Length);
+                    }
+                }
+                catch (System.IO.IOException) { }
+                if (data.Count >= 16)
+                    lock (received)
+                        received.Add(new KeyValuePair<int, byte[]>(BitConverter.ToInt32(data.ToArray(), 4), data.ToArray()));
+            }
+            Interlocked.Decrement(ref open);
+        }
+
+        /// <summary>
+        /// 最后收到的一条 cmd 类型命令（最多等 10 秒），按 type 还原；没有则为 null
         /// </summary>
         public object Last(int cmd, Type type)
         {
@@ -172,18 +184,29 @@ namespace ConfiguteTool.Tests
             return data == null ? null : CommonFun.BytesToStruts(data, type);
         }
 
-        public byte[] LastBytes(int cmd)
+        /// <summary>
+        /// 最后收到的一条 cmd 类型命令的字节，最多等 timeoutMs 毫秒（查没有收到时给短的）
+        /// </summary>
+        public byte[] LastBytes(int cmd, int timeoutMs = 10000)
         {
-            for (int wait = 0; wait < 100; wait++, Thread.Sleep(20))
+            for (DateTime end = DateTime.Now.AddMilliseconds(timeoutMs); ; Thread.Sleep(20))
+            {
                 lock (received)
                     for (int i = received.Count - 1; i >= 0; i--)
                         if (received[i].Key == cmd)
                             return received[i].Value;
-            return null;
+                if (DateTime.Now > end)
+                    return null;
+            }
         }
 
+        /// <summary>
+        /// 等开着的连接都结束（上一条命令已记下），再清空收到的命令
+        /// </summary>
         public void Clear()
         {
+            for (DateTime end = DateTime.Now.AddSeconds(10); Volatile.Read(ref open) > 0 && DateTime.Now < end; )
+                Thread.Sleep(20);
             lock (received)
                 received.Clear();
         }

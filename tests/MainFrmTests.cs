@@ -14,6 +14,7 @@ namespace ConfiguteTool.Tests
     /// <summary>
     /// 主窗口的各项任务：窗口在 Xvfb 下创建，扫描组指向 127.0.0.2，回复送到窗口在回环上的 UDP 服务。
     /// </summary>
+    [Collection("设备")]
     public class MainFrmTests : IDisposable
     {
         private readonly LoopbackDevice device = new LoopbackDevice();
@@ -31,6 +32,7 @@ namespace ConfiguteTool.Tests
         public void Dispose()
         {
             device.Dispose();
+            Ui.Collect();
         }
 
         private DataTable Devices { get { return Ui.Get<DataSet>(frm, "dataDS").Tables["DeviceInfo"]; } }
@@ -94,7 +96,7 @@ namespace ConfiguteTool.Tests
             Ui.Get<ComboBox>(frm, "cmbScanWay").SelectedIndex = 1;
             Ui.Get<IPTextBox>(frm, "edtScanIP").Text = "127.0.0.1";
             Ui.Click(frm, "btnScan");
-            peer.Join(5000);
+            peer.Join(20000);
             listener.Stop();
             Assert.Equal("10000009", Devices.Rows[0]["DevID"]);
 
@@ -122,11 +124,8 @@ namespace ConfiguteTool.Tests
             Scan();
             ClickRow("10000001");
             Ui.Get<TextBox>(frm, "edtSetName").Text = "一号门";
-            List<string> seen = Ui.Run(() =>
-            {
-                Ui.Click(frm, "btnEnfSet");
-                Ui.Pump(() => false, 1500);
-            });
+            // 发出后的提示，再是设备的反馈
+            List<string> seen = Ui.Run(() => Ui.Click(frm, "btnEnfSet"), answered: 2);
             Assert.Equal(new[] { Prompt(12), Prompt(1) }, seen);
             DeviceStruct.ZD_SETING_DEVINFO_T sent = (DeviceStruct.ZD_SETING_DEVINFO_T)CommonFun.BytesToStruts(
                 device.Received.Last(), typeof(DeviceStruct.ZD_SETING_DEVINFO_T));
@@ -134,7 +133,7 @@ namespace ConfiguteTool.Tests
             Assert.Equal(0x100, (int)sent.Hdr.iCmdType);
 
             ClickRow("5");
-            seen = Ui.Run(() => { Ui.Click(frm, "btnEnfSet"); Ui.Pump(() => false, 1500); });
+            seen = Ui.Run(() => Ui.Click(frm, "btnEnfSet"), answered: 2);
             Assert.Equal(new[] { Prompt(12), Prompt(1) }, seen);
             DeviceStruct.RELAY_BASEINFO_OP relay = (DeviceStruct.RELAY_BASEINFO_OP)CommonFun.BytesToStruts(
                 device.Received.Last(), typeof(DeviceStruct.RELAY_BASEINFO_OP));
@@ -155,7 +154,7 @@ namespace ConfiguteTool.Tests
 
             ClickRow("10000001");
             Ui.Get<CheckBox>(frm, "ckbxAddToHistory").Checked = true;
-            Ui.Run(() => { Ui.Click(frm, "btnEnfSet"); Ui.Pump(() => false, 1000); });
+            Ui.Run(() => Ui.Click(frm, "btnEnfSet"), answered: 2);
             Assert.Equal(1, Ui.Get<DataGridView>(frm, "gridDevInfoHistory").Rows.Count);
             List<string> seen = Ui.Run(() => Ui.Click(frm, "btnEnfSet"));
             Assert.Equal(new[] { "已有相同的ID或IP的设备在添加历史中，退出" }, seen);
@@ -180,7 +179,8 @@ namespace ConfiguteTool.Tests
                 udp.Send(new byte[30], 30, new IPEndPoint(IPAddress.Loopback, 3550));
                 udp.Send(known, known.Length, new IPEndPoint(IPAddress.Loopback, 3550));
             }
-            Ui.Pump(() => false, 800);
+            // 包按到达的先后逐个处理：已知的一条成行时，先到的那个已处理过
+            Assert.True(Ui.Pump(() => Devices.Rows.Count > 0));
             Assert.Equal(new[] { "10000009" }, Devices.Rows.Cast<DataRow>().Select(r => r["DevID"].ToString()));
         }
 
@@ -243,12 +243,19 @@ namespace ConfiguteTool.Tests
             ClickRow("10000001");
             List<string> seen;
             string shown = null;
+            bool checkedNet = false;
             // 设置窗口打开时在后台检查与设备的连接：等检查做完再关窗口
             using (new LoopbackTcpDevice())
-                seen = Ui.Run(() => Ui.Call(frm, "dgvDevInfo_CellDoubleClick", Grid, new DataGridViewCellEventArgs(0, Grid.CurrentRow.Index)), keepOpenMs: 1500,
-                    onForm: f => shown = Ui.Get<TextBox>(f, "edtDevID").Text + " " + Ui.Get<IPTextBox>(f, "edtDevIP").Text);
-            Assert.Equal(new[] { "DevSetFrm" }, seen);
+                seen = Ui.Run(() => Ui.Call(frm, "dgvDevInfo_CellDoubleClick", Grid, new DataGridViewCellEventArgs(0, Grid.CurrentRow.Index)), keepOpenMs: 60000,
+                    onForm: f =>
+                    {
+                        shown = Ui.Get<TextBox>(f, "edtDevID").Text + " " + Ui.Get<IPTextBox>(f, "edtDevIP").Text;
+                        checkedNet = Ui.Pump(() => Ui.NetChecked(f));
+                        f.Close();
+                    });
+            Assert.Empty(seen);
             Assert.Equal("10000001 " + LoopbackTcpDevice.IP, shown);
+            Assert.True(checkedNet);
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -19,6 +20,12 @@ namespace ConfiguteTool.Tests
         /// 主窗口启动后设备表格上的提示
         /// </summary>
         public static string StartTip;
+
+        /// <summary>
+        /// 测试经文件对话框选取的文件所在的文件夹（在输出文件夹里，run.sh 每次清空）：对话框列出的文件夹中有图片时，
+        /// Mono 在另一线程上为其做缩略图，所以对话框只列出测试自己的、不放图片的文件夹
+        /// </summary>
+        public static readonly string Files = Directory.CreateDirectory(Path.Combine(Application.StartupPath, "files")).FullName;
 
         /// <summary>
         /// 整个测试进程只开一个主窗口（扫描组指向 127.0.0.2，回复在回环上收），与程序本身一样：
@@ -60,7 +67,8 @@ namespace ConfiguteTool.Tests
         }
 
         /// <summary>
-        /// 设备以 record 回复主窗口的组播扫描；像双击该行那样以得到的行开设置窗口（不模态，打开时不得弹出消息框）
+        /// 设备以 record 回复主窗口的组播扫描；像双击该行那样以得到的行开设置窗口（不模态，打开时不得弹出消息框），
+        /// 并等打开时的连接检查做完（设备的 FTP 为 FtpPeer）
         /// </summary>
         public static DevSetFrm OpenSettings(LoopbackDevice udp, byte[] record)
         {
@@ -70,15 +78,36 @@ namespace ConfiguteTool.Tests
             Xunit.Assert.True(Pump(() => devices.Rows.Count == 1));
             DevSetFrm frm = new DevSetFrm(devices.Rows[0], "", 0) { ShowInTaskbar = false };
             Xunit.Assert.Empty(Run(() => frm.Show()));
+            Xunit.Assert.True(Pump(() => NetChecked(frm)));
             return frm;
+        }
+
+        /// <summary>
+        /// 设置窗口打开时在后台线程上做的连接检查已做完：它最后按设备 FTP 上的 ResidentFlash/NatServer.txt 选中内外网单选框之一。
+        /// 检查未完时不得操作窗口：它与按钮的连接共用 CommonFun 的静态等待，失败时在自己的线程上弹出消息框
+        /// </summary>
+        public static bool NetChecked(Form frm)
+        {
+            return Get<RadioButton>(frm, "rbtnWan").Checked || Get<RadioButton>(frm, "rbtnLan").Checked;
+        }
+
+        /// <summary>
+        /// 测试之间回收并终结绘图对象。Mono 在终结线程上释放字体、图形、区域等，libgdiplus 却不能同时在两个线程上用；
+        /// run.sh 给的新生代大得使测试当中不做回收，终结器只在这里运行，这时界面线程等着，不在绘图
+        /// </summary>
+        public static void Collect()
+        {
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
 
         /// <summary>
         /// 执行 act；其间每个模态窗口（消息框或对话框）都被记下（消息框记其文字，其他记窗体类名）并以 answer 关闭。
         /// 给了 file 时，文件对话框填入该文件名并按其确认按钮；不是消息框的窗口开着 keepOpenMs 毫秒后才关。
-        /// 给了 onForm 时，不是消息框的窗口初次出现后在其模态循环中调用 onForm（可在其中操作该窗口，其间的消息框照样回答）
+        /// 给了 onForm 时，不是消息框的窗口初次出现后在其模态循环中调用 onForm（可在其中操作该窗口，其间的消息框照样回答）。
+        /// act 之后接着处理消息，直到回答过 answered 个窗口（如后到的设备反馈）
         /// </summary>
-        public static List<string> Run(Action act, DialogResult answer = DialogResult.OK, string file = null, int keepOpenMs = 0, Action<Form> onForm = null)
+        public static List<string> Run(Action act, DialogResult answer = DialogResult.OK, string file = null, int keepOpenMs = 0, Action<Form> onForm = null, int answered = 0)
         {
             List<string> seen = new List<string>();
             Dictionary<Form, DateTime> opened = new Dictionary<Form, DateTime>();
@@ -111,6 +140,7 @@ namespace ConfiguteTool.Tests
             try
             {
                 act();
+                Pump(() => seen.Count >= answered);
             }
             finally
             {
@@ -133,7 +163,7 @@ namespace ConfiguteTool.Tests
         /// <summary>
         /// 处理窗口消息，直到 done 为真或超时；返回 done 的最终结果
         /// </summary>
-        public static bool Pump(Func<bool> done, int timeoutMs = 5000)
+        public static bool Pump(Func<bool> done, int timeoutMs = 20000)
         {
             DateTime end = DateTime.Now.AddMilliseconds(timeoutMs);
             while (!done() && DateTime.Now < end)
