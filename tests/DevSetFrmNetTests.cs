@@ -13,11 +13,11 @@ using Xunit;
 namespace ConfiguteTool.Tests
 {
     /// <summary>
-    /// 测试用的设备 FTP：Debian 的 pyftpdlib 在 127.0.0.2:21 上匿名可写地提供一个临时文件夹，“设备”集合中的测试类共用
+    /// 测试用的设备 FTP：Debian 的 pyftpdlib 在 127.0.0.2:21 上匿名可写地提供输出文件夹里的 ftp 文件夹，“设备”集合中的测试类共用
     /// </summary>
     public sealed class FtpPeer : IDisposable
     {
-        public readonly string Dir = Path.Combine(Path.GetTempPath(), "cfgftp" + Process.GetCurrentProcess().Id);
+        public readonly string Dir = Path.Combine(Application.StartupPath, "ftp");
         private readonly Process server;
 
         public FtpPeer()
