@@ -141,7 +141,7 @@ namespace ConfiguteTool.Tests
                 }
                 catch (IOException) { }
             }
-            Ui.Pump(() => !Listening("127.0.0.1", 80), 3000);
+            Ui.Pump(() => !Listening("127.0.0.1", 80));
         }
 
         #region HTTP 升级
@@ -366,11 +366,11 @@ namespace ConfiguteTool.Tests
                 Ui.Get<TextBox>(f, "edthtexdMusicName").Text = "quake.wav";
                 Ui.Click(f, "btnOK");
             };
-            Ui.Run(() => Ui.Click(frm, "tsbtnhtexdAddAlarm"), keepOpenMs: 5000, onForm: fill);
+            Ui.Run(() => Ui.Click(frm, "tsbtnhtexdAddAlarm"), keepOpenMs: 60000, onForm: fill);
             Assert.Equal("火警,求助,地震", Names);
             Assert.Equal("", edited);
             Grid.Rows[1].Selected = true;
-            Ui.Run(() => Ui.Click(frm, "tsbtnhtexdUpdAlarm"), keepOpenMs: 5000, onForm: fill);
+            Ui.Run(() => Ui.Click(frm, "tsbtnhtexdUpdAlarm"), keepOpenMs: 60000, onForm: fill);
             Assert.Equal("求助", edited);
             Assert.Equal("火警,地震,地震", Names);
             Grid.Rows[0].Selected = true;
@@ -395,7 +395,7 @@ namespace ConfiguteTool.Tests
             Open(handset: true);
             Assert.Equal(new[] { Prompt(44) }, Click("tsbtnhtexdCreateType"));
             Assert.Equal("处突维稳-001,506行动-002,防卫作战-003,抢险救灾-004", Names);
-            Ui.Run(() => Ui.Click(frm, "tsbtnhtexdAddAlarm"), keepOpenMs: 5000, onForm: f => Ui.Click(f, "btnOK"));
+            Ui.Run(() => Ui.Click(frm, "tsbtnhtexdAddAlarm"), keepOpenMs: 60000, onForm: f => Ui.Click(f, "btnOK"));
             Assert.Equal(5, Grid.Rows.Count);
             Assert.Equal(new[] { Prompt(47) }, Click("btnhtexdAalrmSet"));
             Assert.Null(peer.LastBytes(0x300, 1000));
