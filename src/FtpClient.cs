@@ -282,9 +282,10 @@ namespace ConfiguteTool
                     contentLen = fs.Read(buff, 0, buffLength);
                 }
 
-                request.Abort();
                 fs.Close();
+                // 关流即结束上传，并等服务器确认收完；先 Abort 则服务器丢掉已传的数据
                 strm.Close();
+                request.Abort();
             }
             catch (Exception ee)
             {

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Runtime.InteropServices;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -212,9 +213,7 @@ namespace ConfiguteTool.Tests
             File.Delete(logo);
             Assert.Single(Ui.Run(() => Ui.Click(frm, "btnUpdHtLogo"), file: other));
             File.Delete(other);
-            // 上传不等 FTP 服务器的应答：等文件写完
-            string sent = Path.Combine(ftp, "FlashDev/IMAGE/LOGO_CH.bmp");
-            Assert.True(Ui.Pump(() => File.Exists(sent) && File.ReadAllBytes(sent).SequenceEqual(bytes)));
+            Assert.Equal(bytes, File.ReadAllBytes(Path.Combine(ftp, "FlashDev/IMAGE/LOGO_CH.bmp")));
             Assert.Equal(new[] { "LOGO_CH.bmp" }, Directory.GetFiles(Path.Combine(ftp, "FlashDev/IMAGE")).Select(Path.GetFileName));
         }
 
@@ -229,9 +228,23 @@ namespace ConfiguteTool.Tests
             Assert.False(File.Exists(nat));
             Get<RadioButton>("rbtnWan").Checked = true;
             Assert.Equal(new[] { Prompt(0) }, Click("btnSetLanWan"));
-            // 上传不等 FTP 服务器的应答：等文件写完
-            string content = File.ReadAllText(Path.Combine(Application.StartupPath, "NatServer.txt"));
-            Assert.True(Ui.Pump(() => File.Exists(nat) && File.ReadAllText(nat) == content));
+            Assert.Equal(File.ReadAllText(Path.Combine(Application.StartupPath, "NatServer.txt")), File.ReadAllText(nat));
+        }
+
+        [Fact]
+        public void UploadReturnsWithTheWholeFileOnTheDevice()
+        {
+            // 内外网设置与图标上传所用的上传：返回时文件已完整地在设备上。上传中断时，数据与中断同时等着服务器处理，
+            // 服务器多半先处理中断而得空文件：这在服务器空闲时发生（如用户点按钮时），所以每次上传前让它先空闲 0.2 秒
+            string local = Path.Combine(Ui.Files, "NatServer.txt");
+            File.WriteAllText(local, "nat\n");
+            FtpClient client = new FtpClient(LoopbackTcpDevice.IP, "", "");
+            for (int i = 0; i < 3; i++)
+            {
+                Thread.Sleep(200);
+                Assert.Empty(Ui.Run(() => client.UpLoad(LoopbackTcpDevice.IP, local, "ftp://" + LoopbackTcpDevice.IP + "//ResidentFlash//nat" + i + ".txt")));
+                Assert.Equal("nat\n", File.ReadAllText(Path.Combine(ftp, "ResidentFlash/nat" + i + ".txt")));
+            }
         }
 
         [Fact]
