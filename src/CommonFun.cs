@@ -41,6 +41,7 @@ namespace ConfiguteTool
                     // The connected client goes to the caller, who must close it.
                     return tcpc;
                 }
+                tcpc.Close();
                 return null;
             }
             else
@@ -80,18 +81,21 @@ namespace ConfiguteTool
         }
 
         /// <summary>
-        /// Runs on a thread-pool thread when BeginConnect completes. The finally block always
-        /// signals TimeoutObject, so the waiting thread wakes on failure as well.
+        /// Runs on a thread-pool thread when BeginConnect completes. The finally block signals
+        /// TimeoutObject, so the waiting thread wakes on failure as well.
         /// </summary>
         private static void CallBackMethod(IAsyncResult asyncresult)
         {
+            TcpClient tcpclient = asyncresult.AsyncState as TcpClient;
+            // After a timeout the caller has closed the client and Client is null. Such a late
+            // callback leaves the flag and the event alone, since the next attempt may already
+            // be waiting on them.
+            if (tcpclient.Client == null)
+                return;
             try
             {
                 IsConnectionSuccessful = false;
-                TcpClient tcpclient = asyncresult.AsyncState as TcpClient;
 
-                // After a timeout the caller has closed the client and Client is null, so
-                // EndConnect is skipped and the flag stays false.
                 if (tcpclient.Client != null)
                 {
                     tcpclient.EndConnect(asyncresult);
@@ -171,8 +175,7 @@ namespace ConfiguteTool
         }
         /// <summary>
         /// Walks the tree recursively and sets Text on the listed control types from table, keyed
-        /// by lowercased Name. A name missing from table sets Text to null, which clears the
-        /// control.
+        /// by lowercased Name. A name missing from table leaves the control's text as it is.
         /// </summary>
         public static void SetControlText(Hashtable table, Control.ControlCollection controls)
         {
@@ -188,8 +191,9 @@ namespace ConfiguteTool
                 {
                     SetControlText(table, control.Controls);
                 }
-                if (typeof(Label) == type || typeof(GroupBox) == type || typeof(Button) == type
+                if ((typeof(Label) == type || typeof(GroupBox) == type || typeof(Button) == type
                     || typeof(TabPage) == type || typeof(CheckBox) == type || typeof(RichTextBox) == type)
+                    && table.ContainsKey(control.Name.ToLower()))
                 {
                     //设置对应的字符值
                     control.Text = (string)table[control.Name.ToLower()]; 
@@ -199,8 +203,7 @@ namespace ConfiguteTool
 
         /// <summary>
         /// Replaces cmb's items with Form[Name=frm]/Combobox[Name=cmb.Name]/items/item and selects
-        /// the first one. When the query matches nothing, SelectNodes returns an empty list, not
-        /// null, so Items is cleared and SelectedIndex = 0 throws.
+        /// the first one. When the query matches nothing, the combo keeps its items.
         /// </summary>
         public static void AddCmbItem(string xmlPath, string frm, ComboBox cmb)
         {
@@ -213,7 +216,7 @@ namespace ConfiguteTool
             XmlNode xmlDocumentElement = xmDoc.DocumentElement;
             XmlNodeList nodes = xmlDocumentElement.SelectNodes("Form[Name='" + frm + "']/Combobox[Name='" + cmb.Name + "']/items/item");
             
-            if (nodes != null)
+            if (nodes != null && nodes.Count > 0)
             {
                 cmb.Items.Clear();
                 foreach (XmlNode node in nodes)
@@ -312,8 +315,8 @@ namespace ConfiguteTool
 
         /// <summary>
         /// Splits the chars into four fixed 32-char fields at offsets 0, 32, 64 and 96, each cut at
-        /// its first '\0'. A field is null if the input is too short for it or if the field has no
-        /// '\0' (IndexOf gives -1 and Substring throws).
+        /// its first '\0'; a field with no '\0' is taken whole. A field is null if the input is too
+        /// short for it.
         /// </summary>
         public static string[] CharstoStrs(Char[] pnlChars)
         {
@@ -323,7 +326,7 @@ namespace ConfiguteTool
             try
             {
                 str = pnlString.Substring(0, 32);
-                str = str.Substring(0, str.IndexOf('\0'));
+                str = str.Split('\0')[0];
             }
             catch
             {
@@ -333,7 +336,7 @@ namespace ConfiguteTool
             try
             {
                 str1 = pnlString.Substring(32, 32);
-                str1 = str1.Substring(0, str1.IndexOf('\0'));
+                str1 = str1.Split('\0')[0];
             }
             catch
             {
@@ -343,7 +346,7 @@ namespace ConfiguteTool
             try
             {
                 str2 = pnlString.Substring(64, 32);
-                str2 = str2.Substring(0, str2.IndexOf('\0'));
+                str2 = str2.Split('\0')[0];
             }
             catch
             {
@@ -353,7 +356,7 @@ namespace ConfiguteTool
             try
             {
                 str3 = pnlString.Substring(96, 32);
-                str3 = str3.Substring(0, str3.IndexOf('\0'));
+                str3 = str3.Split('\0')[0];
             }
             catch
             {

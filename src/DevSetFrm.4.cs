@@ -154,7 +154,7 @@ namespace ConfiguteTool
             item.Hdr = cmd;
             item.iDevNum = this.DevInfoRow["DevID"].ToString();
             this.Cursor = Cursors.WaitCursor;
-            TcpClient tc = new TcpClient();
+            TcpClient tc = null;
 
             try
             {
@@ -195,7 +195,8 @@ namespace ConfiguteTool
             catch
             {
                 this.Cursor = Cursors.Default;
-                tc.Close();
+                if (tc != null)
+                    tc.Close();
                 if ((promptlist != null))
                 {
                     MessageBox.Show(promptlist[3]);
@@ -433,7 +434,8 @@ namespace ConfiguteTool
             // The input must have four dot-separated decimal parts. Fewer parts or a non-number
             // make this throw.
             string[] stIpAddress = IPstr.Split('.');
-            int addIp = Convert.ToInt32(stIpAddress[0]) * 256 + Convert.ToInt32(stIpAddress[1]) * 256 + Convert.ToInt32(stIpAddress[2]) * 256 + Convert.ToInt32(stIpAddress[3]);
+            // The first part is the highest byte: "127.0.0.2" gives 0x7F000002.
+            int addIp = (Convert.ToInt32(stIpAddress[0]) << 24) + (Convert.ToInt32(stIpAddress[1]) << 16) + (Convert.ToInt32(stIpAddress[2]) << 8) + Convert.ToInt32(stIpAddress[3]);
 
             return addIp;
         }
@@ -847,6 +849,10 @@ namespace ConfiguteTool
                 HttpSetFrm frm = new HttpSetFrm(httpBoxIp, 34952);
                 frm.ShowInTaskbar = false;
                 frm.ShowDialog();
+                // The file server keeps running for the device's download; only the handles here
+                // are released.
+                frm.Dispose();
+                informPro.Dispose();
 
             }
             else

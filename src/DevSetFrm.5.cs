@@ -618,6 +618,8 @@ namespace ConfiguteTool
         {
             // Sends the CID alarm only after confirmation. promptlist[21] is the text and
             // promptlist[23] the caption.
+            if (phoneCID_c == null)
+                return;
             if (MessageBox.Show(promptlist[21], promptlist[23], MessageBoxButtons.OKCancel) == System.Windows.Forms.DialogResult.OK)
             {
                 if (!phoneCID_c.SendCidAlarm())
@@ -630,6 +632,8 @@ namespace ConfiguteTool
         private void button6_Click_1(object sender, EventArgs e)
         {
             // Restarts the phone CID module after confirmation. A failure shows promptlist[19].
+            if (phoneCID_c == null)
+                return;
             if (MessageBox.Show(promptlist[22], promptlist[23], MessageBoxButtons.OKCancel) == System.Windows.Forms.DialogResult.OK)
             {
                  if (!phoneCID_c.RestartPhoneCid())
@@ -701,7 +705,7 @@ namespace ConfiguteTool
             // With scanType 2 the device is reached at netIP instead of the address passed in.
             if (scanType == 2)
                 ip = netIP;
-            TcpClient _client = new TcpClient();
+            TcpClient _client = null;
             try
             {
                 IPEndPoint ipe = new IPEndPoint(IPAddress.Parse(ip), DstPort);
@@ -732,7 +736,8 @@ namespace ConfiguteTool
             catch
             {
                 this.Cursor = Cursors.Default;
-                _client.Close();
+                if (_client != null)
+                    _client.Close();
                 if (promptlist != null)
                     MessageBox.Show(promptlist[1]);
                 else

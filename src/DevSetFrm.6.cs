@@ -694,7 +694,7 @@ namespace ConfiguteTool
             NetSetInfo.netmode = NetMode;
 
             this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
-            TcpClient tcpSendClient = new TcpClient();
+            TcpClient tcpSendClient = null;
 
             try
             {
@@ -743,7 +743,8 @@ namespace ConfiguteTool
                 // The cursor is restored on each exit path, including the early return after a
                 // failed connect.
                 this.Cursor = Cursors.Default;
-                tcpSendClient.Close();
+                if (tcpSendClient != null)
+                    tcpSendClient.Close();
 
                 if (promptlist != null)
                 {

@@ -86,6 +86,7 @@ namespace ConfiguteTool
         {
             // Returns null on any failure, such as a bad URI, a timeout or a server error. Blank
             // lines are dropped.
+            FtpWebResponse response = null;
             try
             {
                 List<string> arrDirFile = new List<string>();
@@ -94,13 +95,16 @@ namespace ConfiguteTool
                 FtpWebRequest req =
                   (FtpWebRequest)FtpWebRequest.Create(new Uri(Path));
                 req.UseBinary = true;
+                // 没有给用户名时匿名登录
+                if (ftpUser != "")
+                    req.Credentials = new NetworkCredential(ftpUser, ftpPW);
                 // Both the connect and each read give up after 3 s.
                 req.Timeout = 3000;
                 req.ReadWriteTimeout = 3000;
 
                 //获取文件列表
                 req.Method = WebRequestMethods.Ftp.ListDirectory;
-                FtpWebResponse response = (FtpWebResponse)req.GetResponse();
+                response = (FtpWebResponse)req.GetResponse();
                 StreamReader reader = new StreamReader(response.GetResponseStream());
                 string line = reader.ReadLine();
                 while (line != null)
@@ -119,6 +123,9 @@ namespace ConfiguteTool
             }
             catch (Exception)
             {
+                // Closing the response closes the reader's stream and the connection.
+                if (response != null)
+                    response.Close();
                 return null;
             }
         }
@@ -132,18 +139,20 @@ namespace ConfiguteTool
         /// </summary>
         public void DownFile(string FtpPath, string SavePath)
         {
+            FileStream fs = null;
+            FtpWebResponse response = null;
             try
             {
                 // The local file is created before connecting, so a failed download leaves an
                 // empty or partial file at SavePath.
-                FileStream fs = new FileStream(SavePath, FileMode.Create);
+                fs = new FileStream(SavePath, FileMode.Create);
                 FtpWebRequest req = (FtpWebRequest)WebRequest.Create(new Uri(FtpPath));
                 req.Credentials = new NetworkCredential("FTP_USER", "FTP_PASSWORD");
                 req.Method = WebRequestMethods.Ftp.DownloadFile;
                 req.Timeout = 3000;//连接超时时间
                 req.ReadWriteTimeout = 3000;//读写超时时间
                 req.UseBinary = true;
-                FtpWebResponse response = (FtpWebResponse)req.GetResponse();
+                response = (FtpWebResponse)req.GetResponse();
                 Stream ftpStream = response.GetResponseStream();
                 long size = response.ContentLength;
 
@@ -166,6 +175,11 @@ namespace ConfiguteTool
             }
             catch (Exception exx)
             {
+                // The local file and the response are released, so the file is not left locked.
+                if (fs != null)
+                    fs.Close();
+                if (response != null)
+                    response.Close();
                 // Errors are shown to the user and swallowed, so the caller gets no return value
                 // or exception.
                 MessageBox.Show(exx.ToString());
@@ -216,6 +230,9 @@ namespace ConfiguteTool
                 FtpWebRequest req = (FtpWebRequest)WebRequest.Create(new Uri(FtpPath));
                 req.Method = WebRequestMethods.Ftp.DeleteFile;
                 req.UseBinary = true;
+                // 没有给用户名时匿名登录
+                if (ftpUser != "")
+                    req.Credentials = new NetworkCredential(ftpUser, ftpPW);
 
                 //获取删除应答
                 FtpWebResponse response = (FtpWebResponse)req.GetResponse();
@@ -239,6 +256,9 @@ namespace ConfiguteTool
             request.Method = WebRequestMethods.Ftp.Rename;
             request.RenameTo = FileName;
             request.UseBinary = true;
+            // 没有给用户名时匿名登录
+            if (ftpUser != "")
+                request.Credentials = new NetworkCredential(ftpUser, ftpPW);
             try
             {
                 FtpWebResponse response = (FtpWebResponse)request.GetResponse();
@@ -263,6 +283,9 @@ namespace ConfiguteTool
             request.Method = WebRequestMethods.Ftp.UploadFile;
             request.ContentLength = fileInf.Length;
             request.UseBinary = true;
+            // 没有给用户名时匿名登录
+            if (ftpUser != "")
+                request.Credentials = new NetworkCredential(ftpUser, ftpPW);
             int buffLength = 1024 * 2;
             byte[] buff = new byte[buffLength];
             int contentLen;
@@ -289,6 +312,9 @@ namespace ConfiguteTool
             }
             catch (Exception ee)
             {
+                // The local file is closed and the request given up, which releases its stream.
+                fs.Close();
+                request.Abort();
                 MessageBox.Show(ee.ToString());
             }
         }

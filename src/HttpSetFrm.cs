@@ -47,10 +47,10 @@ namespace ConfiguteTool
             int portNum = remoteEndPoint.Port;
             TcpClient tcpc = new TcpClient();
             tcpc.BeginConnect(ipAdd, portNum, new AsyncCallback(CallBackMethod), tcpc);
-            // On success the connected client is never closed here; the probe socket stays open
-            // until it is collected.
+            // The probe socket is closed before returning.
             if (TimeoutObject.WaitOne(timeoutMSec, false))
             {
+                tcpc.Close();
                 if (IsConnectionSuccessful)
                 {
                     return true;
@@ -143,6 +143,7 @@ namespace ConfiguteTool
             }
             catch
             {
+                conn.Close();
                 return false;
             }
         }
@@ -217,22 +218,27 @@ namespace ConfiguteTool
             }
             catch
             {
+                tclient.Close();
                 return false;
             }
         }
 
         /// <summary>
-        /// Order: save the settings first, then check that the HTTP file server answers within 3 s,
-        /// then send the upgrade command to the device. Any failed step stops the chain with its
-        /// own message.
+        /// Order: check the address and port and save the settings first, then check that the HTTP
+        /// file server answers within 3 s, then send the upgrade command to the device. Any failed
+        /// step stops the chain with its own message.
         /// </summary>
         private void btnSend_Click(object sender, EventArgs e)
         {
             //检查数据库信息
-
-            if (SaveHttpInfo() == true)
+            IPAddress httpIP;
+            int httpPort;
+            // The server must be given by IP address with a port from 0 to 65535; anything else is
+            // neither saved nor used, and is reported as a format error.
+            if (IPAddress.TryParse(edtIP.Text.Trim(), out httpIP) && Int32.TryParse(edtPort.Text.Trim(), out httpPort)
+                && httpPort >= IPEndPoint.MinPort && httpPort <= IPEndPoint.MaxPort && SaveHttpInfo() == true)
             {
-                IPEndPoint ipedp = new IPEndPoint(IPAddress.Parse(edtIP.Text.Trim()), Convert.ToInt32(edtPort.Text.Trim()));
+                IPEndPoint ipedp = new IPEndPoint(httpIP, httpPort);
                 Cursor = Cursors.WaitCursor;
                 //检查Http Server是否开启
                 if (ConSocket(ipedp, 3000) == true)

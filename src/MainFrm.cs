@@ -261,14 +261,20 @@ namespace ConfiguteTool
             string conectStr = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + savepath;
             OleDbConnection tmpCon = new OleDbConnection(conectStr);
             tmpCon.Open();
-            OleDbDataAdapter tmpADP = new OleDbDataAdapter("select * from DeviceInfo", tmpCon);//适配器
-            // tmpBuild is never read, but it must exist. The builder attaches to the adapter and
-            // supplies the INSERT/UPDATE/DELETE commands that Update needs.
-            OleDbCommandBuilder tmpBuild = new OleDbCommandBuilder(tmpADP);
-            // Update writes only rows whose state is Added, Modified or Deleted. Scanned rows are
-            // Added, so they are inserted into the file at savepath.
-            tmpADP.Update(dataDS, "DeviceInfo");
-            tmpCon.Close();
+            try
+            {
+                OleDbDataAdapter tmpADP = new OleDbDataAdapter("select * from DeviceInfo", tmpCon);//适配器
+                // tmpBuild is never read, but it must exist. The builder attaches to the adapter and
+                // supplies the INSERT/UPDATE/DELETE commands that Update needs.
+                OleDbCommandBuilder tmpBuild = new OleDbCommandBuilder(tmpADP);
+                // Update writes only rows whose state is Added, Modified or Deleted. Scanned rows are
+                // Added, so they are inserted into the file at savepath.
+                tmpADP.Update(dataDS, "DeviceInfo");
+            }
+            finally
+            {
+                tmpCon.Close();
+            }
         }
         /// <summary>
         /// 打开数据库文件
@@ -334,7 +340,8 @@ namespace ConfiguteTool
         {
             saveDlg.DefaultExt = ".mdb";
             saveDlg.Filter = "Access2003数据库文件(.mdb)|*.mdb";
-            string SourceFile = dbPath;
+            // 新文件总由默认数据库复制而来：dbPath 在另存后指向上次保存的文件，复制它会把其中的旧设备带进新文件
+            string SourceFile = Application.StartupPath + @"\ScanInfoDB.mdb";
             if (saveDlg.ShowDialog() == DialogResult.OK)
             {
                 string destName = saveDlg.FileName;
@@ -355,12 +362,12 @@ namespace ConfiguteTool
                     dbADP = new OleDbDataAdapter("select * from DeviceInfo", dataCon);//适配器
                     dataDS.Clear();
                     dbADP.Fill(dataDS, "DeviceInfo");
+                    MessageBox.Show("保存成功！");
                 }
                 catch
                 {
                     MessageBox.Show("保存失败");
                 }
-                MessageBox.Show("保存成功！");
             }
         }
         #endregion
@@ -419,7 +426,9 @@ namespace ConfiguteTool
         /// </summary>
         public void SaveScanDB()
         {
-            dataCon.Open();
+            // ConectDB 已打开连接时不再打开
+            if (dataCon.State != ConnectionState.Open)
+                dataCon.Open();
             dbBuild = new OleDbCommandBuilder(dbADP);
             dbADP.Update(dataDS, "DeviceInfo");
         }
@@ -1244,7 +1253,7 @@ namespace ConfiguteTool
             gZdHdr.iLength = Marshal.SizeOf(MultiCastScan) - Marshal.SizeOf(gZdHdr);
             byte[] data = CommonFun.StrutsToBytesArray(MultiCastScan);
             this.Cursor = Cursors.WaitCursor;
-            TcpClient Ip = new TcpClient();
+            TcpClient Ip = null;
             //连接操作
             try
             {
@@ -1277,7 +1286,8 @@ namespace ConfiguteTool
             }
             catch
             {
-                Ip.Close();
+                if (Ip != null)
+                    Ip.Close();
                 this.Cursor = Cursors.Default;
                 if (promptStrList != null)
                 {
@@ -1325,10 +1335,14 @@ namespace ConfiguteTool
                     }
                     // The event is reset only when the queue is empty, so the next WaitOne blocks
                     // until proRecvData adds data.
-                    if (list_RecvData.Count <= 0)
+                    // 查空与 Reset 在锁内，与 proRecvData 的 Add 与 Set 不交错：否则查空之后到的包的 Set 会被这里的 Reset 抹掉
+                    lock (locker_RecvData)
                     {
-                        cmdWaiter.Reset();
-                        continue;
+                        if (list_RecvData.Count <= 0)
+                        {
+                            cmdWaiter.Reset();
+                            continue;
+                        }
                     }
 
                     byte[] RecvData = new byte[0];
@@ -1867,10 +1881,10 @@ namespace ConfiguteTool
             }
             if (cmbScanWay.SelectedIndex == 1 || cmbScanWay.SelectedIndex == 2)
             {
-                IPEndPoint tarEP = new IPEndPoint(IPAddress.Parse(edtScanIP.Text.Trim()), 34952);
+                IPAddress scanIP;
                 // The 3 s connect probe avoids the longer blocking connect inside tcpScan when the
-                // host is unreachable.
-                if (CommonFun.ConSocket(tarEP, 3000))
+                // host is unreachable. An address that does not parse is reported the same way.
+                if (IPAddress.TryParse(edtScanIP.Text.Trim(), out scanIP) && CommonFun.ConSocket(new IPEndPoint(scanIP, 34952), 3000))
                 {
                     tcpScan();
                 }

@@ -28,8 +28,8 @@ namespace ConfiguteTool
             cmHdr.iCmdType = 0x00000115;
             DeviceStruct.TRANSFER_DATA_T tranNet485Data = new DeviceStruct.TRANSFER_DATA_T();
             // The payload always goes out in a fixed 2048-byte buffer, so DataBytes must not
-            // exceed 2048 bytes. A longer array makes Array.Copy throw ArgumentException, which
-            // the SocketException handler below does not catch.
+            // exceed 2048 bytes. A longer array makes Array.Copy throw ArgumentException to the
+            // caller.
             byte[] DataBuffer = new byte[2048];
             Array.Copy(DataBytes, DataBuffer, DataBytes.Length);
             int datalen = DataBytes.Length;
@@ -47,8 +47,9 @@ namespace ConfiguteTool
             try
             {
                 IPEndPoint endPoint = new IPEndPoint(IPAddress.Parse(DevIP), DevPort);
-                // TryConnect replaces the client created above. A null result means no connection
-                // within 3000 ms.
+                // TryConnect replaces the client created above, which is closed first. A null
+                // result means no connection within 3000 ms.
+                tcpCl.Close();
                 tcpCl = CommonFun.TryConnect(endPoint, 3000);
                 if (tcpCl == null)
                 {
@@ -67,8 +68,10 @@ namespace ConfiguteTool
                 tcpCl.Close();
                 result = true;
             }
-            catch (SocketException)
+            catch (Exception)
             {
+                // A bad address, a refused connection or a reset during the write all end here.
+                tcpCl.Close();
                 result = false;
             }
 
@@ -110,6 +113,7 @@ namespace ConfiguteTool
                 // same as every other failure.
                 if (reLen == 0)
                 {
+                    tcpCl.Close();
                     return null;
                 }
                 byte[] reArray = new byte[reLen];

@@ -1,14 +1,16 @@
 using System;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using System.Windows.Forms;
 using ConfiguteTool.Phone;
 using Xunit;
 
 namespace ConfiguteTool.Tests
 {
     /// <summary>
-    /// 各项任务共用的规则：结构与字节、IP/MAC 转换，TCP 收发，电话 CID 帧。
+    /// 各项任务共用的规则：结构与字节、IP/MAC 转换，语言文件中的选择框，TCP 收发，电话 CID 帧。
     /// </summary>
     public class CommonFunTests
     {
@@ -47,6 +49,26 @@ namespace ConfiguteTool.Tests
             string[] parts = CommonFun.CharstoStrs(block);
             Assert.Equal(new[] { "1001", "2002", "", "" }, parts);
             Assert.Null(CommonFun.CharstoStrs(new char[40])[1]);
+        }
+
+        [Fact]
+        public void LanguageCombosLeaveAComboWithNoItemsAsItIs()
+        {
+            // 语言文件中没有 cmbB 的项：它留着原有的项，其后的 cmbA 照样填入
+            string xml = System.IO.Path.Combine(Ui.Files, "lang-test.xml");
+            System.IO.File.WriteAllText(xml, "<Language><Form><Name>MainFrm</Name><Combobox><Name>cmbA</Name>"
+                + "<items><item>甲</item><item>乙</item></items></Combobox></Form></Language>");
+            ComboBox a = new ComboBox { Name = "cmbA" }, b = new ComboBox { Name = "cmbB" };
+            b.Items.Add("原有");
+            Panel panel = new Panel();
+            panel.Controls.Add(b);
+            panel.Controls.Add(a);
+            Control owner = new Control();
+            owner.Controls.Add(panel);
+            CommonFun.GetCombos(owner.Controls, xml, "MainFrm");
+            Assert.Equal(new object[] { "甲", "乙" }, a.Items.Cast<object>());
+            Assert.Equal(0, a.SelectedIndex);
+            Assert.Equal(new object[] { "原有" }, b.Items.Cast<object>());
         }
 
         [Fact]

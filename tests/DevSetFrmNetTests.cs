@@ -175,6 +175,8 @@ namespace ConfiguteTool.Tests
                 Ui.Pump(() => Listening("127.0.0.1", 80), 30000);
                 Ui.Get<TextBox>(f, "edtPort").Text = "八十";
                 Ui.Click(f, "btnSend");
+                Ui.Get<TextBox>(f, "edtPort").Text = "65536";
+                Ui.Click(f, "btnSend");
                 Ui.Get<TextBox>(f, "edtPort").Text = "80";
                 Ui.Get<TextBox>(f, "edtFName").Text = "new_zd.dd";
                 Ui.Click(f, "btnSend");
@@ -182,7 +184,7 @@ namespace ConfiguteTool.Tests
             });
             File.Delete(image);
             Assert.Equal("127.0.0.1:80/image_zd.dd", shown);
-            Assert.Equal(new[] { "保存Http信息失败，请输入正确的格式！", "执行成功" }, seen);
+            Assert.Equal(new[] { "保存Http信息失败，请输入正确的格式！", "保存Http信息失败，请输入正确的格式！", "执行成功" }, seen);
             DeviceStruct.SET_UPGRADE_CMD_T cmd = (DeviceStruct.SET_UPGRADE_CMD_T)peer.Last(275, typeof(DeviceStruct.SET_UPGRADE_CMD_T));
             Assert.Equal("http://127.0.0.1:80/new_zd.dd", cmd.wszAppUrl);
             Assert.Equal("127.0.0.1|80|new_zd.dd", Ui.Sql("select * from HttpInfoTB"));
@@ -244,6 +246,36 @@ namespace ConfiguteTool.Tests
                 Thread.Sleep(200);
                 Assert.Empty(Ui.Run(() => client.UpLoad(LoopbackTcpDevice.IP, local, "ftp://" + LoopbackTcpDevice.IP + "//ResidentFlash//nat" + i + ".txt")));
                 Assert.Equal("nat\n", File.ReadAllText(Path.Combine(ftp, "ResidentFlash/nat" + i + ".txt")));
+            }
+        }
+
+        [Fact]
+        public void FtpClientLogsInWithTheUserItWasGiven()
+        {
+            // 只许用户 dev 登录（不许匿名）的 FTP：列表与上传用给定的用户与密码
+            string dir = Path.Combine(Ui.Files, "ftp-user");
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "a.txt"), "a");
+            FtpClient client = new FtpClient("127.0.0.3", "dev", "pw");
+            using (Process server = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.3 -p 21 -w -u dev -P pw -d " + dir)
+            { UseShellExecute = false, RedirectStandardError = true, RedirectStandardOutput = true }))
+            {
+                server.ErrorDataReceived += delegate { };
+                server.BeginErrorReadLine();
+                server.OutputDataReceived += delegate { };
+                server.BeginOutputReadLine();
+                try
+                {
+                    Assert.True(Ui.Pump(() => Listening("127.0.0.3", 21)));
+                    Assert.Equal(new[] { "a.txt" }, client.GetFileList("ftp://127.0.0.3/"));
+                    Assert.Empty(Ui.Run(() => client.UpLoad("127.0.0.3", Path.Combine(dir, "a.txt"), "ftp://127.0.0.3/b.txt")));
+                    Assert.Equal(new[] { "a.txt", "b.txt" }, client.GetFileList("ftp://127.0.0.3/").OrderBy(n => n));
+                }
+                finally
+                {
+                    server.Kill();
+                    server.WaitForExit();
+                }
             }
         }
 
@@ -357,7 +389,7 @@ namespace ConfiguteTool.Tests
         {
             DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T[] types =
             {
-                new DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T { alarmTimes = 3, alarmType = 4, triggerDstOutIndex = 2, alarmTypeName = "火警", musicName = "fire.wav" },
+                new DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T { alarmTimes = 3, alarmType = 4, triggerDstOutIndex = 0xff, alarmTypeName = "火警", musicName = "fire.wav" },
                 new DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T { alarmTimes = 1, alarmType = 0, triggerDstOutIndex = 0, alarmTypeName = "求助", musicName = "help.wav" }
             };
             byte[] list = types.SelectMany(t => Bytes(t)).ToArray();
@@ -370,6 +402,8 @@ namespace ConfiguteTool.Tests
             Assert.Empty(Click("btnhtexdGetAlarmInfo"));
             Assert.Equal("火警,求助", Names);
             Assert.Equal("fire.wav", Grid.Rows[0].Cells[2].Value);
+            // 通道 0xff（全部输出）不在输出口列表中：显示其数值，行中的次数、类型与通道照样取设备的值
+            Assert.Equal(new object[] { "255", 3u, (byte)4, (byte)0xff }, Enumerable.Range(3, 4).Select(i => Grid.Rows[0].Cells[i].Value));
 
             string edited = null;
             Action<Form> fill = f =>

@@ -285,9 +285,12 @@ namespace ConfiguteTool.Tests
             Assert.Equal(4, Ctl<NumericUpDown>("numRingTimes").Value);
             Ctl<ComboBox>("cmbResetType").SelectedIndex = 4;
             Ctl<NumericUpDown>("numRingTimes").Value = 6;
-            ADDITIONAL_INFO_T sent = Send<ZD_SETING_ADDITIONAL_T>("btnAudioOut", 0x700, 0).ExdInfo;
+            ZD_SETING_ADDITIONAL_T msg = Send<ZD_SETING_ADDITIONAL_T>("btnAudioOut", 0x700, 0);
+            ADDITIONAL_INFO_T sent = msg.ExdInfo;
             Assert.Equal(new object[] { 7, 6, 2, 3, 1, 1 },
                 new object[] { sent.DaysRestart, sent.RingTimes, sent.TalkExport[0], sent.TalkExport[1], sent.BroadcastExport[0], sent.BroadcastExport[1] });
+            // 头的 iType 带设备 IP 127.0.0.2，首段为最高字节
+            Assert.Equal(0x7F000002, msg.Hdr.iType);
         }
 
         [Fact]

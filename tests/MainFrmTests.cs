@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -168,6 +169,32 @@ namespace ConfiguteTool.Tests
             Assert.Equal("3", seen.Last());
             Ui.Click(frm, "btnClearGrid");
             Assert.Equal(0, Grid.Rows.Count);
+        }
+
+        [Fact]
+        public void SaveAsWritesTheScannedDevicesToANewFileAndReportsAFailureAlone()
+        {
+            // 每个新文件都由默认数据库复制而来，只写入这次扫描到的设备，不带上次另存的文件中的设备（先是文件对话框，再是结果）
+            string first = Path.Combine(Ui.Files, "first.mdb"), second = Path.Combine(Ui.Files, "second.mdb");
+            List<byte[]> records = device.Records;
+            try
+            {
+                foreach (int i in new[] { 2, 0 })
+                {
+                    device.Records = new List<byte[]> { records[i] };
+                    Ui.Click(frm, "btnScan");
+                    Assert.True(Ui.Pump(() => Devices.Rows.Count == 1));
+                    Assert.Equal(new[] { "DialogForm", "保存成功！" }, Ui.Run(() => frm.dbFileSave(), file: i == 2 ? first : second));
+                }
+                Assert.Equal("10000001", Ui.Sql("select DevID from DeviceInfo", first));
+                Assert.Equal("20000001", Ui.Sql("select DevID from DeviceInfo", second));
+                Assert.Equal(new[] { "DialogForm", "保存失败" }, Ui.Run(() => frm.dbFileSave(), file: "/nonexistent-dir/x.mdb"));
+            }
+            finally
+            {
+                // 回到启动时的默认数据库
+                frm.newDBFile();
+            }
         }
 
         [Fact]

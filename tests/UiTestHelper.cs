@@ -52,11 +52,11 @@ namespace ConfiguteTool.Tests
         }
 
         /// <summary>
-        /// 以 sqlite3 在程序旁的 ScanInfoDB.mdb 上执行 sql，返回其输出
+        /// 以 sqlite3 在数据库文件 db（默认为程序旁的 ScanInfoDB.mdb）上执行 sql，返回其输出
         /// </summary>
-        public static string Sql(string sql)
+        public static string Sql(string sql, string db = null)
         {
-            ProcessStartInfo psi = new ProcessStartInfo("sqlite3", "\"" + Application.StartupPath + "/ScanInfoDB.mdb\" \"" + sql + "\"")
+            ProcessStartInfo psi = new ProcessStartInfo("sqlite3", "\"" + (db ?? Application.StartupPath + "/ScanInfoDB.mdb") + "\" \"" + sql + "\"")
             { UseShellExecute = false, RedirectStandardOutput = true };
             using (Process p = Process.Start(psi))
             {

@@ -65,6 +65,7 @@ namespace ConfiguteTool.DevSetFrmCS
                 dgvRow.Cells[5].Value = frm_AddAlarm.iAlarmType;
                 dgvRow.Cells[6].Value = frm_AddAlarm.iOutIndex;
             }
+            frm_AddAlarm.Dispose();
         }
 
         /// <summary>
@@ -93,6 +94,7 @@ namespace ConfiguteTool.DevSetFrmCS
                 SelectRow.Cells[5].Value = frm_AddAlarm.iAlarmType;
                 SelectRow.Cells[6].Value = frm_AddAlarm.iOutIndex;
             }
+            frm_AddAlarm.Dispose();
         }
 
         /// <summary>
@@ -149,8 +151,9 @@ namespace ConfiguteTool.DevSetFrmCS
 
             foreach (DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T CurrTypeInfo in AlarmType_Array)
             {
-                // An entry that fails, such as a triggerDstOutIndex outside the label list, leaves
-                // its added row partly filled. The loop then moves on.
+                // An entry that fails leaves its added row partly filled. The loop then moves on. A
+                // triggerDstOutIndex outside the label list, such as 0xff for all outputs, is
+                // shown as its number.
                 try
                 {
                     //四色告警类型显示为"四色告警类型"，否则显示为自定义类型
@@ -169,7 +172,8 @@ namespace ConfiguteTool.DevSetFrmCS
                     }
                     dgvRow.Cells[1].Value = CurrTypeInfo.alarmTypeName;
                     dgvRow.Cells[2].Value = CurrTypeInfo.musicName;
-                    dgvRow.Cells[3].Value = frm_AddAlarm.list_strAlarmOutIndex[CurrTypeInfo.triggerDstOutIndex];
+                    dgvRow.Cells[3].Value = CurrTypeInfo.triggerDstOutIndex < frm_AddAlarm.list_strAlarmOutIndex.Count
+                        ? frm_AddAlarm.list_strAlarmOutIndex[CurrTypeInfo.triggerDstOutIndex] : CurrTypeInfo.triggerDstOutIndex.ToString();
                     dgvRow.Cells[4].Value = CurrTypeInfo.alarmTimes;
                     dgvRow.Cells[5].Value = CurrTypeInfo.alarmType;
                     dgvRow.Cells[6].Value = CurrTypeInfo.triggerDstOutIndex;

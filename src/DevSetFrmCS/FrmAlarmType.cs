@@ -136,9 +136,9 @@ namespace ConfiguteTool.DevSetFrmCS
         /// </summary>
         void ShowAlarmTypeInfo()
         {
-            // An out-of-range combo index or numeric value throws and skips the remaining
-            // assignments. NumericUpDown keeps its default 0–100 range here, so a duration of 120
-            // is not shown.
+            // An output index outside the combo's list leaves its first entry selected. An
+            // out-of-range numeric value throws. NumericUpDown keeps its default 0–100 range here,
+            // so a duration of 120 is not shown.
             try
             {
                 if (iAlarmType == 0)
@@ -149,7 +149,8 @@ namespace ConfiguteTool.DevSetFrmCS
                 {
                     cbxhtexdAlarmType.SelectedIndex = 1;
                 }
-                cbxhtexdOutIndex.SelectedIndex = iOutIndex;
+                if (iOutIndex < cbxhtexdOutIndex.Items.Count)
+                    cbxhtexdOutIndex.SelectedIndex = iOutIndex;
                 edthtexdAlarmTypeName.Text = strAlarmTypeName;
                 edthtexdMusicName.Text = strAlarmMusicName;
                 numhtexdAlarmTimes.Value = iAlarmTimes;

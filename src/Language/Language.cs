@@ -25,11 +25,12 @@ namespace ConfiguteTool.Language
 
         {
             string lang = "CH"; //defalut
+            XmlTextReader xmlReader = null;
             try
             {
                 // This is a relative path, so it resolves against the current working directory.
                 // The Prompt and Lang files, by contrast, are built from Application.StartupPath.
-                XmlTextReader xmlReader = new XmlTextReader("Language/LangDefine.xml");
+                xmlReader = new XmlTextReader("Language/LangDefine.xml");
                 // A null resolver keeps external DTDs and entities from being fetched while
                 // loading.
                 xmlReader.XmlResolver = null;
@@ -37,18 +38,22 @@ namespace ConfiguteTool.Language
                 xmlDoc.Load(xmlReader);
 
                 XmlNode root = xmlDoc.DocumentElement;
-                XmlNode sNode = root.SelectSingleNode("DefaultLanguage");
+                // WriteDefaultLanguage writes the file through a DataSet, which nests the node one
+                // level deeper, so it is looked for at any depth.
+                XmlNode sNode = root.SelectSingleNode("//DefaultLanguage");
                 if (sNode != null)
                 {
                     lang = sNode.InnerText;
                 }
                 xmlReader.Close();
             }
-            catch
+            catch (Exception ex)
             {
-                // Any read or parse failure shows an empty message box and keeps "CH". A file
-                // without a DefaultLanguage node keeps "CH" too, with no message.
-                MessageBox.Show("");
+                // Any read or parse failure shows its cause and keeps "CH". A file without a
+                // DefaultLanguage node keeps "CH" too, with no message.
+                if (xmlReader != null)
+                    xmlReader.Close();
+                MessageBox.Show(ex.Message);
             }
             StrLang = lang;
             return lang;
@@ -114,9 +119,9 @@ namespace ConfiguteTool.Language
         public static List<string> GetPromptList(string lang, string formName)
         {
             List<string> Prompts = new List<string>();
+            XmlTextReader xmlReader = null;
             try
             {
-                XmlTextReader xmlReader = null;
                 // A language without its own prompt file falls back to Prompt_Default.xml.
                 string FilePath = Application.StartupPath + "\\Language\\Prompt_" + lang + ".xml";
                 if (!System.IO.File.Exists(FilePath))
@@ -140,6 +145,8 @@ namespace ConfiguteTool.Language
             }
             catch
             {
+                if (xmlReader != null)
+                    xmlReader.Close();
                 // Null signals a load failure, which is distinct from the empty list returned for
                 // an unknown form.
                 Prompts = null;
@@ -258,6 +265,7 @@ namespace ConfiguteTool.Language
             catch (System.Exception)
             {
                 // An unparseable file yields null, and getNames then leaves the form untouched.
+                xmlReader.Close();
                 return null;
             }
             XmlNode langroot = xmlLangDoc.DocumentElement;
@@ -331,15 +339,15 @@ namespace ConfiguteTool.Language
                     SetControlText(c.Controls, table);
                 }
                 // This is an exact type test, so MenuStrip and StatusStrip fall through to the
-                // plain name match below. Every item is assigned, even one with no matching key,
-                // where the indexer yields null. The continue leaves the strip's own Text
-                // untouched.
+                // plain name match below. An item with no matching key keeps its text. The
+                // continue leaves the strip's own Text untouched.
                 if (c.GetType() == typeof(ToolStrip))
                 {
                     ToolStrip tool = (ToolStrip)c;
                     foreach (ToolStripItem ti in tool.Items)
                     {
-                        ti.Text = (string)table[ti.Name.ToLower()];
+                        if (table.Contains(ti.Name.ToLower()))
+                            ti.Text = (string)table[ti.Name.ToLower()];
                     }
                     continue;
                 }

@@ -260,11 +260,12 @@ namespace ConfiguteTool.MainFrmClass
                     if (strDevID_s == DevID_s || strDevName_s == DevIP_s)
                     {
                         Result_i++;
-                        row.Selected = true;
                         // Each match is swapped into position Result_i - 1, so matches collect at
                         // the top in scan order. For example, matches at rows 5 and 9 end up at
-                        // rows 0 and 1.
+                        // rows 0 and 1. The row it moved to is selected, since the match's own
+                        // row now holds the swapped-in data.
                         MoveRow(row, Result_i - 1);
+                        grid_History.Rows[Result_i - 1].Selected = true;
                     }
                 }
             }
@@ -284,10 +285,13 @@ namespace ConfiguteTool.MainFrmClass
             try
             {
                 // Swaps the whole value arrays of the two DataTable rows rather than moving row
-                // objects. The grid row index is used directly as the table row index.
-                Object[] ObArry = (grid_History.DataSource as DataTable).Rows[FromIndex].ItemArray;
-                (grid_History.DataSource as DataTable).Rows[FromIndex].ItemArray = (grid_History.DataSource as DataTable).Rows[ToIndex].ItemArray;
-                (grid_History.DataSource as DataTable).Rows[ToIndex].ItemArray = ObArry;
+                // objects. The table rows are the ones bound to the two grid rows, so a sorted
+                // grid swaps the right records.
+                DataRow FromRow = ((DataRowView)grid_History.Rows[FromIndex].DataBoundItem).Row;
+                DataRow ToRow = ((DataRowView)grid_History.Rows[ToIndex].DataBoundItem).Row;
+                Object[] ObArry = FromRow.ItemArray;
+                FromRow.ItemArray = ToRow.ItemArray;
+                ToRow.ItemArray = ObArry;
                 // Making the target row current scrolls the grid to it.
                 grid_History.CurrentCell = grid_History.Rows[ToIndex].Cells[0];
             }
@@ -383,6 +387,15 @@ namespace ConfiguteTool.MainFrmClass
             catch (Exception Message)
             {
                 MessageBox.Show(Message.ToString());
+            }
+            finally
+            {
+                // 关闭工作簿并退出 Excel，不留后台进程
+                if (book != null)
+                {
+                    book.Close(false, mis, mis);
+                }
+                app.Quit();
             }
         }
 

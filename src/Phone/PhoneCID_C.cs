@@ -71,10 +71,14 @@ namespace ConfiguteTool.Phone
             foreach (char cc in StrData)
             {
                 tempbyte = 0;
-                tempbyte = byte.Parse(cc.ToString(), System.Globalization.NumberStyles.HexNumber);
+                // '#' is mapped ahead of byte.Parse, because it is not a hex digit.
                 if (cc=='#')
                 {
                     tempbyte = 0x0F;
+                }
+                else
+                {
+                    tempbyte = byte.Parse(cc.ToString(), System.Globalization.NumberStyles.HexNumber);
                 }
                 dataList.Add(tempbyte);
             }

@@ -13,6 +13,13 @@ namespace Microsoft.Office.Interop.Excel
     public class Application
     {
         public Workbooks Workbooks { get; } = new Workbooks();
+
+        /// <summary>
+        /// 退出：这里没有另起的 Excel 进程，无事可做
+        /// </summary>
+        public void Quit()
+        {
+        }
     }
 
     /// <summary>
@@ -52,6 +59,13 @@ namespace Microsoft.Office.Interop.Excel
         }
 
         public Sheets Worksheets { get; private set; }
+
+        /// <summary>
+        /// 关闭：打开时已读完文件、未占着它，无事可做；参数同 Excel，这里不用
+        /// </summary>
+        public void Close(object SaveChanges, object Filename, object RouteWorkbook)
+        {
+        }
     }
 
     /// <summary>

@@ -42,5 +42,10 @@ namespace System.Data.OleDb
         {
             SqliteCon.Close();
         }
+
+        public ConnectionState State
+        {
+            get { return SqliteCon.State; }
+        }
     }
 }
