@@ -21,6 +21,15 @@ namespace ConfiguteTool
             ftpPW = FtpPassWord;
         }
 
+        /// <summary>
+        /// 给了用户名时以它与密码登录，没有给时匿名登录
+        /// </summary>
+        private void SetLogin(FtpWebRequest req)
+        {
+            if (ftpUser != "")
+                req.Credentials = new NetworkCredential(ftpUser, ftpPW);
+        }
+
         #region 判断目录是否存在
         /// <summary>
         /// 判断目录是否存在
@@ -95,9 +104,7 @@ namespace ConfiguteTool
                 FtpWebRequest req =
                   (FtpWebRequest)FtpWebRequest.Create(new Uri(Path));
                 req.UseBinary = true;
-                // 没有给用户名时匿名登录
-                if (ftpUser != "")
-                    req.Credentials = new NetworkCredential(ftpUser, ftpPW);
+                SetLogin(req);
                 // Both the connect and each read give up after 3 s.
                 req.Timeout = 3000;
                 req.ReadWriteTimeout = 3000;
@@ -230,9 +237,7 @@ namespace ConfiguteTool
                 FtpWebRequest req = (FtpWebRequest)WebRequest.Create(new Uri(FtpPath));
                 req.Method = WebRequestMethods.Ftp.DeleteFile;
                 req.UseBinary = true;
-                // 没有给用户名时匿名登录
-                if (ftpUser != "")
-                    req.Credentials = new NetworkCredential(ftpUser, ftpPW);
+                SetLogin(req);
 
                 //获取删除应答
                 FtpWebResponse response = (FtpWebResponse)req.GetResponse();
@@ -256,9 +261,7 @@ namespace ConfiguteTool
             request.Method = WebRequestMethods.Ftp.Rename;
             request.RenameTo = FileName;
             request.UseBinary = true;
-            // 没有给用户名时匿名登录
-            if (ftpUser != "")
-                request.Credentials = new NetworkCredential(ftpUser, ftpPW);
+            SetLogin(request);
             try
             {
                 FtpWebResponse response = (FtpWebResponse)request.GetResponse();
@@ -283,9 +286,7 @@ namespace ConfiguteTool
             request.Method = WebRequestMethods.Ftp.UploadFile;
             request.ContentLength = fileInf.Length;
             request.UseBinary = true;
-            // 没有给用户名时匿名登录
-            if (ftpUser != "")
-                request.Credentials = new NetworkCredential(ftpUser, ftpPW);
+            SetLogin(request);
             int buffLength = 1024 * 2;
             byte[] buff = new byte[buffLength];
             int contentLen;

@@ -24,14 +24,23 @@ namespace ConfiguteTool.Tests
         public FtpPeer()
         {
             Directory.CreateDirectory(Dir);
-            server = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.2 -p 21 -w -d " + Dir)
+            server = Start("127.0.0.2", Dir);
+            Reset();
+        }
+
+        /// <summary>
+        /// 在 ip:21 上起 pyftpdlib，可写地提供 dir（login 为登录参数，空时匿名），等它开始监听
+        /// </summary>
+        internal static Process Start(string ip, string dir, string login = "")
+        {
+            Process server = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-m pyftpdlib -i " + ip + " -p 21 -w " + login + " -d " + dir)
             { UseShellExecute = false, RedirectStandardError = true, RedirectStandardOutput = true });
             server.ErrorDataReceived += delegate { };
             server.BeginErrorReadLine();
             server.OutputDataReceived += delegate { };
             server.BeginOutputReadLine();
-            Assert.True(Ui.Pump(() => DevSetFrmNetTests.Listening("127.0.0.2", 21)) && !server.HasExited);
-            Reset();
+            Assert.True(Ui.Pump(() => DevSetFrmNetTests.Listening(ip, 21)) && !server.HasExited);
+            return server;
         }
 
         /// <summary>
@@ -257,16 +266,10 @@ namespace ConfiguteTool.Tests
             Directory.CreateDirectory(dir);
             File.WriteAllText(Path.Combine(dir, "a.txt"), "a");
             FtpClient client = new FtpClient("127.0.0.3", "dev", "pw");
-            using (Process server = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.3 -p 21 -w -u dev -P pw -d " + dir)
-            { UseShellExecute = false, RedirectStandardError = true, RedirectStandardOutput = true }))
+            using (Process server = FtpPeer.Start("127.0.0.3", dir, "-u dev -P pw"))
             {
-                server.ErrorDataReceived += delegate { };
-                server.BeginErrorReadLine();
-                server.OutputDataReceived += delegate { };
-                server.BeginOutputReadLine();
                 try
                 {
-                    Assert.True(Ui.Pump(() => Listening("127.0.0.3", 21)));
                     Assert.Equal(new[] { "a.txt" }, client.GetFileList("ftp://127.0.0.3/"));
                     Assert.Empty(Ui.Run(() => client.UpLoad("127.0.0.3", Path.Combine(dir, "a.txt"), "ftp://127.0.0.3/b.txt")));
                     Assert.Equal(new[] { "a.txt", "b.txt" }, client.GetFileList("ftp://127.0.0.3/").OrderBy(n => n));
