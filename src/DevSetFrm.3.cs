@@ -550,7 +550,7 @@ namespace ConfiguteTool
         private void sendBaseCmd()
         {
             DeviceStruct.CMDHDR_T cmdHdr = new DeviceStruct.CMDHDR_T();
-            cmdHdr.iVer = 0x6666AAAA;
+            cmdHdr.iVer = DeviceStruct.DEV_HEAD_VERSION;
             cmdHdr.iCmdType = 256;
             DeviceStruct.DEVICEINFO_T tmpInfo = new DeviceStruct.DEVICEINFO_T();
             DeviceStruct.ZD_SETING_DEVINFO_T setInfo = new DeviceStruct.ZD_SETING_DEVINFO_T();

@@ -846,7 +846,7 @@ namespace ConfiguteTool
                 // hfs.exe must be in the program folder, or Process.Start throws. The dialog then
                 // talks to the device on port 34952 and blocks until it is closed.
                 System.Diagnostics.Process informPro = System.Diagnostics.Process.Start(Application.StartupPath + "\\hfs.exe");
-                HttpSetFrm frm = new HttpSetFrm(httpBoxIp, 34952);
+                HttpSetFrm frm = new HttpSetFrm(httpBoxIp, IDST_PORT);
                 frm.ShowInTaskbar = false;
                 frm.ShowDialog();
                 // The file server keeps running for the device's download; only the handles here

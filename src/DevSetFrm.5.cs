@@ -148,16 +148,16 @@ namespace ConfiguteTool
         /// </summary>
         private void btnsipBaseSet_Click(object sender, EventArgs e)
         {
-            IPEndPoint DstEndPt = new IPEndPoint(IPAddress.Parse(SetIP), 34952);
+            IPEndPoint DstEndPt = new IPEndPoint(IPAddress.Parse(SetIP), DeviceStruct.IDST_PORT);
 
             DeviceStruct.CMD_SET_SIP_BASE_T sipBaseParam = new DeviceStruct.CMD_SET_SIP_BASE_T();
             DeviceStruct.CMDHDR_T Reqhdr = new  DeviceStruct.CMDHDR_T();
-            Reqhdr.iVer=1718004394;
+            Reqhdr.iVer = DeviceStruct.DEV_HEAD_VERSION;
             Reqhdr.iCmdType=0x1000;
 
             
             sipBaseParam.hdr.iCmdType=0x160;
-            sipBaseParam.hdr.iVer=1718004394;
+            sipBaseParam.hdr.iVer = DeviceStruct.DEV_HEAD_VERSION;
             // iLength counts only the payload after the header. For example, a 200-byte struct
             // with a 16-byte header gives 184.
             sipBaseParam.hdr.iLength=System.Runtime.InteropServices.Marshal.SizeOf(sipBaseParam)
@@ -188,7 +188,7 @@ namespace ConfiguteTool
             Byte[] SendBytes = CommonFun.StrutsToBytesArray(sipBaseParam);
             // SendData_TcpClient already shows the success or failure message, so none is shown
             // here.
-            if (SendData_TcpClient(SetIP, 34952, SendBytes))
+            if (SendData_TcpClient(SetIP, IDST_PORT_SET, SendBytes))
                 saveSipBaseInfo();
             this.Cursor = Cursors.Default;
         }
@@ -813,13 +813,13 @@ namespace ConfiguteTool
             String[] cr = new string[6];
             String tmpcc = "";
             String tmpcr = "";
-            IPEndPoint DstEndPt = new IPEndPoint(IPAddress.Parse(SetIP), 34952);
+            IPEndPoint DstEndPt = new IPEndPoint(IPAddress.Parse(SetIP), DeviceStruct.IDST_PORT);
 
             DeviceStruct.CMD_SET_SIP_NEW_BASE_T sipBaseParam = new DeviceStruct.CMD_SET_SIP_NEW_BASE_T();
             DeviceStruct.CMDHDR_T Reqhdr = new DeviceStruct.CMDHDR_T();
             DeviceStruct.SIP_NEW_IP_INFO_T tmpIpInfo = new DeviceStruct.SIP_NEW_IP_INFO_T();
             
-            Reqhdr.iVer = 1718004394;
+            Reqhdr.iVer = DeviceStruct.DEV_HEAD_VERSION;
             Reqhdr.iCmdType = 0x1000;
 
             try
@@ -829,7 +829,7 @@ namespace ConfiguteTool
                 sipBaseParam.sipInfo.call_direct_addr = new DeviceStruct.SIP_NEW_IP_INFO_T[3];
                 sipBaseParam.sipInfo.sip_direct_backup = new DeviceStruct.SIP_NEW_IP_INFO_T[6];
                 sipBaseParam.hdr.iCmdType = 0x160;
-                sipBaseParam.hdr.iVer = 1718004394;
+                sipBaseParam.hdr.iVer = DeviceStruct.DEV_HEAD_VERSION;
                 sipBaseParam.hdr.iLength = Marshal.SizeOf(sipBaseParam)
                     - Marshal.SizeOf(typeof(DeviceStruct.CMDHDR_T));
 
@@ -947,7 +947,7 @@ namespace ConfiguteTool
 
             Byte[] SendBytes = CommonFun.StrutsToBytesArray(sipBaseParam);
 
-            if (SendData_TcpClient(SetIP, 34952, SendBytes))
+            if (SendData_TcpClient(SetIP, IDST_PORT_SET, SendBytes))
                 saveNewSipBaseInfo();
             this.Cursor = Cursors.Default;
         }

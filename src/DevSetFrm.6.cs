@@ -645,7 +645,7 @@ namespace ConfiguteTool
         {
             DeviceStruct.CMDHDR_T cmdHDR = new DeviceStruct.CMDHDR_T();
             // This iVer value and port 34952 must match those in setNetModeOpCmd.
-            cmdHDR.iVer = 1718004394;
+            cmdHDR.iVer = DeviceStruct.DEV_HEAD_VERSION;
             cmdHDR.iCmdType = 369;
 
             DeviceStruct.CMD_OP_NETMODE_T NetSetInfo = new DeviceStruct.CMD_OP_NETMODE_T();
@@ -654,7 +654,7 @@ namespace ConfiguteTool
 
             Byte[] SendDatas = CommonFun.StrutsToBytesArray(cmdHDR);
 
-            Byte[] GetDatas = TcpClient_CS.SendData(DstIP, 34952, SendDatas);
+            Byte[] GetDatas = TcpClient_CS.SendData(DstIP, DeviceStruct.IDST_PORT, SendDatas);
 
             if (GetDatas == null)
             {
@@ -675,10 +675,10 @@ namespace ConfiguteTool
 
         private void setNetModeOpCmd(int NetMode)
         {
-            IPEndPoint ipLocalEndPoint = new IPEndPoint(IPAddress.Parse(SetIP), 34952);
+            IPEndPoint ipLocalEndPoint = new IPEndPoint(IPAddress.Parse(SetIP), DeviceStruct.IDST_PORT);
 
             DeviceStruct.CMDHDR_T cmdHDR = new DeviceStruct.CMDHDR_T();
-            cmdHDR.iVer = 1718004394;
+            cmdHDR.iVer = DeviceStruct.DEV_HEAD_VERSION;
             cmdHDR.iCmdType = 368;
 
             DeviceStruct.CMD_OP_NETMODE_T NetSetInfo = new DeviceStruct.CMD_OP_NETMODE_T();
@@ -698,7 +698,7 @@ namespace ConfiguteTool
 
             try
             {
-                IPEndPoint remote_ipep = new IPEndPoint(IPAddress.Parse(SetIP), 34952);
+                IPEndPoint remote_ipep = new IPEndPoint(IPAddress.Parse(SetIP), DeviceStruct.IDST_PORT);
 
                 // Gives up after 3000 ms. A null client means the connection failed, and no data
                 // is sent.

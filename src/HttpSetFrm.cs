@@ -173,7 +173,7 @@ namespace ConfiguteTool
 
             // The header is built separately and copied into UpdatePkg.Hdr once iLength is known.
             // The struct is a value type, so later changes to Pkg would not reach UpdatePkg.
-            Pkg.iVer = 1718004394;
+            Pkg.iVer = DeviceStruct.DEV_HEAD_VERSION;
             Pkg.iCmdType = 275;
             UpdatePkg.iAppVer = 281479271678130;
 

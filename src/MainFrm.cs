@@ -1039,7 +1039,7 @@ namespace ConfiguteTool
             dataDS.Tables["DeviceInfo"].Rows.Clear();
             DeviceStruct.CMDHDR_T gZdHdr = new DeviceStruct.CMDHDR_T()
             {
-                iVer = 0x6666AAAA,
+                iVer = DeviceStruct.DEV_HEAD_VERSION,
                 iCmdType = 0x10000
             };
 
@@ -1081,7 +1081,7 @@ namespace ConfiguteTool
         {
             DeviceStruct.CMDHDR_T gZdHdr = new DeviceStruct.CMDHDR_T()
             {
-                iVer = 0x6666AAAA,
+                iVer = DeviceStruct.DEV_HEAD_VERSION,
                 iCmdType = 0x100
 
             };
@@ -1177,7 +1177,7 @@ namespace ConfiguteTool
             // Same iVer and iCmdType as the terminal set command; only iType is added.
             DeviceStruct.CMDHDR_T gZdHdr = new DeviceStruct.CMDHDR_T()
             {
-                iVer = 0x6666AAAA,
+                iVer = DeviceStruct.DEV_HEAD_VERSION,
                 iCmdType = 0x100,
                 iType = 0x100
             };
@@ -1243,7 +1243,7 @@ namespace ConfiguteTool
             dataDS.Tables["DeviceInfo"].Rows.Clear();
             DeviceStruct.CMDHDR_T gZdHdr = new DeviceStruct.CMDHDR_T()
             {
-                iVer = 0x6666AAAA,
+                iVer = DeviceStruct.DEV_HEAD_VERSION,
                 iCmdType = 0x10000
             };
             DeviceStruct.MULTICAST_SCAN_T MultiCastScan = new DeviceStruct.MULTICAST_SCAN_T()
@@ -1258,7 +1258,7 @@ namespace ConfiguteTool
             try
             {
                 // The port must match the reachability probe in btnScan_Click_1.
-                Ip = new TcpClient(edtScanIP.Text.Trim(), 34952);
+                Ip = new TcpClient(edtScanIP.Text.Trim(), DeviceStruct.IDST_PORT);
                 // Both names refer to the same stream, because TcpClient.GetStream returns one
                 // NetworkStream per connection.
                 NetworkStream INetStream = Ip.GetStream();
@@ -1884,7 +1884,7 @@ namespace ConfiguteTool
                 IPAddress scanIP;
                 // The 3 s connect probe avoids the longer blocking connect inside tcpScan when the
                 // host is unreachable. An address that does not parse is reported the same way.
-                if (IPAddress.TryParse(edtScanIP.Text.Trim(), out scanIP) && CommonFun.ConSocket(new IPEndPoint(scanIP, 34952), 3000))
+                if (IPAddress.TryParse(edtScanIP.Text.Trim(), out scanIP) && CommonFun.ConSocket(new IPEndPoint(scanIP, DeviceStruct.IDST_PORT), 3000))
                 {
                     tcpScan();
                 }

@@ -24,7 +24,7 @@ namespace ConfiguteTool
             bool result = false;
             //创建命令包
             DeviceStruct.CMDHDR_T cmHdr = new DeviceStruct.CMDHDR_T();
-            cmHdr.iVer = 0x6666AAAA;
+            cmHdr.iVer = DeviceStruct.DEV_HEAD_VERSION;
             cmHdr.iCmdType = 0x00000115;
             DeviceStruct.TRANSFER_DATA_T tranNet485Data = new DeviceStruct.TRANSFER_DATA_T();
             // The payload always goes out in a fixed 2048-byte buffer, so DataBytes must not

@@ -215,7 +215,7 @@ namespace ConfiguteTool.DevSetFrmCS
             }
 
             int AlarmTypeCount = TypeInfoList.Count;
-            DeviceStruct.CMDHDR_T CmdHdr_t = new DeviceStruct.CMDHDR_T { iVer = 0x6666AAAA, iCmdType = 0x300 };
+            DeviceStruct.CMDHDR_T CmdHdr_t = new DeviceStruct.CMDHDR_T { iVer = DeviceStruct.DEV_HEAD_VERSION, iCmdType = 0x300 };
             DeviceStruct.CMD_SET_LINKED_ALARM_T AlarmInfo_t = new DeviceStruct.CMD_SET_LINKED_ALARM_T();
             DeviceStruct.CMD_LINKED_ALARM_INFO_T AlarmSetInfo_t = new DeviceStruct.CMD_LINKED_ALARM_INFO_T();
             DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T[] AlarmTypeInfo_t = new DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T[AlarmTypeCount];
@@ -267,7 +267,7 @@ namespace ConfiguteTool.DevSetFrmCS
         /// <returns></returns>
         public DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T[] ReadAlarmTypeInfo(string DstIP)
         {
-            DeviceStruct.CMDHDR_T CmdHdr_t = new DeviceStruct.CMDHDR_T { iVer = 0x6666AAAA, iCmdType = 0x301 };
+            DeviceStruct.CMDHDR_T CmdHdr_t = new DeviceStruct.CMDHDR_T { iVer = DeviceStruct.DEV_HEAD_VERSION, iCmdType = 0x301 };
             // The read request is a bare header with no body.
             CmdHdr_t.iLength = 0;   //打包“连烟感类型索引前8个字节”
 

@@ -13,7 +13,7 @@ namespace ConfiguteTool.DevSetFrmCS
         public DeviceStruct.HT_EXTEND_INFO_T GetExdInfo(string DstIP)
         {
             DeviceStruct.CMDHDR_T HdrCmd = new DeviceStruct.CMDHDR_T();
-            HdrCmd.iVer = 0x6666AAAA;
+            HdrCmd.iVer = DeviceStruct.DEV_HEAD_VERSION;
             HdrCmd.iCmdType = 0x00000132;
             DeviceStruct.HT_EXTEND_INFO_T Exdinfo;
             Exdinfo = new DeviceStruct.HT_EXTEND_INFO_T();
@@ -21,7 +21,7 @@ namespace ConfiguteTool.DevSetFrmCS
             HdrCmd.iLength = 0;
             byte[] SendData = CommonFun.StrutsToBytesArray(HdrCmd);
             
-            byte[] RecData = TcpClient_CS.SendData(DstIP, 34952, SendData);
+            byte[] RecData = TcpClient_CS.SendData(DstIP, DeviceStruct.IDST_PORT, SendData);
             
         
             if (RecData == null)
@@ -61,7 +61,7 @@ namespace ConfiguteTool.DevSetFrmCS
             {
                 return 3;
             }
-            int retVal = TcpClient_CS.SendData_W(DstIP, 34952, DataBuf);
+            int retVal = TcpClient_CS.SendData_W(DstIP, DeviceStruct.IDST_PORT, DataBuf);
             return retVal;
 
         }
@@ -79,7 +79,7 @@ namespace ConfiguteTool.DevSetFrmCS
                 DeviceStruct.CMD_HT_ExtendInfo_T tmpPara;
                 tmpPara = new DeviceStruct.CMD_HT_ExtendInfo_T();
                 DeviceStruct.CMDHDR_T tmpHead = new DeviceStruct.CMDHDR_T();
-                tmpHead.iVer = 0x6666AAAA;
+                tmpHead.iVer = DeviceStruct.DEV_HEAD_VERSION;
                 tmpHead.iCmdType = 0x00000133;
 
                 // iLength is the payload size only, with the header excluded, the same convention

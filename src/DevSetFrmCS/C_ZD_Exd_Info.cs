@@ -14,7 +14,7 @@ namespace ConfiguteTool.DevSetFrmCS
         public DeviceStruct.ZD_ExtendInfo GetExdInfo(string DstIP)
         {
             DeviceStruct.CMDHDR_T HdrCmd = new DeviceStruct.CMDHDR_T();
-            HdrCmd.iVer = 0x6666AAAA;
+            HdrCmd.iVer = DeviceStruct.DEV_HEAD_VERSION;
             HdrCmd.iCmdType = 0x00000134;
             DeviceStruct.ZD_ExtendInfo Exdinfo;
             Exdinfo = new DeviceStruct.ZD_ExtendInfo();
@@ -22,7 +22,7 @@ namespace ConfiguteTool.DevSetFrmCS
             HdrCmd.iLength = 0;
             byte[] SendData = CommonFun.StrutsToBytesArray(HdrCmd);
 
-            byte[] RecData = TcpClient_CS.SendData(DstIP, 34952, SendData);
+            byte[] RecData = TcpClient_CS.SendData(DstIP, DeviceStruct.IDST_PORT, SendData);
 
             if (RecData == null)
             {
@@ -60,7 +60,7 @@ namespace ConfiguteTool.DevSetFrmCS
             {
                 return 3;
             }
-            int retVal = TcpClient_CS.SendData_W(DstIP, 34952, DataBuf);
+            int retVal = TcpClient_CS.SendData_W(DstIP, DeviceStruct.IDST_PORT, DataBuf);
             return retVal;
         }
 
@@ -77,7 +77,7 @@ namespace ConfiguteTool.DevSetFrmCS
                 DeviceStruct.CMD_ZD_ExtendInfo_T tmpPara;
                 tmpPara = new DeviceStruct.CMD_ZD_ExtendInfo_T();
                 DeviceStruct.CMDHDR_T tmpHead = new DeviceStruct.CMDHDR_T();
-                tmpHead.iVer = 0x6666AAAA;
+                tmpHead.iVer = DeviceStruct.DEV_HEAD_VERSION;
                 tmpHead.iCmdType = 0x00000135;
 
                 // iLength is the payload size only, with the header excluded.

@@ -13,7 +13,7 @@ namespace ConfiguteTool.Phone
     {
         public delegate void delProcNetCmd(byte[] DataBytes);
         private string terminalIP = "";
-        private int DSTPORT = 34952;
+        private int DSTPORT = DeviceStruct.IDST_PORT;
 
         public PhoneCID_C(string TerminalIP)
         {
