@@ -21,7 +21,7 @@ namespace ConfiguteTool
         private static Exception socketexception;
         private static ManualResetEvent TimeoutObject = new ManualResetEvent(false);
 
-        public static TcpClient TryConnect(IPEndPoint remoteEndPoint, int timeoutMiliSecond)
+        public static TcpClient TryConnect(IPEndPoint remoteEndPoint, int timeoutMilliSecond)
         {
             // Reset before each attempt so a Set left over from an earlier connect cannot end this
             // wait early. The event and flag are static and shared with ConSocket, so two attempts
@@ -34,7 +34,7 @@ namespace ConfiguteTool
             tcpc.BeginConnect(ipAdd, portNum, new AsyncCallback(CallBackMethod), tcpc);
             // True means the callback ran and finished (success or failure); false means the
             // timeout passed first. The socket is closed then and null comes back.
-            if (TimeoutObject.WaitOne(timeoutMiliSecond, false))
+            if (TimeoutObject.WaitOne(timeoutMilliSecond, false))
             {
                 if (IsConnectionSuccessful)
                 {
@@ -139,7 +139,7 @@ namespace ConfiguteTool
             xmReader.Close();
         }
 
-        public static Hashtable XmlToHasTable(string xmlPath, string frm)
+        public static Hashtable XmlToHashtable(string xmlPath, string frm)
         {
             Hashtable table = new Hashtable();
             XmlTextReader xmReader = new XmlTextReader(xmlPath);
@@ -258,10 +258,10 @@ namespace ConfiguteTool
             // Starts as null, so an array with no non-zero chars returns null, not "". Every '\0'
             // is dropped, including ones in the middle.
             string retStr = null;
-            foreach (char m_hsCh in chars)
+            foreach (char ch in chars)
             {
-                if (m_hsCh != '\0')
-                    retStr = retStr + m_hsCh;
+                if (ch != '\0')
+                    retStr = retStr + ch;
             }
             return retStr;
         }
@@ -269,7 +269,7 @@ namespace ConfiguteTool
         /// Marshals a struct with its declared layout into a new byte array of Marshal.SizeOf
         /// bytes. If StructureToPtr or Copy throws, the HGlobal block is not freed.
         /// </summary>
-        public static byte[] StrutsToBytesArray(Object structObj)
+        public static byte[] StructToBytesArray(Object structObj)
         {
             //Allocate a byte array for the struct data
             int datasize = Marshal.SizeOf(structObj);
@@ -291,7 +291,7 @@ namespace ConfiguteTool
             Marshal.FreeHGlobal(ptr);
             return data;
         }
-        public static Object BytesToStruts(byte[] bytes, Type type)
+        public static Object BytesToStruct(byte[] bytes, Type type)
         {
             int size = Marshal.SizeOf(type);
             // Returns null when bytes is shorter than the struct; extra trailing bytes are
@@ -318,7 +318,7 @@ namespace ConfiguteTool
         /// its first '\0'; a field with no '\0' is taken whole. A field is null if the input is too
         /// short for it.
         /// </summary>
-        public static string[] CharstoStrs(Char[] pnlChars)
+        public static string[] CharsToStrs(Char[] pnlChars)
         {
             string[] strList = new string[4];
             String pnlString = new String(pnlChars);
@@ -473,20 +473,20 @@ namespace ConfiguteTool
             return MacBytes;
         }
 
-        public static String BytesToStr(Byte[] MacBytes)
+        public static String BytesToStr(Byte[] StrBytes)
         {
             String StrConvert = null;
             // The device uses the GB2312 code page, so these byte fields are decoded and encoded
             // with it instead of UTF-8.
-            StrConvert = System.Text.Encoding.GetEncoding("gb2312").GetString(MacBytes);
+            StrConvert = System.Text.Encoding.GetEncoding("gb2312").GetString(StrBytes);
             return StrConvert;
         }
 
         public static byte[] StrToBytes(String StrConvert)
         {
-            Byte[] MacBytes;
-            MacBytes = System.Text.Encoding.GetEncoding("gb2312").GetBytes(StrConvert);
-            return MacBytes;
+            Byte[] StrBytes;
+            StrBytes = System.Text.Encoding.GetEncoding("gb2312").GetBytes(StrConvert);
+            return StrBytes;
         }
 
         /// <summary>

@@ -13,8 +13,8 @@ namespace ConfiguteTool
         /// <summary>
         /// 广播方式的端口
         /// </summary>
-        public const int PARM_BRAODCAST_POR             = 14000;
-        public const int PARM_BRAODCAST_MSGSVR_PORT     = 13980;
+        public const int PARM_BROADCAST_PORT            = 14000;
+        public const int PARM_BROADCAST_MSGSVR_PORT     = 13980;
         public const uint PARM_MSG_CHECKCODE = 0xDEAD1234;
         
         //[异步udp服务SERVER错误]

@@ -140,7 +140,7 @@ namespace ConfiguteTool
             {
                 try
                 {
-                    Hashtable ht = CommonFun.XmlToHasTable(Application.StartupPath + "/Language/" + CommonFun.lang + ".xml", "DevSetFrm");
+                    Hashtable ht = CommonFun.XmlToHashtable(Application.StartupPath + "/Language/" + CommonFun.lang + ".xml", "DevSetFrm");
                     Control.ControlCollection controls = this.Controls;
                     CommonFun.SetControlText(ht, controls);
                     CommonFun.GetCombos(this.Controls, Application.StartupPath + "/Language/" + CommonFun.lang + ".xml", "DevSetFrm");

@@ -606,7 +606,7 @@ namespace ConfiguteTool
             this.Cursor = Cursors.WaitCursor;
             // The struct is turned into raw bytes for the TCP send. Its layout and the header's
             // iLength must match what the device expects.
-            byte[] data = CommonFun.StrutsToBytesArray(setInfo);
+            byte[] data = CommonFun.StructToBytesArray(setInfo);
 
             // The record is updated only after a successful send, so a failed send leaves the
             // stored settings as they were.

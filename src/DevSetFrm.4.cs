@@ -78,7 +78,7 @@ namespace ConfiguteTool
             }
             keyMsg.KeyInfo = keyInfo;
             this.Cursor = Cursors.WaitCursor;
-            byte[] bData = CommonFun.StrutsToBytesArray(keyMsg);
+            byte[] bData = CommonFun.StructToBytesArray(keyMsg);
             // setPnlInfo runs only when SendData_TcpClient reports success. The other send methods
             // follow the same rule with their own save step.
             if (SendData_TcpClient(SetIP, IDST_PORT_SET, bData))
@@ -127,7 +127,7 @@ namespace ConfiguteTool
             AV.NatTimeOut = (ushort)numAVNatTimeOut.Value;
             avMsg.AVInfo = AV;
             this.Cursor = Cursors.WaitCursor;
-            byte[] bData = CommonFun.StrutsToBytesArray(avMsg);
+            byte[] bData = CommonFun.StructToBytesArray(avMsg);
 
             if (SendData_TcpClient(SetIP, IDST_PORT_SET, bData))
             {
@@ -179,7 +179,7 @@ namespace ConfiguteTool
                 }
                 tc.ReceiveTimeout = 3000;
                 NetworkStream ntStream = tc.GetStream();
-                byte[] sendBytes = CommonFun.StrutsToBytesArray(item);
+                byte[] sendBytes = CommonFun.StructToBytesArray(item);
                 ntStream.Write(sendBytes, 0, sendBytes.Length);
                 ntStream.Close();
                 tc.Close();
@@ -278,7 +278,7 @@ namespace ConfiguteTool
 
             stMsg.StInfo = st_Info;
             this.Cursor = Cursors.WaitCursor;
-            byte[] bData = CommonFun.StrutsToBytesArray(stMsg);
+            byte[] bData = CommonFun.StructToBytesArray(stMsg);
             if (SendData_TcpClient(SetIP, IDST_PORT_SET, bData))
             {
                 setIOInfo();
@@ -385,7 +385,7 @@ namespace ConfiguteTool
             avMsg.AlarmT = avs;
 
             this.Cursor = Cursors.WaitCursor;
-            byte[] bData = CommonFun.StrutsToBytesArray(avMsg);
+            byte[] bData = CommonFun.StructToBytesArray(avMsg);
 
             if (SendData_TcpClient(SetIP, IDST_PORT_SET, bData))
             {
@@ -414,7 +414,7 @@ namespace ConfiguteTool
             noise.Volume = Convert.ToInt32(this.numnoiseVolume.Value);
             no_MSg.Hdr = cmdHdr;
             no_MSg.NoiseT = noise;
-            byte[] bData = CommonFun.StrutsToBytesArray(no_MSg);
+            byte[] bData = CommonFun.StructToBytesArray(no_MSg);
             if (SendData_TcpClient(SetIP, IDST_PORT_SET, bData))
             {
                 saveNoiseInfo();
@@ -493,7 +493,7 @@ namespace ConfiguteTool
             exMsg.Hdr = cmdHdr;
             exMsg.ExdInfo = exInfo;
 
-            byte[] bData = CommonFun.StrutsToBytesArray(exMsg);
+            byte[] bData = CommonFun.StructToBytesArray(exMsg);
             SendData_TcpClient(SetIP, IDST_PORT_SET, bData);
         }
         #endregion
@@ -629,7 +629,7 @@ namespace ConfiguteTool
             outMsg.AlarmT = ots;
 
             this.Cursor = Cursors.WaitCursor;
-            byte[] bData = CommonFun.StrutsToBytesArray(outMsg);
+            byte[] bData = CommonFun.StructToBytesArray(outMsg);
 
             if (SendData_TcpClient(SetIP, IDST_PORT_SET, bData))
             {
@@ -668,7 +668,7 @@ namespace ConfiguteTool
             ots[1].Period3.StarTime = this.timeToInt(this.edtOutTimeStartTime23.Text);
             ots[1].Period3.EndTime = this.timeToInt(this.edtOutTimeEndTime23.Text);
             outMsg.AlarmT = ots;
-            byte[] bData = CommonFun.StrutsToBytesArray(outMsg);
+            byte[] bData = CommonFun.StructToBytesArray(outMsg);
             this.Cursor = Cursors.WaitCursor;
             if (SendData_TcpClient(SetIP, IDST_PORT, bData))
             {

@@ -185,7 +185,7 @@ namespace ConfiguteTool
             this.Cursor = Cursors.WaitCursor;
 
     
-            Byte[] SendBytes = CommonFun.StrutsToBytesArray(sipBaseParam);
+            Byte[] SendBytes = CommonFun.StructToBytesArray(sipBaseParam);
             // SendData_TcpClient already shows the success or failure message, so none is shown
             // here.
             if (SendData_TcpClient(SetIP, IDST_PORT_SET, SendBytes))
@@ -431,7 +431,7 @@ namespace ConfiguteTool
             Byte[] TmpBytes = new Byte[CmdLen];
             Array.Copy(RecvBytes, TmpBytes, CmdLen);
             DeviceStruct.CMDHDR_T cmdHeader = (DeviceStruct.CMDHDR_T)
-                           CommonFun.BytesToStruts(TmpBytes, typeof(DeviceStruct.CMDHDR_T));
+                           CommonFun.BytesToStruct(TmpBytes, typeof(DeviceStruct.CMDHDR_T));
             int CmdType = cmdHeader.iCmdType;
             switch (CmdType)
             {
@@ -461,7 +461,7 @@ namespace ConfiguteTool
             if (DataBytes == null || DataBytes.Length < Marshal.SizeOf(pt.GetType()))
                 return;
             pt = (DeviceStruct.TRANSFER_DATA_T)
-                            CommonFun.BytesToStruts(DataBytes,pt.GetType());
+                            CommonFun.BytesToStruct(DataBytes,pt.GetType());
 
         
             Byte[] ss = pt.DataBuffer;
@@ -945,7 +945,7 @@ namespace ConfiguteTool
             this.Cursor = Cursors.WaitCursor;
 
 
-            Byte[] SendBytes = CommonFun.StrutsToBytesArray(sipBaseParam);
+            Byte[] SendBytes = CommonFun.StructToBytesArray(sipBaseParam);
 
             if (SendData_TcpClient(SetIP, IDST_PORT_SET, SendBytes))
                 saveNewSipBaseInfo();

@@ -23,7 +23,7 @@ namespace ConfiguteTool
             DeviceStruct.CMD_SET_LINKED_ALARM_T GetInfo = new DeviceStruct.CMD_SET_LINKED_ALARM_T();
 
             List<DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T> tmplist = new List<DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T>();
-            GetInfo = (DeviceStruct.CMD_SET_LINKED_ALARM_T)CommonFun.BytesToStruts(SendDatas, typeof(DeviceStruct.CMD_SET_LINKED_ALARM_T));
+            GetInfo = (DeviceStruct.CMD_SET_LINKED_ALARM_T)CommonFun.BytesToStruct(SendDatas, typeof(DeviceStruct.CMD_SET_LINKED_ALARM_T));
 
             int iCount = SendDatas.Length;
             // iLength must not exceed the buffer length, or the start offset goes negative and
@@ -41,7 +41,7 @@ namespace ConfiguteTool
                 Byte[] bCurEntryBytes = new Byte[iEntrySize];
                 Array.Copy(bAlarmPartByes, i * iEntrySize, bCurEntryBytes, 0, iEntrySize);
 
-                CurEntry = (DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T)CommonFun.BytesToStruts(bCurEntryBytes, typeof(DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T));
+                CurEntry = (DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T)CommonFun.BytesToStruct(bCurEntryBytes, typeof(DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T));
                 tmplist.Add(CurEntry);
             }
 
@@ -63,7 +63,7 @@ namespace ConfiguteTool
             {
                 DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T CurEntry = new DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T();
                 CurEntry = TypeInfos[i];
-                Byte[] bCurInfo = CommonFun.StrutsToBytesArray(CurEntry);
+                Byte[] bCurInfo = CommonFun.StructToBytesArray(CurEntry);
                 tmplist.AddRange(bCurInfo);
             }
             return tmplist.ToArray();
@@ -652,7 +652,7 @@ namespace ConfiguteTool
 
             cmdHDR.iLength = 0;
 
-            Byte[] SendDatas = CommonFun.StrutsToBytesArray(cmdHDR);
+            Byte[] SendDatas = CommonFun.StructToBytesArray(cmdHDR);
 
             Byte[] GetDatas = TcpClient_CS.SendData(DstIP, DeviceStruct.IDST_PORT, SendDatas);
 
@@ -663,7 +663,7 @@ namespace ConfiguteTool
             }
             try
             {
-                NetSetInfo = (DeviceStruct.CMD_OP_NETMODE_T)CommonFun.BytesToStruts(GetDatas, typeof(DeviceStruct.CMD_OP_NETMODE_T));
+                NetSetInfo = (DeviceStruct.CMD_OP_NETMODE_T)CommonFun.BytesToStruct(GetDatas, typeof(DeviceStruct.CMD_OP_NETMODE_T));
             }
             catch
             {
@@ -721,7 +721,7 @@ namespace ConfiguteTool
                 tcpSendClient.ReceiveTimeout = 3000;
                 NetworkStream socketStream = tcpSendClient.GetStream();
 
-                Byte[] bDeviceSendDatas = CommonFun.StrutsToBytesArray(NetSetInfo);
+                Byte[] bDeviceSendDatas = CommonFun.StructToBytesArray(NetSetInfo);
                 // Success is reported as soon as the write completes. No reply is read from the
                 // device.
                 socketStream.Write(bDeviceSendDatas, 0, bDeviceSendDatas.Length);

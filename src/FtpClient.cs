@@ -125,8 +125,7 @@ namespace ConfiguteTool
                 reader.Close();
                 response.Close();
                 req.Abort();
-                string[] resulr = arrDirFile.ToArray();
-                return resulr;
+                return arrDirFile.ToArray();
             }
             catch (Exception)
             {

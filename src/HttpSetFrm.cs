@@ -196,16 +196,16 @@ namespace ConfiguteTool
                 //发送设置
                 NetworkStream rs = tclient.GetStream();
 
-                byte[] data = CommonFun.StrutsToBytesArray(UpdatePkg);
+                byte[] data = CommonFun.StructToBytesArray(UpdatePkg);
                 ws.Write(data, 0, data.Length);
 
-                int lenth = Marshal.SizeOf(revPkg);
-                byte[] revData = new byte[lenth];
+                int length = Marshal.SizeOf(revPkg);
+                byte[] revData = new byte[length];
                 // A single Read can return fewer bytes than the status struct; the rest of revData
                 // stays zero. Only iStatus == 1 counts as success.
-                rs.Read(revData, 0, lenth);
+                rs.Read(revData, 0, length);
 
-                revPkg = (DeviceStruct.FEEDBACK_STATUS_T)CommonFun.BytesToStruts(revData, revPkg.GetType());
+                revPkg = (DeviceStruct.FEEDBACK_STATUS_T)CommonFun.BytesToStruct(revData, revPkg.GetType());
 
                 ws.Close();
                 rs.Close();

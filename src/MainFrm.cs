@@ -195,7 +195,7 @@ namespace ConfiguteTool
             {
                 try
                 {
-                    Hashtable list = CommonFun.XmlToHasTable(Application.StartupPath + @"/Language/" + CommonFun.lang + ".xml", "MainFrm");
+                    Hashtable list = CommonFun.XmlToHashtable(Application.StartupPath + @"/Language/" + CommonFun.lang + ".xml", "MainFrm");
                     CommonFun.SetControlText(list, this.Controls);
 
                     CommonFun.GetCombos(this.Controls, Application.StartupPath + @"/Language/" + CommonFun.lang + ".xml", "MainFrm");
@@ -571,9 +571,9 @@ namespace ConfiguteTool
         /// <param name="dr">数据行</param>
         private void UpdRow_PnlInfo(DeviceStruct.KEYINFO_T pnlInfo, DataRow drBaseInfo)
         {
-            string[] array1 = CommonFun.CharstoStrs(pnlInfo.CallAddr);
-            string[] array2 = CommonFun.CharstoStrs(pnlInfo.CallAddr1);
-            string[] array3 = CommonFun.CharstoStrs(pnlInfo.CallAddr2);
+            string[] array1 = CommonFun.CharsToStrs(pnlInfo.CallAddr);
+            string[] array2 = CommonFun.CharsToStrs(pnlInfo.CallAddr1);
+            string[] array3 = CommonFun.CharsToStrs(pnlInfo.CallAddr2);
             drBaseInfo["PnlBroadcastLink"] = pnlInfo.BroadcastLink;
             drBaseInfo["PnlCalledLink"] = pnlInfo.CalledLink;
             drBaseInfo["PnlCount"] = pnlInfo.Support;
@@ -884,7 +884,7 @@ namespace ConfiguteTool
                 {
                     // Parts 0..2 become call IDs 1..3. Fewer parts throw, and the catch leaves the
                     // rest of the SIP columns unset.
-                    string[] array1 = CommonFun.CharstoStrs(SipBaseInfo.call_account);
+                    string[] array1 = CommonFun.CharsToStrs(SipBaseInfo.call_account);
                     drBaseInfo["SipLocalPort"] = SipBaseInfo.local_sip_port;
                     drBaseInfo["SipNewCallMode"] = SipBaseInfo.call_strategy;
                     drBaseInfo["SipServerIP"] = SipBaseInfo.sipserver_addr.address;
@@ -946,12 +946,12 @@ namespace ConfiguteTool
             {
                 try
                 {
-                    string[] array1 = CommonFun.CharstoStrs(SipBaseInfo.call_account);
+                    string[] array1 = CommonFun.CharsToStrs(SipBaseInfo.call_account);
                     // Backup IDs come two per call ID, in order: parts 0–1 belong to ID 1, 2–3 to
-                    // ID 2, and 4–5 to ID 3. CharstoStrs splits four fields, so parts 4–5 are
+                    // ID 2, and 4–5 to ID 3. CharsToStrs splits four fields, so parts 4–5 are
                     // taken from the block's last 64 chars.
-                    string[] array2 = CommonFun.CharstoStrs(SipBaseInfo.call_account_backup);
-                    string[] array3 = CommonFun.CharstoStrs(new string(SipBaseInfo.call_account_backup, 128, 64).ToCharArray());
+                    string[] array2 = CommonFun.CharsToStrs(SipBaseInfo.call_account_backup);
+                    string[] array3 = CommonFun.CharsToStrs(new string(SipBaseInfo.call_account_backup, 128, 64).ToCharArray());
                     drBaseInfo["SipLocalPort"] = SipBaseInfo.local_sip_port;
                     drBaseInfo["SipNewCallMode"] = SipBaseInfo.call_strategy;
                     drBaseInfo["SipServerIP"] = SipBaseInfo.sipserver_addr.address;
@@ -1051,7 +1051,7 @@ namespace ConfiguteTool
             // example, a 24-byte frame with a 16-byte header gives 8.
             gZdHdr.iLength = Marshal.SizeOf(MultiCastScan) - Marshal.SizeOf(gZdHdr);
             IPEndPoint remote = new IPEndPoint(multiIP, multiPort);
-            byte[] data = CommonFun.StrutsToBytesArray(MultiCastScan);
+            byte[] data = CommonFun.StructToBytesArray(MultiCastScan);
             // Multicast TTL 5 lets the scan cross up to five routers. Each router decrements the
             // TTL, and the packet is dropped at 0.
             udpClient.Client.SetSocketOption(SocketOptionLevel.IP, SocketOptionName.MulticastTimeToLive, 5);
@@ -1136,7 +1136,7 @@ namespace ConfiguteTool
             // The set command is sent to the multicast group, not to one address, so every device
             // listening there receives it. That is why the confirmation asks for a single terminal
             // on the network.
-            byte[] data = CommonFun.StrutsToBytesArray(SetingInfo);
+            byte[] data = CommonFun.StructToBytesArray(SetingInfo);
             try
             {
                 udpClient.Send(data, data.Length, remote);
@@ -1220,7 +1220,7 @@ namespace ConfiguteTool
             {
                 // Conversion is inside the try, so a struct that fails to marshal is reported as a
                 // failed send.
-                data = CommonFun.StrutsToBytesArray(SetingInfo);
+                data = CommonFun.StructToBytesArray(SetingInfo);
                 udpClient.Send(data, data.Length, remote);
             }
             catch
@@ -1251,7 +1251,7 @@ namespace ConfiguteTool
                 Hdr = gZdHdr
             };
             gZdHdr.iLength = Marshal.SizeOf(MultiCastScan) - Marshal.SizeOf(gZdHdr);
-            byte[] data = CommonFun.StrutsToBytesArray(MultiCastScan);
+            byte[] data = CommonFun.StructToBytesArray(MultiCastScan);
             this.Cursor = Cursors.WaitCursor;
             TcpClient Ip = null;
             //连接操作
@@ -1263,7 +1263,7 @@ namespace ConfiguteTool
                 // NetworkStream per connection.
                 NetworkStream INetStream = Ip.GetStream();
                 NetworkStream ONetStream = Ip.GetStream();
-                byte[] bytesOut = CommonFun.StrutsToBytesArray(MultiCastScan);
+                byte[] bytesOut = CommonFun.StructToBytesArray(MultiCastScan);
                 INetStream.Write(bytesOut, 0, bytesOut.Length);
                 byte[] bytesIn = new byte[6000];
                 // The timeout is set before Read. Silence for 3 s throws, and the catch shows the
@@ -1412,7 +1412,7 @@ namespace ConfiguteTool
                 // reached, because the first match wins.
                 if (ScanData.Length == Marshal.SizeOf(typeof(DeviceStruct.HT_SETIING_T)))//HT 80 获取的是 HT_EXTEND_INFO_OLD_T
                 {
-                    DeviceStruct.HT_SETIING_T HtSetInfo = (DeviceStruct.HT_SETIING_T)CommonFun.BytesToStruts(ScanData, typeof(DeviceStruct.HT_SETIING_T));
+                    DeviceStruct.HT_SETIING_T HtSetInfo = (DeviceStruct.HT_SETIING_T)CommonFun.BytesToStruct(ScanData, typeof(DeviceStruct.HT_SETIING_T));
                     if (this.InvokeRequired)
                     {
                         this.Invoke(d_HT, HtSetInfo.idevinfo, exdInfo);
@@ -1427,7 +1427,7 @@ namespace ConfiguteTool
                 {
                     // The layout differs from HT_SETIING_T only in size. Both are read through
                     // idevinfo and get no extension data.
-                    DeviceStruct.HT_SETIING_Exd_T HtSetInfo = (DeviceStruct.HT_SETIING_Exd_T)CommonFun.BytesToStruts(ScanData, typeof(DeviceStruct.HT_SETIING_Exd_T));
+                    DeviceStruct.HT_SETIING_Exd_T HtSetInfo = (DeviceStruct.HT_SETIING_Exd_T)CommonFun.BytesToStruct(ScanData, typeof(DeviceStruct.HT_SETIING_Exd_T));
                     if (this.InvokeRequired)
                     {
                         this.Invoke(d_HT, HtSetInfo.idevinfo, exdInfo);
@@ -1442,7 +1442,7 @@ namespace ConfiguteTool
                 {
                     // Only this newer HT layout carries its own extension block, so only its rows
                     // get the HtExd columns.
-                    DeviceStruct.HT_SETIING_EXTEND_T HtSetInfo = (DeviceStruct.HT_SETIING_EXTEND_T)CommonFun.BytesToStruts(ScanData, typeof(DeviceStruct.HT_SETIING_EXTEND_T));
+                    DeviceStruct.HT_SETIING_EXTEND_T HtSetInfo = (DeviceStruct.HT_SETIING_EXTEND_T)CommonFun.BytesToStruct(ScanData, typeof(DeviceStruct.HT_SETIING_EXTEND_T));
                     if (this.InvokeRequired)
                     {
                         this.Invoke(d_HT, HtSetInfo.idevinfo, HtSetInfo.Exdinfo);
@@ -1455,7 +1455,7 @@ namespace ConfiguteTool
                 }
                 else if (ScanData.Length == Marshal.SizeOf(typeof(DeviceStruct.ZD_SETING_T)))
                 {
-                    DeviceStruct.ZD_SETING_T setData_ZD = (DeviceStruct.ZD_SETING_T)CommonFun.BytesToStruts(ScanData, typeof(DeviceStruct.ZD_SETING_T));
+                    DeviceStruct.ZD_SETING_T setData_ZD = (DeviceStruct.ZD_SETING_T)CommonFun.BytesToStruct(ScanData, typeof(DeviceStruct.ZD_SETING_T));
                     AllInfo.DevInfo = setData_ZD.DevInfo;
                     AllInfo.KeyInfo = setData_ZD.KeyInfo;
                     AllInfo.AVInfo = setData_ZD.AVInfo;
@@ -1463,7 +1463,7 @@ namespace ConfiguteTool
                 }
                 else if (ScanData.Length == Marshal.SizeOf(typeof(DeviceStruct.ZD_SETING_Alarm)))
                 {
-                    DeviceStruct.ZD_SETING_Alarm setData_ZD = (DeviceStruct.ZD_SETING_Alarm)CommonFun.BytesToStruts(ScanData, typeof(DeviceStruct.ZD_SETING_Alarm));
+                    DeviceStruct.ZD_SETING_Alarm setData_ZD = (DeviceStruct.ZD_SETING_Alarm)CommonFun.BytesToStruct(ScanData, typeof(DeviceStruct.ZD_SETING_Alarm));
                     AllInfo.DevInfo = setData_ZD.DevInfo;
                     AllInfo.KeyInfo = setData_ZD.KeyInfo;
                     AllInfo.AVInfo = setData_ZD.AVInfo;
@@ -1472,7 +1472,7 @@ namespace ConfiguteTool
                 }
                 else if (ScanData.Length == Marshal.SizeOf(typeof(DeviceStruct.ZD_SETING_ALL_NOISE_OLD)))
                 {
-                    DeviceStruct.ZD_SETING_ALL_NOISE_OLD setData_ZD = (DeviceStruct.ZD_SETING_ALL_NOISE_OLD)CommonFun.BytesToStruts(ScanData, typeof(DeviceStruct.ZD_SETING_ALL_NOISE_OLD));
+                    DeviceStruct.ZD_SETING_ALL_NOISE_OLD setData_ZD = (DeviceStruct.ZD_SETING_ALL_NOISE_OLD)CommonFun.BytesToStruct(ScanData, typeof(DeviceStruct.ZD_SETING_ALL_NOISE_OLD));
                     AllInfo.DevInfo = setData_ZD.DevInfo;
                     AllInfo.KeyInfo = setData_ZD.KeyInfo;
                     AllInfo.AVInfo = setData_ZD.AVInfo;
@@ -1482,7 +1482,7 @@ namespace ConfiguteTool
                 }
                 else if (ScanData.Length == Marshal.SizeOf(typeof(DeviceStruct.ZD_SETING_ALL_NOISE)))
                 {
-                    DeviceStruct.ZD_SETING_ALL_NOISE setData_ZD = (DeviceStruct.ZD_SETING_ALL_NOISE)CommonFun.BytesToStruts(ScanData, typeof(DeviceStruct.ZD_SETING_ALL_NOISE));
+                    DeviceStruct.ZD_SETING_ALL_NOISE setData_ZD = (DeviceStruct.ZD_SETING_ALL_NOISE)CommonFun.BytesToStruct(ScanData, typeof(DeviceStruct.ZD_SETING_ALL_NOISE));
                     AllInfo.DevInfo = setData_ZD.DevInfo;
                     AllInfo.KeyInfo = setData_ZD.KeyInfo;
                     AllInfo.AVInfo = setData_ZD.AVInfo;
@@ -1494,7 +1494,7 @@ namespace ConfiguteTool
                 }
                 else if (ScanData.Length == Marshal.SizeOf(typeof(DeviceStruct.ZD_SETING_ALL_EXD)))
                 {
-                    DeviceStruct.ZD_SETING_ALL_EXD setData_ZD = (DeviceStruct.ZD_SETING_ALL_EXD)CommonFun.BytesToStruts(ScanData, typeof(DeviceStruct.ZD_SETING_ALL_EXD));
+                    DeviceStruct.ZD_SETING_ALL_EXD setData_ZD = (DeviceStruct.ZD_SETING_ALL_EXD)CommonFun.BytesToStruct(ScanData, typeof(DeviceStruct.ZD_SETING_ALL_EXD));
                     AllInfo.DevInfo = setData_ZD.DevInfo;
                     AllInfo.KeyInfo = setData_ZD.KeyInfo;
                     AllInfo.AVInfo = setData_ZD.AVInfo;
@@ -1507,7 +1507,7 @@ namespace ConfiguteTool
                 }
                 else if (ScanData.Length == Marshal.SizeOf(typeof(DeviceStruct.ZD_SETING_ALL_OutTime)))
                 {
-                    DeviceStruct.ZD_SETING_ALL_OutTime setData_ZD = (DeviceStruct.ZD_SETING_ALL_OutTime)CommonFun.BytesToStruts(ScanData, typeof(DeviceStruct.ZD_SETING_ALL_OutTime));
+                    DeviceStruct.ZD_SETING_ALL_OutTime setData_ZD = (DeviceStruct.ZD_SETING_ALL_OutTime)CommonFun.BytesToStruct(ScanData, typeof(DeviceStruct.ZD_SETING_ALL_OutTime));
                     AllInfo.DevInfo = setData_ZD.DevInfo;
                     AllInfo.KeyInfo = setData_ZD.KeyInfo;
                     AllInfo.AVInfo = setData_ZD.AVInfo;
@@ -1519,7 +1519,7 @@ namespace ConfiguteTool
                 }
                 else if (ScanData.Length == Marshal.SizeOf(typeof(DeviceStruct.ZD_SETING_ALL_SipBase)))
                 {
-                    DeviceStruct.ZD_SETING_ALL_SipBase setData_ZD = (DeviceStruct.ZD_SETING_ALL_SipBase)CommonFun.BytesToStruts(ScanData, typeof(DeviceStruct.ZD_SETING_ALL_SipBase));
+                    DeviceStruct.ZD_SETING_ALL_SipBase setData_ZD = (DeviceStruct.ZD_SETING_ALL_SipBase)CommonFun.BytesToStruct(ScanData, typeof(DeviceStruct.ZD_SETING_ALL_SipBase));
                     AllInfo.DevInfo = setData_ZD.DevInfo;
                     AllInfo.KeyInfo = setData_ZD.KeyInfo;
                     AllInfo.AVInfo = setData_ZD.AVInfo;
@@ -1532,7 +1532,7 @@ namespace ConfiguteTool
                 }
                 else if (ScanData.Length == Marshal.SizeOf(typeof(DeviceStruct.ZD_SETING_ALL_NETMODE)))
                 {
-                    DeviceStruct.ZD_SETING_ALL_NETMODE setData_ZD = (DeviceStruct.ZD_SETING_ALL_NETMODE)CommonFun.BytesToStruts(ScanData, typeof(DeviceStruct.ZD_SETING_ALL_NETMODE));
+                    DeviceStruct.ZD_SETING_ALL_NETMODE setData_ZD = (DeviceStruct.ZD_SETING_ALL_NETMODE)CommonFun.BytesToStruct(ScanData, typeof(DeviceStruct.ZD_SETING_ALL_NETMODE));
                     AllInfo.DevInfo = setData_ZD.DevInfo;
                     AllInfo.KeyInfo = setData_ZD.KeyInfo;
                     AllInfo.AVInfo = setData_ZD.AVInfo;
@@ -1546,7 +1546,7 @@ namespace ConfiguteTool
                 }
                 else if (ScanData.Length == Marshal.SizeOf(typeof(DeviceStruct.ZD_SETING_ALL_OUTTIME3)))
                 {
-                    DeviceStruct.ZD_SETING_ALL_OUTTIME3 setData_ZD = (DeviceStruct.ZD_SETING_ALL_OUTTIME3)CommonFun.BytesToStruts(ScanData, typeof(DeviceStruct.ZD_SETING_ALL_OUTTIME3));
+                    DeviceStruct.ZD_SETING_ALL_OUTTIME3 setData_ZD = (DeviceStruct.ZD_SETING_ALL_OUTTIME3)CommonFun.BytesToStruct(ScanData, typeof(DeviceStruct.ZD_SETING_ALL_OUTTIME3));
                     AllInfo.DevInfo = setData_ZD.DevInfo;
                     AllInfo.KeyInfo = setData_ZD.KeyInfo;
                     AllInfo.AVInfo = setData_ZD.AVInfo;
@@ -1558,7 +1558,7 @@ namespace ConfiguteTool
                 }
                 else if (ScanData.Length == Marshal.SizeOf(typeof(DeviceStruct.ZD_2000_SETING_ALL_OUTTIME3)))
                 {
-                    DeviceStruct.ZD_2000_SETING_ALL_OUTTIME3 setData_ZD = (DeviceStruct.ZD_2000_SETING_ALL_OUTTIME3)CommonFun.BytesToStruts(ScanData, typeof(DeviceStruct.ZD_2000_SETING_ALL_OUTTIME3));
+                    DeviceStruct.ZD_2000_SETING_ALL_OUTTIME3 setData_ZD = (DeviceStruct.ZD_2000_SETING_ALL_OUTTIME3)CommonFun.BytesToStruct(ScanData, typeof(DeviceStruct.ZD_2000_SETING_ALL_OUTTIME3));
                     AllInfo.DevInfo = setData_ZD.DevInfo;
                     AllInfo.KeyInfo = setData_ZD.KeyInfo;
                     AllInfo.AVInfo = setData_ZD.AVInfo;
@@ -1570,7 +1570,7 @@ namespace ConfiguteTool
                 }
                 else if (ScanData.Length == Marshal.SizeOf(typeof(DeviceStruct.ZD_SETING_SIP_OUTTIME3)))
                 {
-                    DeviceStruct.ZD_SETING_SIP_OUTTIME3 setData_ZD = (DeviceStruct.ZD_SETING_SIP_OUTTIME3)CommonFun.BytesToStruts(ScanData, typeof(DeviceStruct.ZD_SETING_SIP_OUTTIME3));
+                    DeviceStruct.ZD_SETING_SIP_OUTTIME3 setData_ZD = (DeviceStruct.ZD_SETING_SIP_OUTTIME3)CommonFun.BytesToStruct(ScanData, typeof(DeviceStruct.ZD_SETING_SIP_OUTTIME3));
                     AllInfo.DevInfo = setData_ZD.DevInfo;
                     AllInfo.KeyInfo = setData_ZD.KeyInfo;
                     AllInfo.AVInfo = setData_ZD.AVInfo;
@@ -1584,7 +1584,7 @@ namespace ConfiguteTool
                 }
                 else if (ScanData.Length == Marshal.SizeOf(typeof(DeviceStruct.ZD_SETING_NEWSIP)))
                 {
-                    DeviceStruct.ZD_SETING_NEWSIP setData_ZD = (DeviceStruct.ZD_SETING_NEWSIP)CommonFun.BytesToStruts(ScanData, typeof(DeviceStruct.ZD_SETING_NEWSIP));
+                    DeviceStruct.ZD_SETING_NEWSIP setData_ZD = (DeviceStruct.ZD_SETING_NEWSIP)CommonFun.BytesToStruct(ScanData, typeof(DeviceStruct.ZD_SETING_NEWSIP));
                     AllInfo.DevInfo = setData_ZD.DevInfo;
                     AllInfo.KeyInfo = setData_ZD.KeyInfo;
                     AllInfo.AVInfo = setData_ZD.AVInfo;
@@ -1601,7 +1601,7 @@ namespace ConfiguteTool
                 }
                 else if (ScanData.Length == Marshal.SizeOf(typeof(DeviceStruct.ZD_SETING_NOISE_NEWSIP)))
                 {
-                    DeviceStruct.ZD_SETING_NOISE_NEWSIP setData_ZD = (DeviceStruct.ZD_SETING_NOISE_NEWSIP)CommonFun.BytesToStruts(ScanData, typeof(DeviceStruct.ZD_SETING_NOISE_NEWSIP));
+                    DeviceStruct.ZD_SETING_NOISE_NEWSIP setData_ZD = (DeviceStruct.ZD_SETING_NOISE_NEWSIP)CommonFun.BytesToStruct(ScanData, typeof(DeviceStruct.ZD_SETING_NOISE_NEWSIP));
                     AllInfo.DevInfo = setData_ZD.DevInfo;
                     AllInfo.KeyInfo = setData_ZD.KeyInfo;
                     AllInfo.AVInfo = setData_ZD.AVInfo;
@@ -1616,7 +1616,7 @@ namespace ConfiguteTool
                 }
                 else if (ScanData.Length == Marshal.SizeOf(typeof(DeviceStruct.ZD_SETING_NEWSIP_EXD)))
                 {
-                    DeviceStruct.ZD_SETING_NEWSIP_EXD setData_ZD = (DeviceStruct.ZD_SETING_NEWSIP_EXD)CommonFun.BytesToStruts(ScanData, typeof(DeviceStruct.ZD_SETING_NEWSIP_EXD));
+                    DeviceStruct.ZD_SETING_NEWSIP_EXD setData_ZD = (DeviceStruct.ZD_SETING_NEWSIP_EXD)CommonFun.BytesToStruct(ScanData, typeof(DeviceStruct.ZD_SETING_NEWSIP_EXD));
                     AllInfo.DevInfo = setData_ZD.DevInfo;
                     AllInfo.KeyInfo = setData_ZD.KeyInfo;
                     AllInfo.AVInfo = setData_ZD.AVInfo;
@@ -1635,7 +1635,7 @@ namespace ConfiguteTool
                 {
                     // Relay replies go straight to AddRelayInfoToGrid and skip the terminal row
                     // helpers.
-                    DeviceStruct.RELAY_BASEINFO_OP relayinfo = (DeviceStruct.RELAY_BASEINFO_OP)CommonFun.BytesToStruts(ScanData, typeof(DeviceStruct.RELAY_BASEINFO_OP));
+                    DeviceStruct.RELAY_BASEINFO_OP relayinfo = (DeviceStruct.RELAY_BASEINFO_OP)CommonFun.BytesToStruct(ScanData, typeof(DeviceStruct.RELAY_BASEINFO_OP));
                     if (this.InvokeRequired)
                     {
                         this.Invoke(d_relay, relayinfo);
@@ -1651,7 +1651,7 @@ namespace ConfiguteTool
                     // A status reply, handled apart from device records. It adds no row. iStatus 1
                     // shows prompt 1; any other value shows prompt 2, the same text as a failed
                     // send.
-                    DeviceStruct.FEEDBACK_STATUS_T feedback_info = (DeviceStruct.FEEDBACK_STATUS_T)CommonFun.BytesToStruts(ScanData, typeof(DeviceStruct.FEEDBACK_STATUS_T));
+                    DeviceStruct.FEEDBACK_STATUS_T feedback_info = (DeviceStruct.FEEDBACK_STATUS_T)CommonFun.BytesToStruct(ScanData, typeof(DeviceStruct.FEEDBACK_STATUS_T));
                     if (feedback_info.iStatus == 1)
                     {
                         if (this.InvokeRequired == true)

@@ -59,7 +59,7 @@ namespace ConfiguteTool
                 NetworkStream sWriteNS = tcpCl.GetStream(); //写到网络的数据流
                 NetworkStream sReadNS = tcpCl.GetStream(); //读网络的数据流
 
-                byte[] bytes = CommonFun.StrutsToBytesArray(tranNet485Data);
+                byte[] bytes = CommonFun.StructToBytesArray(tranNet485Data);
                 // No reply is read, so true means only that the bytes were written.
                 sWriteNS.Write(bytes, 0, bytes.Length);
 
@@ -89,13 +89,13 @@ namespace ConfiguteTool
         {
             // The reply is taken from a single Read of at most 2048 bytes.
             byte[] buf = new byte[2048];
-            IPAddress IsIPAdd = null;
-            IPAddress.TryParse(DstIP, out IsIPAdd);
-            if (IsIPAdd == null)
+            IPAddress DstAddr = null;
+            IPAddress.TryParse(DstIP, out DstAddr);
+            if (DstAddr == null)
             {
                 return null;
             }
-            IPEndPoint endPoint = new IPEndPoint(IsIPAdd, DstPort);
+            IPEndPoint endPoint = new IPEndPoint(DstAddr, DstPort);
             TcpClient tcpCl = CommonFun.TryConnect(endPoint, 2000);
             if (tcpCl == null)
             {
@@ -135,13 +135,13 @@ namespace ConfiguteTool
         /// </summary>
         public static int SendData_W(string DstIP, int DstPort, byte[] DataBuf)
         {
-            IPAddress IsIPAdd = null;
-            IPAddress.TryParse(DstIP, out IsIPAdd);
-            if (IsIPAdd == null)
+            IPAddress DstAddr = null;
+            IPAddress.TryParse(DstIP, out DstAddr);
+            if (DstAddr == null)
             {
                 return 1;
             }
-            IPEndPoint endPoint = new IPEndPoint(IsIPAdd, DstPort);
+            IPEndPoint endPoint = new IPEndPoint(DstAddr, DstPort);
             TcpClient tcpCl = CommonFun.TryConnect(endPoint, 2000);
             if (tcpCl == null)
             {

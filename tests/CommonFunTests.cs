@@ -18,12 +18,12 @@ namespace ConfiguteTool.Tests
         public void StructRoundTripsThroughBytesAndShortInputGivesNull()
         {
             DeviceStruct.CMDHDR_T hdr = new DeviceStruct.CMDHDR_T { iVer = 0x6666AAAA, iCmdType = 0x10000, iLength = 8 };
-            byte[] bytes = CommonFun.StrutsToBytesArray(hdr);
+            byte[] bytes = CommonFun.StructToBytesArray(hdr);
             Assert.Equal(new byte[] { 0xAA, 0xAA, 0x66, 0x66 }, new ArraySegment<byte>(bytes, 0, 4));
-            DeviceStruct.CMDHDR_T back = (DeviceStruct.CMDHDR_T)CommonFun.BytesToStruts(bytes, typeof(DeviceStruct.CMDHDR_T));
+            DeviceStruct.CMDHDR_T back = (DeviceStruct.CMDHDR_T)CommonFun.BytesToStruct(bytes, typeof(DeviceStruct.CMDHDR_T));
             Assert.Equal(0x10000, (int)back.iCmdType);
             Assert.Equal(8, (int)back.iLength);
-            Assert.Null(CommonFun.BytesToStruts(new byte[bytes.Length - 1], typeof(DeviceStruct.CMDHDR_T)));
+            Assert.Null(CommonFun.BytesToStruct(new byte[bytes.Length - 1], typeof(DeviceStruct.CMDHDR_T)));
         }
 
         [Fact]
@@ -46,9 +46,9 @@ namespace ConfiguteTool.Tests
             char[] block = new char[128];
             "1001".CopyTo(0, block, 0, 4);
             "2002".CopyTo(0, block, 32, 4);
-            string[] parts = CommonFun.CharstoStrs(block);
+            string[] parts = CommonFun.CharsToStrs(block);
             Assert.Equal(new[] { "1001", "2002", "", "" }, parts);
-            Assert.Null(CommonFun.CharstoStrs(new char[40])[1]);
+            Assert.Null(CommonFun.CharsToStrs(new char[40])[1]);
         }
 
         [Fact]

@@ -127,7 +127,7 @@ namespace ConfiguteTool.Tests
             }
         }
 
-        private static byte[] Bytes(object s) { return CommonFun.StrutsToBytesArray(s); }
+        private static byte[] Bytes(object s) { return CommonFun.StructToBytesArray(s); }
 
         private static DeviceStruct.CMDHDR_T Hdr(int cmd) { return new DeviceStruct.CMDHDR_T { iVer = 0x6666AAAA, iCmdType = cmd }; }
 
@@ -166,7 +166,7 @@ namespace ConfiguteTool.Tests
             {
                 if (req.Length < Marshal.SizeOf(typeof(DeviceStruct.SET_UPGRADE_CMD_T)))
                     return null;
-                string url = ((DeviceStruct.SET_UPGRADE_CMD_T)CommonFun.BytesToStruts(req, typeof(DeviceStruct.SET_UPGRADE_CMD_T))).wszAppUrl;
+                string url = ((DeviceStruct.SET_UPGRADE_CMD_T)CommonFun.BytesToStruct(req, typeof(DeviceStruct.SET_UPGRADE_CMD_T))).wszAppUrl;
                 int status = 0;
                 try
                 {
@@ -429,9 +429,9 @@ namespace ConfiguteTool.Tests
 
             Assert.Equal(new[] { Prompt(0) }, Click("btnhtexdAalrmSet"));
             byte[] sent = peer.LastBytes(0x300);
-            DeviceStruct.CMD_SET_LINKED_ALARM_T head = (DeviceStruct.CMD_SET_LINKED_ALARM_T)CommonFun.BytesToStruts(sent, typeof(DeviceStruct.CMD_SET_LINKED_ALARM_T));
+            DeviceStruct.CMD_SET_LINKED_ALARM_T head = (DeviceStruct.CMD_SET_LINKED_ALARM_T)CommonFun.BytesToStruct(sent, typeof(DeviceStruct.CMD_SET_LINKED_ALARM_T));
             Assert.Equal(2, head.alarmInfo.alarmTypeCount);
-            DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T first = (DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T)CommonFun.BytesToStruts(
+            DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T first = (DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T)CommonFun.BytesToStruct(
                 sent.Skip(sent.Length - (int)head.alarmInfo.iLength).ToArray(), typeof(DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T));
             Assert.Equal("地震|quake.wav|1", first.alarmTypeName + "|" + first.musicName + "|" + first.alarmTimes);
 

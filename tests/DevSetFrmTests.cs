@@ -65,7 +65,7 @@ namespace ConfiguteTool.Tests
             Assert.Equal(prompts.Select(Prompt), Ui.Run(() => Ui.Click(frm, button)));
             byte[] got = tcp.LastBytes(cmd);
             Assert.Equal(Marshal.SizeOf(typeof(T)), got.Length);
-            return (T)CommonFun.BytesToStruts(got, typeof(T));
+            return (T)CommonFun.BytesToStruct(got, typeof(T));
         }
 
         /// <summary>
@@ -101,7 +101,7 @@ namespace ConfiguteTool.Tests
         /// </summary>
         private static byte[] Terminal()
         {
-            return CommonFun.StrutsToBytesArray(new ZD_SETING_NEWSIP_EXD
+            return CommonFun.StructToBytesArray(new ZD_SETING_NEWSIP_EXD
             {
                 DevInfo = Info("10000001"),
                 KeyInfo = new KEYINFO_T
@@ -144,7 +144,7 @@ namespace ConfiguteTool.Tests
         /// </summary>
         private static byte[] SipTerminal()
         {
-            return CommonFun.StrutsToBytesArray(new ZD_SETING_SIP_OUTTIME3
+            return CommonFun.StructToBytesArray(new ZD_SETING_SIP_OUTTIME3
             {
                 DevInfo = Info("10000002"),
                 ExdInfoT = new ADDITIONAL_INFO_T { RingTimes = 3 },
@@ -168,7 +168,7 @@ namespace ConfiguteTool.Tests
             info.DevMode = 1;
             info.SvrUpper = "10000001";
             info.shortOut1def = 2;
-            return CommonFun.StrutsToBytesArray(new HT_SETIING_EXTEND_T
+            return CommonFun.StructToBytesArray(new HT_SETIING_EXTEND_T
             {
                 idevinfo = info,
                 Exdinfo = new HT_EXTEND_INFO_OLD_T { iRingTimes = 3, strResetTimes = "03:00" }

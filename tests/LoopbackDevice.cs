@@ -44,7 +44,7 @@ namespace ConfiguteTool.Tests
                     }
                     else
                     {
-                        byte[] ok = CommonFun.StrutsToBytesArray(new DeviceStruct.FEEDBACK_STATUS_T { iStatus = 1 });
+                        byte[] ok = CommonFun.StructToBytesArray(new DeviceStruct.FEEDBACK_STATUS_T { iStatus = 1 });
                         udp.Send(ok, ok.Length, tool);
                     }
                 }
@@ -72,12 +72,12 @@ namespace ConfiguteTool.Tests
 
         public static byte[] Terminal(string id, string ip, string mac)
         {
-            return CommonFun.StrutsToBytesArray(new DeviceStruct.ZD_SETING_T { DevInfo = Info(id, ip, mac) });
+            return CommonFun.StructToBytesArray(new DeviceStruct.ZD_SETING_T { DevInfo = Info(id, ip, mac) });
         }
 
         public static byte[] Handset(string id, string ip, string mac)
         {
-            return CommonFun.StrutsToBytesArray(new DeviceStruct.HT_SETIING_EXTEND_T
+            return CommonFun.StructToBytesArray(new DeviceStruct.HT_SETIING_EXTEND_T
             {
                 idevinfo = Info(id, ip, mac),
                 Exdinfo = new DeviceStruct.HT_EXTEND_INFO_OLD_T { iRingTimes = 3, strResetTimes = "03:00" }
@@ -88,7 +88,7 @@ namespace ConfiguteTool.Tests
         {
             byte[] name = new byte[10];
             CommonFun.StrToBytes("继电器").CopyTo(name, 0);
-            return CommonFun.StrutsToBytesArray(new DeviceStruct.RELAY_BASEINFO_OP
+            return CommonFun.StructToBytesArray(new DeviceStruct.RELAY_BASEINFO_OP
             {
                 relayInfo = new DeviceStruct.RELAY_BASEINFO
                 {
@@ -181,7 +181,7 @@ namespace ConfiguteTool.Tests
         public object Last(int cmd, Type type)
         {
             byte[] data = LastBytes(cmd);
-            return data == null ? null : CommonFun.BytesToStruts(data, type);
+            return data == null ? null : CommonFun.BytesToStruct(data, type);
         }
 
         /// <summary>

@@ -128,7 +128,7 @@ namespace ConfiguteTool.Tests
             // 发出后的提示，再是设备的反馈
             List<string> seen = Ui.Run(() => Ui.Click(frm, "btnEnfSet"), answered: 2);
             Assert.Equal(new[] { Prompt(12), Prompt(1) }, seen);
-            DeviceStruct.ZD_SETING_DEVINFO_T sent = (DeviceStruct.ZD_SETING_DEVINFO_T)CommonFun.BytesToStruts(
+            DeviceStruct.ZD_SETING_DEVINFO_T sent = (DeviceStruct.ZD_SETING_DEVINFO_T)CommonFun.BytesToStruct(
                 device.Received.Last(), typeof(DeviceStruct.ZD_SETING_DEVINFO_T));
             Assert.Equal("一号门", sent.DevInfo.Alias);
             Assert.Equal(0x100, (int)sent.Hdr.iCmdType);
@@ -136,7 +136,7 @@ namespace ConfiguteTool.Tests
             ClickRow("5");
             seen = Ui.Run(() => Ui.Click(frm, "btnEnfSet"), answered: 2);
             Assert.Equal(new[] { Prompt(12), Prompt(1) }, seen);
-            DeviceStruct.RELAY_BASEINFO_OP relay = (DeviceStruct.RELAY_BASEINFO_OP)CommonFun.BytesToStruts(
+            DeviceStruct.RELAY_BASEINFO_OP relay = (DeviceStruct.RELAY_BASEINFO_OP)CommonFun.BytesToStruct(
                 device.Received.Last(), typeof(DeviceStruct.RELAY_BASEINFO_OP));
             Assert.Equal("10.77.0.4", CommonFun.BytesToIPStr(relay.relayInfo.ip));
             Assert.Equal("继电器", CommonFun.BytesToStr(relay.relayInfo.name).TrimEnd('\0'));
@@ -220,7 +220,7 @@ namespace ConfiguteTool.Tests
             layout.GetField(layout.Name.StartsWith("HT") ? "idevinfo" : "DevInfo").SetValue(rec, LoopbackDevice.Info(id, "127.0.0.9", "00:1a:00:00:01:" + id.Substring(6)));
             if (block != null)
                 layout.GetField(block).SetValue(rec, value);
-            return CommonFun.StrutsToBytesArray(rec);
+            return CommonFun.StructToBytesArray(rec);
         }
 
         [Fact]

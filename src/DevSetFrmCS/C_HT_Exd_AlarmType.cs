@@ -235,7 +235,7 @@ namespace ConfiguteTool.DevSetFrmCS
             CmdHdr_t.iLength = (int)AlarmSetInfo_t.iLength + 8;
             AlarmInfo_t.hdr = CmdHdr_t;
             
-            byte[] out1 = CommonFun.StrutsToBytesArray(AlarmInfo_t);//拼接结构体信息
+            byte[] out1 = CommonFun.StructToBytesArray(AlarmInfo_t);//拼接结构体信息
             // The array bytes follow the fixed structure directly. TransferToAlarmTypeStruct reads
             // them back from the tail of a reply.
             byte[] out2 = this.GetALarmTypeBytes(AlarmTypeInfo_t);  //拼接结构体数组信息
@@ -271,7 +271,7 @@ namespace ConfiguteTool.DevSetFrmCS
             // The read request is a bare header with no body.
             CmdHdr_t.iLength = 0;   //打包“连烟感类型索引前8个字节”
 
-            byte[] SendHdrStruct = CommonFun.StrutsToBytesArray(CmdHdr_t);
+            byte[] SendHdrStruct = CommonFun.StructToBytesArray(CmdHdr_t);
             byte[] ReceiveData = TcpClient_CS.SendData(DstIP, 0x8888, SendHdrStruct);
 
             if (ReceiveData == null)
@@ -285,7 +285,7 @@ namespace ConfiguteTool.DevSetFrmCS
                 return null;
             }
 
-            DeviceStruct.CMD_SET_LINKED_ALARM_T AlarmInfo_t = (DeviceStruct.CMD_SET_LINKED_ALARM_T)CommonFun.BytesToStruts(ReceiveData, typeof(DeviceStruct.CMD_SET_LINKED_ALARM_T));
+            DeviceStruct.CMD_SET_LINKED_ALARM_T AlarmInfo_t = (DeviceStruct.CMD_SET_LINKED_ALARM_T)CommonFun.BytesToStruct(ReceiveData, typeof(DeviceStruct.CMD_SET_LINKED_ALARM_T));
             DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T[] AlarmTypeInfo_t = this.TransferToAlarmTypeStruct(ReceiveData);
             return AlarmTypeInfo_t;
         }
@@ -300,7 +300,7 @@ namespace ConfiguteTool.DevSetFrmCS
         {
             DeviceStruct.CMD_SET_LINKED_ALARM_T AlarmSetDatat = new DeviceStruct.CMD_SET_LINKED_ALARM_T();
             List<DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T> InfoList = new List<DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T>();
-            AlarmSetDatat = (DeviceStruct.CMD_SET_LINKED_ALARM_T)CommonFun.BytesToStruts(InfoDatas, typeof(DeviceStruct.CMD_SET_LINKED_ALARM_T));
+            AlarmSetDatat = (DeviceStruct.CMD_SET_LINKED_ALARM_T)CommonFun.BytesToStruct(InfoDatas, typeof(DeviceStruct.CMD_SET_LINKED_ALARM_T));
 
             int ReceiveDateLenth = InfoDatas.Length;
             // The declared array length is checked against the bytes actually received before
@@ -333,7 +333,7 @@ namespace ConfiguteTool.DevSetFrmCS
                 int CmmdStcLength = Marshal.SizeOf(AlarmInfo_t);
                 byte[] SendData = new byte[CmmdStcLength];
                 Array.Copy(AlarmTypeDatas, i * CmmdStcLength, SendData, 0, CmmdStcLength);
-                AlarmInfo_t = (DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T)CommonFun.BytesToStruts(SendData, typeof(DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T));
+                AlarmInfo_t = (DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T)CommonFun.BytesToStruct(SendData, typeof(DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T));
                 InfoList.Add(AlarmInfo_t);
             }
 
@@ -352,7 +352,7 @@ namespace ConfiguteTool.DevSetFrmCS
             for (int i = 0; i < CmmdTypeInfosTotleNum; i++)
             {
                 DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T CurrTypeInfo_t = TypeInfos[i];
-                byte[] CurrTypeInfo_t_Bytes = CommonFun.StrutsToBytesArray(CurrTypeInfo_t);
+                byte[] CurrTypeInfo_t_Bytes = CommonFun.StructToBytesArray(CurrTypeInfo_t);
                 AllData.AddRange(CurrTypeInfo_t_Bytes);
             }
             return AllData.ToArray();

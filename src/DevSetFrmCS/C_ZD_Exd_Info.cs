@@ -20,7 +20,7 @@ namespace ConfiguteTool.DevSetFrmCS
             Exdinfo = new DeviceStruct.ZD_ExtendInfo();
             // The read request is the header alone, with no payload.
             HdrCmd.iLength = 0;
-            byte[] SendData = CommonFun.StrutsToBytesArray(HdrCmd);
+            byte[] SendData = CommonFun.StructToBytesArray(HdrCmd);
 
             byte[] RecData = TcpClient_CS.SendData(DstIP, DeviceStruct.IDST_PORT, SendData);
 
@@ -35,7 +35,7 @@ namespace ConfiguteTool.DevSetFrmCS
             {
                 tmp = new DeviceStruct.CMD_ZD_ExtendInfo_T();
                 // A reply that cannot be converted is reported the same way as no reply.
-                tmp = (DeviceStruct.CMD_ZD_ExtendInfo_T)CommonFun.BytesToStruts(RecData, typeof(DeviceStruct.CMD_ZD_ExtendInfo_T));
+                tmp = (DeviceStruct.CMD_ZD_ExtendInfo_T)CommonFun.BytesToStruct(RecData, typeof(DeviceStruct.CMD_ZD_ExtendInfo_T));
                 Exdinfo = tmp.Exdinfo;
                 return Exdinfo;
             }
@@ -84,7 +84,7 @@ namespace ConfiguteTool.DevSetFrmCS
                 tmpHead.iLength = System.Runtime.InteropServices.Marshal.SizeOf(ExdInfo);
                 tmpPara.Hdr = tmpHead;
                 tmpPara.Exdinfo = ExdInfo;
-                DataBuf = CommonFun.StrutsToBytesArray(tmpPara);
+                DataBuf = CommonFun.StructToBytesArray(tmpPara);
             }
             catch
             {

@@ -24,7 +24,7 @@ namespace ConfiguteTool.Language
         public static string ReadDefaultLanguage()
 
         {
-            string lang = "CH"; //defalut
+            string lang = "CH"; //default
             XmlTextReader xmlReader = null;
             try
             {
