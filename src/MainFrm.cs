@@ -41,7 +41,7 @@ namespace ConfiguteTool
         /// </summary>
         private bool isNewDBFile = true;
 
-        private Thread reciveInfoThd;//接收设置信息的线程
+        private Thread receiveInfoThd;//接收设置信息的线程
 
         private DataRow dtRow;//选中行的对象
 
@@ -165,14 +165,13 @@ namespace ConfiguteTool
         }
         private void initLang_cbx(string lang)
         {
-            XmlReader reader = null;
             string path = Application.StartupPath + @"\Language\Prompt_" + lang + ".xml";
             // If the chosen language has no prompt file, the default file is used.
             if (!System.IO.File.Exists(path))
             {
                 path = Application.StartupPath + @"\Language\Prompt_Default.xml";
             }
-            reader = new XmlTextReader(path);
+            XmlReader reader = new XmlTextReader(path);
             XmlDocument doc = new XmlDocument();
             doc.Load(reader);
             Language.Language.GetComBoxItemList(doc, this.Name, "cmbScanWay", cmbScanWay);
@@ -211,8 +210,8 @@ namespace ConfiguteTool
         /// <summary>
         /// 链接数据库
         /// </summary>
-        /// <param name="conectStr">链接数据库URL</param>
-        public void ConectDB(string conectStr)
+        /// <param name="connectStr">链接数据库URL</param>
+        public void ConnectDB(string connectStr)
         {
             // Any earlier connection is closed before it is replaced. If Open fails, dataCon still
             // holds the new, unopened connection.
@@ -220,7 +219,7 @@ namespace ConfiguteTool
             {
                 dataCon.Close();
             }
-            dataCon = new OleDbConnection(conectStr);
+            dataCon = new OleDbConnection(connectStr);
             try
             {
                 dataCon.Open();
@@ -244,8 +243,8 @@ namespace ConfiguteTool
         public void newDBFile()
         {
             dbPath = Application.StartupPath + @"\ScanInfoDB.mdb";
-            string conectStr = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + dbPath;
-            ConectDB(conectStr);
+            string connectStr = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + dbPath;
+            ConnectDB(connectStr);
 
             // Every start empties DeviceInfo in the default file, so the working table begins with
             // no devices.
@@ -258,8 +257,8 @@ namespace ConfiguteTool
         /// </summary>
         public void updNewDB(string savepath)
         {
-            string conectStr = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + savepath;
-            OleDbConnection tmpCon = new OleDbConnection(conectStr);
+            string connectStr = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + savepath;
+            OleDbConnection tmpCon = new OleDbConnection(connectStr);
             tmpCon.Open();
             try
             {
@@ -292,8 +291,8 @@ namespace ConfiguteTool
                     return;
                 }
                 isNewDBFile = false;
-                string conectStr = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + filename;
-                ConectDB(conectStr);
+                string connectStr = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + filename;
+                ConnectDB(connectStr);
                 dbADP = new OleDbDataAdapter("select * from DeviceInfo", dataCon);//适配器
                 dataDS.Clear();
                 dbADP.Fill(dataDS, "DeviceInfo");
@@ -357,8 +356,8 @@ namespace ConfiguteTool
                     // This must follow the copy: the insert needs the table to exist in the new
                     // file.
                     updNewDB(dbPath);
-                    string conectStr2 = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + dbPath;
-                    ConectDB(conectStr2);
+                    string connectStr = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + dbPath;
+                    ConnectDB(connectStr);
                     dbADP = new OleDbDataAdapter("select * from DeviceInfo", dataCon);//适配器
                     dataDS.Clear();
                     dbADP.Fill(dataDS, "DeviceInfo");
@@ -426,7 +425,7 @@ namespace ConfiguteTool
         /// </summary>
         public void SaveScanDB()
         {
-            // ConectDB 已打开连接时不再打开
+            // ConnectDB 已打开连接时不再打开
             if (dataCon.State != ConnectionState.Open)
                 dataCon.Open();
             dbBuild = new OleDbCommandBuilder(dbADP);
@@ -1253,18 +1252,17 @@ namespace ConfiguteTool
             gZdHdr.iLength = Marshal.SizeOf(MultiCastScan) - Marshal.SizeOf(gZdHdr);
             byte[] data = CommonFun.StructToBytesArray(MultiCastScan);
             this.Cursor = Cursors.WaitCursor;
-            TcpClient Ip = null;
+            TcpClient tcpClient = null;
             //连接操作
             try
             {
                 // The port must match the reachability probe in btnScan_Click_1.
-                Ip = new TcpClient(edtScanIP.Text.Trim(), DeviceStruct.IDST_PORT);
+                tcpClient = new TcpClient(edtScanIP.Text.Trim(), DeviceStruct.IDST_PORT);
                 // Both names refer to the same stream, because TcpClient.GetStream returns one
                 // NetworkStream per connection.
-                NetworkStream INetStream = Ip.GetStream();
-                NetworkStream ONetStream = Ip.GetStream();
-                byte[] bytesOut = CommonFun.StructToBytesArray(MultiCastScan);
-                INetStream.Write(bytesOut, 0, bytesOut.Length);
+                NetworkStream INetStream = tcpClient.GetStream();
+                NetworkStream ONetStream = tcpClient.GetStream();
+                INetStream.Write(data, 0, data.Length);
                 byte[] bytesIn = new byte[6000];
                 // The timeout is set before Read. Silence for 3 s throws, and the catch shows the
                 // scan-failed prompt.
@@ -1281,13 +1279,13 @@ namespace ConfiguteTool
                 }
                 INetStream.Close();
                 ONetStream.Close();
-                Ip.Close();
+                tcpClient.Close();
                 this.Cursor = Cursors.Default;
             }
             catch
             {
-                if (Ip != null)
-                    Ip.Close();
+                if (tcpClient != null)
+                    tcpClient.Close();
                 this.Cursor = Cursors.Default;
                 if (promptStrList != null)
                 {
@@ -1345,9 +1343,8 @@ namespace ConfiguteTool
                         }
                     }
 
-                    byte[] RecvData = new byte[0];
                     // Packets are handled oldest first, one at a time.
-                    RecvData = list_RecvData[0];
+                    byte[] RecvData = list_RecvData[0];
 
                     if (RecvData == null)
                     {
@@ -1830,7 +1827,7 @@ namespace ConfiguteTool
                 return;
             }
 
-            string strCode = "请确保网络上只有一台对讲终端，确定要设置吗？";
+            string strPrompt = "请确保网络上只有一台对讲终端，确定要设置吗？";
             String strContent = "终端ID：" + edtSetID.Text + "\n\n终端名称：" + edtSetName.Text
             + "\n\nMAC地址为：" + edtSetMac.Text + "\n\n" + "     确定要强制配置吗？";
             string strTitle = "提示";
@@ -1843,12 +1840,12 @@ namespace ConfiguteTool
             if (promptStrList != null)
             {
 
-                strCode = promptStrList[12];
+                strPrompt = promptStrList[12];
                 strContent = promptStrList[13] + edtSetID.Text + "\n\n" + promptStrList[14] + edtSetName.Text
                             + "\n\n" + promptStrList[15] + edtSetMac.Text + "\n\n" + "     " + promptStrList[16];
                 strTitle = promptStrList[11];
             }
-            if (MessageBox.Show(strCode, strTitle, MessageBoxButtons.OKCancel) == DialogResult.OK)
+            if (MessageBox.Show(strPrompt, strTitle, MessageBoxButtons.OKCancel) == DialogResult.OK)
             {
                 // The row type comes from the last clicked row, not from the edited fields. Types
                 // other than 1 and 4 send nothing.
@@ -1952,10 +1949,9 @@ namespace ConfiguteTool
             dlgSaveFile.FilterIndex = 0;
             if (dlgSaveFile.ShowDialog() == DialogResult.OK)
             {
-                string path = dlgSaveFile.FileName;
                 // The export writes the grid's visible columns, so the hidden DNS column is left
                 // out. Prompt 3 is shown on success, 4 on failure.
-                if (CommonFun.ExportToXlsByGrid(dgvDevInfo, path))
+                if (CommonFun.ExportToXlsByGrid(dgvDevInfo, dlgSaveFile.FileName))
                 {
                     if (promptStrList != null)
                     {
@@ -1984,9 +1980,7 @@ namespace ConfiguteTool
         {
             // This shows a struct's marshalled size and then the grid row count. Sizes are what
             // proScanData matches replies against.
-            int iev = System.Runtime.InteropServices.Marshal.SizeOf(typeof(DeviceStruct.SIP_BASEINFO_EXD_T));
-
-            MessageBox.Show(iev.ToString());
+            MessageBox.Show(Marshal.SizeOf(typeof(DeviceStruct.SIP_BASEINFO_EXD_T)).ToString());
 
             MessageBox.Show(dgvDevInfo.Rows.Count.ToString());
         }
@@ -2029,7 +2023,7 @@ namespace ConfiguteTool
         {
             // Port and group match multiPort and multiIP, the group the scan and set commands are
             // sent to.
-            multiSvr = new CUDMultiServer(3550, Properties.Settings.Default.ScanGroupIP);
+            multiSvr = new CUDMultiServer(multiPort, Properties.Settings.Default.ScanGroupIP);
             // The callbacks are installed before Start so the first reply already has a handler.
             CommonParam.ServerReceiveInfo = new CommonParam.SocketReceiveCallBack(proRecvData);
             CommonParam.ServerStateInfo = new CommonParam.SocketStateCallBack(addSvrLog);

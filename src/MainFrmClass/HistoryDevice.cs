@@ -22,7 +22,7 @@ namespace ConfiguteTool.MainFrmClass
         /// <summary>
         /// Access数据库数据处理集合
         /// </summary>
-        private DataSet ds_Hsitory;
+        private DataSet ds_History;
 
         /// <summary>
         /// DataTable
@@ -256,8 +256,8 @@ namespace ConfiguteTool.MainFrmClass
                 {
                     string strDevID_s = row.Cells[0].Value.ToString();
                     // Cells[2] is bound to DevIP in InitDataGrid, so this compares the IP column.
-                    string strDevName_s = row.Cells[2].Value.ToString();
-                    if (strDevID_s == DevID_s || strDevName_s == DevIP_s)
+                    string strDevIP_s = row.Cells[2].Value.ToString();
+                    if (strDevID_s == DevID_s || strDevIP_s == DevIP_s)
                     {
                         Result_i++;
                         // Each match is swapped into position Result_i - 1, so matches collect at
@@ -289,9 +289,9 @@ namespace ConfiguteTool.MainFrmClass
                 // grid swaps the right records.
                 DataRow FromRow = ((DataRowView)grid_History.Rows[FromIndex].DataBoundItem).Row;
                 DataRow ToRow = ((DataRowView)grid_History.Rows[ToIndex].DataBoundItem).Row;
-                Object[] ObArry = FromRow.ItemArray;
+                Object[] ObArray = FromRow.ItemArray;
                 FromRow.ItemArray = ToRow.ItemArray;
-                ToRow.ItemArray = ObArry;
+                ToRow.ItemArray = ObArray;
                 // Making the target row current scrolls the grid to it.
                 grid_History.CurrentCell = grid_History.Rows[ToIndex].Cells[0];
             }
@@ -303,18 +303,16 @@ namespace ConfiguteTool.MainFrmClass
         /// </summary>
         public void ExportToExcel()
         {
-            SaveFileDialog dZ_ExcelFile = new SaveFileDialog();
-            dZ_ExcelFile.FileName = "HistoryDevInfo.xls";
-            dZ_ExcelFile.Filter = "97-2003Excel(*.xls)|*.xls";
-            dZ_ExcelFile.FilterIndex = 0;
-            if (dZ_ExcelFile.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            SaveFileDialog dlgSaveFile = new SaveFileDialog();
+            dlgSaveFile.FileName = "HistoryDevInfo.xls";
+            dlgSaveFile.Filter = "97-2003Excel(*.xls)|*.xls";
+            dlgSaveFile.FilterIndex = 0;
+            if (dlgSaveFile.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 
-                string fileName = dZ_ExcelFile.FileName;//导出文件名
                 // Exports the grid as currently bound. Prompt 26 is shown on success, 27 on
                 // failure.
-                bool result = CommonFun.ExportToXlsByGrid(grid_History, fileName);
-                if (result)
+                if (CommonFun.ExportToXlsByGrid(grid_History, dlgSaveFile.FileName))
                 {
                     MessageBox.Show(mainFrm.promptStrList[26]);
                     return;
@@ -332,8 +330,7 @@ namespace ConfiguteTool.MainFrmClass
             dlg.Filter = "97-2003Excel(*.xls)|*.xls";
             if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                string filePath = dlg.FileName; //获得文件路径
-                ImportExcel(filePath);
+                ImportExcel(dlg.FileName);
             }
         }
 
@@ -384,9 +381,9 @@ namespace ConfiguteTool.MainFrmClass
                     }
                 }
             }
-            catch (Exception Message)
+            catch (Exception ex)
             {
-                MessageBox.Show(Message.ToString());
+                MessageBox.Show(ex.ToString());
             }
             finally
             {
