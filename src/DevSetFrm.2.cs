@@ -28,7 +28,7 @@ namespace ConfiguteTool
         /// </summary>
         int iOutTimeperiods = 1;
 
-        int IDST_PORT_SET = 34952;
+        int IDST_PORT_SET = DeviceStruct.IDST_PORT;
 
         #region//加载
         public DevSetFrm()
@@ -63,7 +63,7 @@ namespace ConfiguteTool
             // The network check runs on a background thread so the form finishes loading without
             // waiting for it. As a background thread it does not keep the process alive after the
             // window closes.
-            System.Threading.ThreadStart threadStart = delegate { this.CheckNetWrokThd(); };
+            System.Threading.ThreadStart threadStart = delegate { this.CheckNetworkThd(); };
             new System.Threading.Thread(threadStart) { IsBackground = true }.Start();
         }
 
@@ -342,7 +342,7 @@ namespace ConfiguteTool
             // cmbDhcp is left as it was.
             try
             {
-                numDevPrior.Value = (decimal)Convert.ToInt32(DevInfoRow["Priority"]);
+                numDevPrior.Value = Convert.ToInt32(DevInfoRow["Priority"]);
                 edtSvrIP.Text = DevInfoRow["SipSvrIP"].ToString();
                 edtVersion.Text = DevInfoRow["DevVersion"].ToString();
                 edtVidioPort.Text = DevInfoRow["videoPort"].ToString();
@@ -433,18 +433,18 @@ namespace ConfiguteTool
             numPnlCount.Value = CommonFun.StrToInt(DevInfoRow["PnlCount"].ToString(), 0);
             edtPnlKind.Text = DevInfoRow["PnlExportType"].ToString();
 
-            int temp = 0;
+            int pnlCount = 0;
             int broadcastLink = 0;
             int calledLink = 0;
-            int.TryParse(DevInfoRow["PnlCount"].ToString(), out temp);
+            int.TryParse(DevInfoRow["PnlCount"].ToString(), out pnlCount);
             int.TryParse(DevInfoRow["PnlBroadcastLink"].ToString(), out broadcastLink);
             int.TryParse(DevInfoRow["PnlCalledLink"].ToString(), out calledLink);
 
             // TryParse leaves 0 on bad input. Only values below 3 are applied, so larger counts
             // keep the index already selected.
-            if (temp < 3)
+            if (pnlCount < 3)
             {
-                cbbPanelCount.SelectedIndex = temp;
+                cbbPanelCount.SelectedIndex = pnlCount;
             }
 
             if (broadcastLink < 3)
@@ -483,7 +483,6 @@ namespace ConfiguteTool
                 numAvCompress.Value = CommonFun.StrToInt(DevInfoRow["AvCompression"].ToString(), 0);
                 numAvCallVol.Value = CommonFun.StrToInt(DevInfoRow["AvAudioPlayVolume"].ToString(), 0);
                 numAvRingVol.Value = CommonFun.StrToInt(DevInfoRow["AvAudioRecordVolume"].ToString(), 0);
-                cmbAvEncode.SelectedIndex = CommonFun.StrToInt(DevInfoRow["AvAudioEncode"].ToString(), 0);
                 cmbAvEncode.SelectedIndex = CommonFun.StrToInt(DevInfoRow["AvAudioEncode"].ToString(), 0);
                 numAVNatTimeOut.Value = CommonFun.StrToInt(DevInfoRow["AvNatTimeOut"].ToString(), 0);
             }
@@ -556,7 +555,7 @@ namespace ConfiguteTool
                     ckbTime1.Checked = false;
                 }
 
-                numDelayTs1.Value = (decimal)CommonFun.StrToInt(DevInfoRow["AlmTrigerDelay"].ToString(), 0);
+                numDelayTs1.Value = CommonFun.StrToInt(DevInfoRow["AlmTrigerDelay"].ToString(), 0);
                 // The stored integer is turned into a lower-case hex string without leading zeros
                 // before strToTime gets it. For example, 2096 becomes "830", so strToTime receives
                 // strings of varying length.
@@ -606,7 +605,6 @@ namespace ConfiguteTool
                 }
 
                 numDelayTs3.Value = CommonFun.StrToInt(DevInfoRow["AlmTrigerDelay2"].ToString(), 0);
-                Convert.ToString(CommonFun.StrToInt(DevInfoRow["AlmStarTime2"].ToString(), 0), 16);
                 edtStime3.Text = strToTime(Convert.ToString(CommonFun.StrToInt(DevInfoRow["AlmStarTime2"].ToString(), 0), 16));
                 edtEtime3.Text = strToTime(Convert.ToString(CommonFun.StrToInt(DevInfoRow["AlmEndTime2"].ToString(), 0), 16));
 
@@ -661,29 +659,29 @@ namespace ConfiguteTool
                 edtGBOut.Text = DevInfoRow["ExdBroadcastOutVol"].ToString();
                 edtCallOut.Text = DevInfoRow["ExdCallOutVol"].ToString();
 
-                int resettype = 0;
-                int resettimes = 0;
-                int.TryParse(DevInfoRow["ExdResetNum"].ToString(), out resettype);
+                int resetDays = 0;
+                int resetIndex = 0;
+                int.TryParse(DevInfoRow["ExdResetNum"].ToString(), out resetDays);
                 // Stored values 1, 3, 5 and 7 equal 2×index−1 for list indexes 1 to 4, and 0 stays
                 // 0. So 5 selects index 3. Any other stored value falls back to index 0.
-                if ((resettype == 0) || (resettype == 1))
+                if ((resetDays == 0) || (resetDays == 1))
                 {
-                    resettimes = resettype;
+                    resetIndex = resetDays;
                 }
-                else if (resettype == 3)
+                else if (resetDays == 3)
                 {
-                    resettimes = 2;
+                    resetIndex = 2;
                 }
-                else if (resettype == 5)
+                else if (resetDays == 5)
                 {
-                    resettimes = 3;
+                    resetIndex = 3;
                 }
-                else if (resettype == 7)
+                else if (resetDays == 7)
                 {
-                    resettimes = 4;
+                    resetIndex = 4;
                 }
 
-                cmbResetType.SelectedIndex = resettimes;
+                cmbResetType.SelectedIndex = resetIndex;
                 numRingTimes.Value = Convert.ToInt32(DevInfoRow["ExdRingTimes"]);
             }
             catch
@@ -800,9 +798,9 @@ namespace ConfiguteTool
                 cbxsipVCode.Text = DevInfoRow["SipVideoCode"].ToString();
                 cbxsipACode.Text = DevInfoRow["SipAudioCode"].ToString();
 
-                int cx = CommonFun.StrToInt(DevInfoRow["SipIsSkipMode"].ToString(), 0);
+                int skipMode = CommonFun.StrToInt(DevInfoRow["SipIsSkipMode"].ToString(), 0);
                 // Any nonzero skip mode maps to the second entry.
-                if (cx == 0)
+                if (skipMode == 0)
                 {
                     cbxsipIsSkip.SelectedIndex = 0;
                 }

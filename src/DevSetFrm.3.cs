@@ -203,8 +203,8 @@ namespace ConfiguteTool
                 DevInfoRow["videoPort"] = Convert.ToInt32(edtVidioPort.Text.Trim());
                 DevInfoRow["AudioPort"] = Convert.ToInt32(edtAudioPort.Text.Trim());
                 DevInfoRow["DevVersion"] = edtVersion.Text.Trim();
-                DevInfoRow["RecordOnOff"] = Convert.ToInt32(cmbRecord.SelectedIndex);
-                DevInfoRow["SetParam2"] = Convert.ToInt32(cmbUpdate.SelectedIndex);
+                DevInfoRow["RecordOnOff"] = cmbRecord.SelectedIndex;
+                DevInfoRow["SetParam2"] = cmbUpdate.SelectedIndex;
                 DevInfoRow["SetParam3"] = 0;
                 // Type 1 only carries the alarm count. Type 2 carries talk times, mode and the two
                 // short-output defaults.
@@ -621,7 +621,7 @@ namespace ConfiguteTool
         /// {"ab","c"} with len 3 gives "ab\0c\0\0". Strings longer than len are kept whole, not
         /// cut. An empty array returns null.
         /// </summary>
-        private string concactStr(string[] str, int len)
+        private string concatStr(string[] str, int len)
         {
             string outStr = null;
             for (int i = 0; i < str.Length; i++)

@@ -48,9 +48,9 @@ namespace ConfiguteTool
             string[] stB2 = { stKeyCall2, stKeyAsk2, stKeyUrgent2, stKeyPatrol2 };
             string[] stB3 = { stKeyCall3, stKeyAsk3, stKeyUrgent3, stKeyPatrol3 };
 
-            string stCall = concactStr(stB1, 32);
-            string stCall2 = concactStr(stB2, 32);
-            string stCall3 = concactStr(stB3, 32);
+            string stCall = concatStr(stB1, 32);
+            string stCall2 = concatStr(stB2, 32);
+            string stCall3 = concatStr(stB3, 32);
 
             keyInfo.CallAddr = stCall.ToCharArray();
             keyInfo.CallAddr1 = stCall2.ToCharArray();
@@ -293,11 +293,11 @@ namespace ConfiguteTool
             CMDHDR_T cmdHdr = new CMDHDR_T();
             cmdHdr.iVer = DEV_HEAD_VERSION;
             cmdHdr.iCmdType = 0x120;
-            ZD_SETING_ALARM_T avMsg = new ZD_SETING_ALARM_T();
+            ZD_SETING_ALARM_T armMsg = new ZD_SETING_ALARM_T();
 
-            int iStLen = Marshal.SizeOf(avMsg) - Marshal.SizeOf(cmdHdr);
+            int iStLen = Marshal.SizeOf(armMsg) - Marshal.SizeOf(cmdHdr);
             cmdHdr.iLength = iStLen;
-            avMsg.Hdr = cmdHdr;
+            armMsg.Hdr = cmdHdr;
 
             ALARM_TIME_T[] avs = new ALARM_TIME_T[4];
             // OnOff is inverted relative to its check box: a checked arm box sends 0 and an
@@ -382,10 +382,10 @@ namespace ConfiguteTool
             avs[3].StarTime = this.timeToInt(this.edtStime4.Text);
             avs[3].EndTime = this.timeToInt(this.edtEtime4.Text);
 
-            avMsg.AlarmT = avs;
+            armMsg.AlarmT = avs;
 
             this.Cursor = Cursors.WaitCursor;
-            byte[] bData = CommonFun.StructToBytesArray(avMsg);
+            byte[] bData = CommonFun.StructToBytesArray(armMsg);
 
             if (SendData_TcpClient(SetIP, IDST_PORT_SET, bData))
             {
@@ -402,7 +402,7 @@ namespace ConfiguteTool
             cmdHdr.iVer = DEV_HEAD_VERSION;
             cmdHdr.iCmdType = 0x400;
             ALARM_NOISE_T noise = new ALARM_NOISE_T();
-            ZD_SETING_NOISE_T no_MSg = new ZD_SETING_NOISE_T();
+            ZD_SETING_NOISE_T noiseMsg = new ZD_SETING_NOISE_T();
             // This length is the size of the noise payload alone.
             cmdHdr.iLength = Marshal.SizeOf(noise);
             noise.OnOff = this.cmbnoiseOnOff.SelectedIndex;
@@ -412,9 +412,9 @@ namespace ConfiguteTool
             noise.PassTime = Convert.ToInt32(this.numnoiseInterval.Value);
             noise.Duration = Convert.ToInt32(this.numnoiseArmTime.Value);
             noise.Volume = Convert.ToInt32(this.numnoiseVolume.Value);
-            no_MSg.Hdr = cmdHdr;
-            no_MSg.NoiseT = noise;
-            byte[] bData = CommonFun.StructToBytesArray(no_MSg);
+            noiseMsg.Hdr = cmdHdr;
+            noiseMsg.NoiseT = noise;
+            byte[] bData = CommonFun.StructToBytesArray(noiseMsg);
             if (SendData_TcpClient(SetIP, IDST_PORT_SET, bData))
             {
                 saveNoiseInfo();
@@ -435,9 +435,7 @@ namespace ConfiguteTool
             // make this throw.
             string[] stIpAddress = IPstr.Split('.');
             // The first part is the highest byte: "127.0.0.2" gives 0x7F000002.
-            int addIp = (Convert.ToInt32(stIpAddress[0]) << 24) + (Convert.ToInt32(stIpAddress[1]) << 16) + (Convert.ToInt32(stIpAddress[2]) << 8) + Convert.ToInt32(stIpAddress[3]);
-
-            return addIp;
+            return (Convert.ToInt32(stIpAddress[0]) << 24) + (Convert.ToInt32(stIpAddress[1]) << 16) + (Convert.ToInt32(stIpAddress[2]) << 8) + Convert.ToInt32(stIpAddress[3]);
         }
         #endregion
         #region 附加信息发送
@@ -508,11 +506,9 @@ namespace ConfiguteTool
         {
             string ShiStr, FenStr;
             string time = "0000";
-            int len = timestr.Count();
             if (timestr == "0")
             {
-                timestr = "0000";
-                return timestr;
+                return "0000";
             }
             try
             {
@@ -556,7 +552,6 @@ namespace ConfiguteTool
         private int timeToInt(string strtime)
         {
             string[] x = strtime.Split(':');
-            string strinttime = "";
             string shi = Convert.ToString(Convert.ToInt32(x[0]), 16);
             string fen = Convert.ToString(Convert.ToInt32(x[1]), 16);
             if (shi.Length == 1)
@@ -567,9 +562,7 @@ namespace ConfiguteTool
             {
                 fen = '0' + fen;
             }
-            strinttime = shi + fen;
-            int time = Convert.ToInt32(strinttime, 16);
-            return time;
+            return Convert.ToInt32(shi + fen, 16);
         }
         #endregion
         #region 设置提示
@@ -972,7 +965,7 @@ namespace ConfiguteTool
         /// <summary>
         /// 检查是否能与设备网络连接
         /// </summary>
-        private void CheckNetWrokThd()
+        private void CheckNetworkThd()
         {
             // Badly formed IP text lands in the catch and shows message 7. A device that does not
             // accept a connection within 3 seconds shows message 6. Only a reachable device goes
@@ -980,8 +973,7 @@ namespace ConfiguteTool
             try
             {
                 IPEndPoint IPEnd = new IPEndPoint(IPAddress.Parse(edtDevIP.Text.Trim()), IDST_PORT);
-                bool status = CommonFun.ConSocket(IPEnd, 3000);
-                if (!status)
+                if (!CommonFun.ConSocket(IPEnd, 3000))
                 {
                     if ((promptlist != null))
                     {
@@ -1020,7 +1012,6 @@ namespace ConfiguteTool
             FtpClient m_Ftp = new FtpClient(devIP, "", "");
             string StrPath = "ftp://" + devIP;
             m_Ftp.CreateFile("");
-            string FtpPath = Application.StartupPath + "\\NatServer.txt";
             //寻找在路径下有没有NatServer.txt文件
             if (m_Ftp.FileIsExist(StrPath, "ResidentFlash"))
             {

@@ -869,7 +869,7 @@ namespace ConfiguteTool
                 cc[1] = edtnsipCallAccount2.Text.Trim();
                 cc[2] = edtnsipCallAccount3.Text.Trim();
 
-                tmpcc = concactStr(cc, 32);  //最大长度，缺少部分补0
+                tmpcc = concatStr(cc, 32);  //最大长度，缺少部分补0
 
                 sipBaseParam.sipInfo.call_account = tmpcc.ToCharArray();
 
@@ -882,7 +882,7 @@ namespace ConfiguteTool
                 cr[4] = edtnsipCallAccount3Res1.Text.Trim();
                 cr[5] = edtnsipCallAccount3Res2.Text.Trim();
 
-                tmpcr = concactStr(cr, 32);  //最大长度，缺少部分补0
+                tmpcr = concatStr(cr, 32);  //最大长度，缺少部分补0
 
                 sipBaseParam.sipInfo.call_account_backup = tmpcr.ToCharArray();
 
