@@ -151,9 +151,6 @@ namespace ConfiguteTool
             IPEndPoint DstEndPt = new IPEndPoint(IPAddress.Parse(SetIP), DeviceStruct.IDST_PORT);
 
             DeviceStruct.CMD_SET_SIP_BASE_T sipBaseParam = new DeviceStruct.CMD_SET_SIP_BASE_T();
-            DeviceStruct.CMDHDR_T Reqhdr = new  DeviceStruct.CMDHDR_T();
-            Reqhdr.iVer = DeviceStruct.DEV_HEAD_VERSION;
-            Reqhdr.iCmdType=0x1000;
 
             
             sipBaseParam.hdr.iCmdType=0x160;
@@ -400,8 +397,7 @@ namespace ConfiguteTool
             }
             transparentServer_c.Init(34952);
 
-            TcpServer_CS.delOperateData SendCallBack = new TcpServer_CS.delOperateData(this.ProcNetCmd);
-            transparentServer_c.SetSendCB(SendCallBack);
+            transparentServer_c.SetOperateDataCB(new TcpServer_CS.delOperateData(this.ProcNetCmd));
             if (!transparentServer_c.Start())
             {
                 MessageBox.Show(promptlist[20]);
@@ -580,7 +576,7 @@ namespace ConfiguteTool
             String[] PhoneCidString = new String[3];
             try
             {
-                int iLen = (int)DataByte[2]; //数据长度
+                int iLen = DataByte[2]; //数据长度
                 // The buffer must be at least as long as the length byte at index 2. A short
                 // buffer that passes this check still fails in Array.Copy and returns null through
                 // the catch.
@@ -595,12 +591,9 @@ namespace ConfiguteTool
 
                 // A null phoneCID_c also ends in the catch, so callers only need to check for
                 // null.
-                String PhoneNum = phoneCID_c.GetPhoneNumberHexString(PhoneNumByte);
-                String Account = phoneCID_c.GetHexString(AccountByte);
-                String CidNum = phoneCID_c.GetHexString(CidNumByte);
-                PhoneCidString[0] = PhoneNum;
-                PhoneCidString[1] = Account;
-                PhoneCidString[2] = CidNum;
+                PhoneCidString[0] = phoneCID_c.GetPhoneNumberHexString(PhoneNumByte);
+                PhoneCidString[1] = phoneCID_c.GetHexString(AccountByte);
+                PhoneCidString[2] = phoneCID_c.GetHexString(CidNumByte);
                 return PhoneCidString;
             }
             catch (Exception)
@@ -816,11 +809,8 @@ namespace ConfiguteTool
             IPEndPoint DstEndPt = new IPEndPoint(IPAddress.Parse(SetIP), DeviceStruct.IDST_PORT);
 
             DeviceStruct.CMD_SET_SIP_NEW_BASE_T sipBaseParam = new DeviceStruct.CMD_SET_SIP_NEW_BASE_T();
-            DeviceStruct.CMDHDR_T Reqhdr = new DeviceStruct.CMDHDR_T();
             DeviceStruct.SIP_NEW_IP_INFO_T tmpIpInfo = new DeviceStruct.SIP_NEW_IP_INFO_T();
             
-            Reqhdr.iVer = DeviceStruct.DEV_HEAD_VERSION;
-            Reqhdr.iCmdType = 0x1000;
 
             try
             {
@@ -833,7 +823,7 @@ namespace ConfiguteTool
                 sipBaseParam.hdr.iLength = Marshal.SizeOf(sipBaseParam)
                     - Marshal.SizeOf(typeof(DeviceStruct.CMDHDR_T));
 
-                sipBaseParam.sipInfo.call_strategy = (int)cbxnsipCallMode.SelectedIndex;
+                sipBaseParam.sipInfo.call_strategy = cbxnsipCallMode.SelectedIndex;
                 sipBaseParam.sipInfo.local_account = edtnsipLocalAccount.Text.Trim();
                 sipBaseParam.sipInfo.local_password = edtnsipLocalPsw.Text.Trim();
 
@@ -967,9 +957,9 @@ namespace ConfiguteTool
             }
 
             C_HT_Exd_AlarmType SetAlarm_c = new C_HT_Exd_AlarmType(grid_htexd_AlarmType);
-            int upcnt = SetAlarm_c.SetAlarmTypeInfo(SetIP);
-            // SetAlarmTypeInfo returns 0 on success. Any other count is reported as failure.
-            if (upcnt == 0)
+            int rValue = SetAlarm_c.SetAlarmTypeInfo(SetIP);
+            // SetAlarmTypeInfo returns 0 on success. Any other code is reported as failure.
+            if (rValue == 0)
                 MessageBox.Show(promptlist[0]);
             else
                 MessageBox.Show(promptlist[1]);

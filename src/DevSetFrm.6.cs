@@ -18,19 +18,19 @@ namespace ConfiguteTool
         /// then sits at i * entrySize inside that tail, so with 8-byte entries, entry 2 starts at
         /// tail offset 16.
         /// </summary>
-        private DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T[] TransferToAlarmTypeStruct(Byte[] SendDatas)
+        private DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T[] TransferToAlarmTypeStruct(Byte[] InfoDatas)
         {
             DeviceStruct.CMD_SET_LINKED_ALARM_T GetInfo = new DeviceStruct.CMD_SET_LINKED_ALARM_T();
 
             List<DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T> tmplist = new List<DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T>();
-            GetInfo = (DeviceStruct.CMD_SET_LINKED_ALARM_T)CommonFun.BytesToStruct(SendDatas, typeof(DeviceStruct.CMD_SET_LINKED_ALARM_T));
+            GetInfo = (DeviceStruct.CMD_SET_LINKED_ALARM_T)CommonFun.BytesToStruct(InfoDatas, typeof(DeviceStruct.CMD_SET_LINKED_ALARM_T));
 
-            int iCount = SendDatas.Length;
+            int iCount = InfoDatas.Length;
             // iLength must not exceed the buffer length, or the start offset goes negative and
             // Array.Copy throws.
             int iAlarmPartBytes = (int)GetInfo.alarmInfo.iLength;
-            Byte[] bAlarmPartByes = new Byte[iAlarmPartBytes];
-            Array.Copy(SendDatas, iCount - iAlarmPartBytes, bAlarmPartByes, 0, iAlarmPartBytes);
+            Byte[] bAlarmPartBytes = new Byte[iAlarmPartBytes];
+            Array.Copy(InfoDatas, iCount - iAlarmPartBytes, bAlarmPartBytes, 0, iAlarmPartBytes);
 
             // alarmTypeCount * entrySize must fit within iLength, or Array.Copy throws on the last
             // entries. A count of zero returns an empty array.
@@ -39,7 +39,7 @@ namespace ConfiguteTool
                 DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T CurEntry = new DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T();
                 int iEntrySize = System.Runtime.InteropServices.Marshal.SizeOf((object)CurEntry);
                 Byte[] bCurEntryBytes = new Byte[iEntrySize];
-                Array.Copy(bAlarmPartByes, i * iEntrySize, bCurEntryBytes, 0, iEntrySize);
+                Array.Copy(bAlarmPartBytes, i * iEntrySize, bCurEntryBytes, 0, iEntrySize);
 
                 CurEntry = (DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T)CommonFun.BytesToStruct(bCurEntryBytes, typeof(DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T));
                 tmplist.Add(CurEntry);
@@ -53,7 +53,7 @@ namespace ConfiguteTool
         /// array order with no header and no padding between them. An empty array gives an empty
         /// byte array.
         /// </summary>
-        private Byte[] GetALarmTypeBytes(DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T[] TypeInfos)
+        private Byte[] GetAlarmTypeBytes(DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T[] TypeInfos)
         {
             int iCount = TypeInfos.Length;
 
@@ -61,8 +61,7 @@ namespace ConfiguteTool
 
             for (int i = 0; i < iCount; i++)
             {
-                DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T CurEntry = new DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T();
-                CurEntry = TypeInfos[i];
+                DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T CurEntry = TypeInfos[i];
                 Byte[] bCurInfo = CommonFun.StructToBytesArray(CurEntry);
                 tmplist.AddRange(bCurInfo);
             }
@@ -77,8 +76,8 @@ namespace ConfiguteTool
                 return;
             }
 
-            DevSetFrmCS.C_HT_Exd_AlarmType def = new DevSetFrmCS.C_HT_Exd_AlarmType(grid_htexd_AlarmType);
-            def.Clear_AlarmType();
+            DevSetFrmCS.C_HT_Exd_AlarmType Alarm_c = new DevSetFrmCS.C_HT_Exd_AlarmType(grid_htexd_AlarmType);
+            Alarm_c.Clear_AlarmType();
 
 
         }
@@ -90,8 +89,8 @@ namespace ConfiguteTool
                 return;
             }
 
-            DevSetFrmCS.C_HT_Exd_AlarmType def = new DevSetFrmCS.C_HT_Exd_AlarmType(grid_htexd_AlarmType);
-            def.AutoCreate_FourColour_Alarm_Mode();
+            DevSetFrmCS.C_HT_Exd_AlarmType Alarm_c = new DevSetFrmCS.C_HT_Exd_AlarmType(grid_htexd_AlarmType);
+            Alarm_c.AutoCreate_FourColour_Alarm_Mode();
         }
 
         /// <summary>
@@ -109,8 +108,8 @@ namespace ConfiguteTool
 
             dgvrow = grid_htexd_AlarmType.SelectedRows[0];
 
-            DevSetFrmCS.C_HT_Exd_AlarmType def = new DevSetFrmCS.C_HT_Exd_AlarmType(grid_htexd_AlarmType);
-            def.Upd_AlarmType(dgvrow);
+            DevSetFrmCS.C_HT_Exd_AlarmType Alarm_c = new DevSetFrmCS.C_HT_Exd_AlarmType(grid_htexd_AlarmType);
+            Alarm_c.Upd_AlarmType(dgvrow);
         }
 
         /// <summary>
@@ -285,8 +284,8 @@ namespace ConfiguteTool
 
         private void btnzdexGetInfo_Click(object sender, EventArgs e)
         {
-            DevSetFrmCS.C_ZD_Exd_Info def = new DevSetFrmCS.C_ZD_Exd_Info();
-            DeviceStruct.ZD_ExtendInfo rInfo = def.GetExdInfo(SetIP);
+            DevSetFrmCS.C_ZD_Exd_Info zdexd = new DevSetFrmCS.C_ZD_Exd_Info();
+            DeviceStruct.ZD_ExtendInfo rInfo = zdexd.GetExdInfo(SetIP);
 
 
 
@@ -443,8 +442,8 @@ namespace ConfiguteTool
                 return;
             }
 
-            DevSetFrmCS.C_ZD_Exd_Info def = new DevSetFrmCS.C_ZD_Exd_Info();
-            int rValue = def.SetExdInfo(SetIP, Info);
+            DevSetFrmCS.C_ZD_Exd_Info zdexd = new DevSetFrmCS.C_ZD_Exd_Info();
+            int rValue = zdexd.SetExdInfo(SetIP, Info);
             if (rValue == 0)
             {
                 MessageBox.Show(promptlist[0]);
@@ -685,8 +684,7 @@ namespace ConfiguteTool
 
             // iLength counts only the payload after the header, i.e. the struct size minus the
             // header size. For example, a 16-byte struct with a 12-byte header gives 4.
-            int iLen = System.Runtime.InteropServices.Marshal.SizeOf((object)NetSetInfo) - System.Runtime.InteropServices.Marshal.SizeOf((object)cmdHDR);
-            cmdHDR.iLength = iLen;
+            cmdHDR.iLength = System.Runtime.InteropServices.Marshal.SizeOf((object)NetSetInfo) - System.Runtime.InteropServices.Marshal.SizeOf((object)cmdHDR);
             // The header is stored only after iLength is filled in, so the stored header carries
             // the length.
             NetSetInfo.hdr = cmdHDR;

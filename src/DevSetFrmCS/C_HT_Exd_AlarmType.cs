@@ -53,8 +53,7 @@ namespace ConfiguteTool.DevSetFrmCS
             if (frm_AddAlarm.ShowDialog() == DialogResult.OK)
             {
                 int currRow = grid_OP.Rows.Add();
-                DataGridViewRow dgvRow = new DataGridViewRow();
-                dgvRow = grid_OP.Rows[currRow];
+                DataGridViewRow dgvRow = grid_OP.Rows[currRow];
                 // Cells 0 and 3 are labels and 5 and 6 the matching numbers, so both must be
                 // written together.
                 dgvRow.Cells[0].Value = frm_AddAlarm.strAlarmType;
@@ -158,8 +157,7 @@ namespace ConfiguteTool.DevSetFrmCS
                 {
                     //四色告警类型显示为"四色告警类型"，否则显示为自定义类型
                     int currRow = grid_OP.Rows.Add();
-                    DataGridViewRow dgvRow = new DataGridViewRow();
-                    dgvRow = grid_OP.Rows[currRow];
+                    DataGridViewRow dgvRow = grid_OP.Rows[currRow];
                     // Only type 4 gets the four-colour label. Every other value shows the custom
                     // label, while cell 5 keeps the raw number.
                     if (CurrTypeInfo.alarmType == (int)E_HTALARMTYPE.FourColour_Type)
@@ -238,7 +236,7 @@ namespace ConfiguteTool.DevSetFrmCS
             byte[] out1 = CommonFun.StructToBytesArray(AlarmInfo_t);//拼接结构体信息
             // The array bytes follow the fixed structure directly. TransferToAlarmTypeStruct reads
             // them back from the tail of a reply.
-            byte[] out2 = this.GetALarmTypeBytes(AlarmTypeInfo_t);  //拼接结构体数组信息
+            byte[] out2 = this.GetAlarmTypeBytes(AlarmTypeInfo_t);  //拼接结构体数组信息
 
             List<byte> AllBytes = new List<byte>();
             AllBytes.AddRange(out1);
@@ -256,8 +254,7 @@ namespace ConfiguteTool.DevSetFrmCS
         {
             byte[] SendData = CreateSetData();
             // An empty grid makes CreateSetData return null, and that null is passed on unchanged.
-            int intReturn = TcpClient_CS.SendData_W(DstIP, 0x8888, SendData);
-            return intReturn;
+            return TcpClient_CS.SendData_W(DstIP, DeviceStruct.IDST_PORT, SendData);
         }
 
         /// <summary>
@@ -272,7 +269,7 @@ namespace ConfiguteTool.DevSetFrmCS
             CmdHdr_t.iLength = 0;   //打包“连烟感类型索引前8个字节”
 
             byte[] SendHdrStruct = CommonFun.StructToBytesArray(CmdHdr_t);
-            byte[] ReceiveData = TcpClient_CS.SendData(DstIP, 0x8888, SendHdrStruct);
+            byte[] ReceiveData = TcpClient_CS.SendData(DstIP, DeviceStruct.IDST_PORT, SendHdrStruct);
 
             if (ReceiveData == null)
             {
@@ -285,9 +282,7 @@ namespace ConfiguteTool.DevSetFrmCS
                 return null;
             }
 
-            DeviceStruct.CMD_SET_LINKED_ALARM_T AlarmInfo_t = (DeviceStruct.CMD_SET_LINKED_ALARM_T)CommonFun.BytesToStruct(ReceiveData, typeof(DeviceStruct.CMD_SET_LINKED_ALARM_T));
-            DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T[] AlarmTypeInfo_t = this.TransferToAlarmTypeStruct(ReceiveData);
-            return AlarmTypeInfo_t;
+            return this.TransferToAlarmTypeStruct(ReceiveData);
         }
 
 
@@ -298,42 +293,42 @@ namespace ConfiguteTool.DevSetFrmCS
         /// <returns>传出信息结构体</returns>
         private DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T[] TransferToAlarmTypeStruct(byte[] InfoDatas)
         {
-            DeviceStruct.CMD_SET_LINKED_ALARM_T AlarmSetDatat = new DeviceStruct.CMD_SET_LINKED_ALARM_T();
+            DeviceStruct.CMD_SET_LINKED_ALARM_T AlarmSetData = new DeviceStruct.CMD_SET_LINKED_ALARM_T();
             List<DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T> InfoList = new List<DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T>();
-            AlarmSetDatat = (DeviceStruct.CMD_SET_LINKED_ALARM_T)CommonFun.BytesToStruct(InfoDatas, typeof(DeviceStruct.CMD_SET_LINKED_ALARM_T));
+            AlarmSetData = (DeviceStruct.CMD_SET_LINKED_ALARM_T)CommonFun.BytesToStruct(InfoDatas, typeof(DeviceStruct.CMD_SET_LINKED_ALARM_T));
 
-            int ReceiveDateLenth = InfoDatas.Length;
+            int ReceiveDataLength = InfoDatas.Length;
             // The declared array length is checked against the bytes actually received before
             // anything is copied.
-            long DeclaredLength = (long)AlarmSetDatat.alarmInfo.iLength;
-            if (DeclaredLength > ReceiveDateLenth)
+            long DeclaredLength = (long)AlarmSetData.alarmInfo.iLength;
+            if (DeclaredLength > ReceiveDataLength)
             {
                 return null;
             }
-            int AlarmTypeDataLenth = (int)DeclaredLength;
+            int AlarmTypeDataLength = (int)DeclaredLength;
 
             // Computed as a long, count times entry size must fit in the declared length. This
             // keeps every slice below inside the copied buffer.
-            long NeededLength = (long)AlarmSetDatat.alarmInfo.alarmTypeCount * Marshal.SizeOf(typeof(DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T));
-            if (NeededLength > AlarmTypeDataLenth)
+            long NeededLength = (long)AlarmSetData.alarmInfo.alarmTypeCount * Marshal.SizeOf(typeof(DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T));
+            if (NeededLength > AlarmTypeDataLength)
             {
                 return null;
             }
 
-            byte[] AlarmTypeDatas = new byte[AlarmTypeDataLenth];
+            byte[] AlarmTypeDatas = new byte[AlarmTypeDataLength];
             // The array is taken from the end of the reply. For example, a 100-byte reply
             // declaring 60 is copied from offset 40. Any bytes between the fixed part and that
             // tail are skipped.
-            Array.Copy(InfoDatas, ReceiveDateLenth - (AlarmTypeDataLenth), AlarmTypeDatas, 0, AlarmTypeDataLenth);
+            Array.Copy(InfoDatas, ReceiveDataLength - (AlarmTypeDataLength), AlarmTypeDatas, 0, AlarmTypeDataLength);
 
-            for (int i = 0; i < AlarmSetDatat.alarmInfo.alarmTypeCount; i++)
+            for (int i = 0; i < AlarmSetData.alarmInfo.alarmTypeCount; i++)
             {
                 DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T AlarmInfo_t = new DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T();
 
                 int CmmdStcLength = Marshal.SizeOf(AlarmInfo_t);
-                byte[] SendData = new byte[CmmdStcLength];
-                Array.Copy(AlarmTypeDatas, i * CmmdStcLength, SendData, 0, CmmdStcLength);
-                AlarmInfo_t = (DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T)CommonFun.BytesToStruct(SendData, typeof(DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T));
+                byte[] CurrTypeData = new byte[CmmdStcLength];
+                Array.Copy(AlarmTypeDatas, i * CmmdStcLength, CurrTypeData, 0, CmmdStcLength);
+                AlarmInfo_t = (DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T)CommonFun.BytesToStruct(CurrTypeData, typeof(DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T));
                 InfoList.Add(AlarmInfo_t);
             }
 
@@ -341,15 +336,15 @@ namespace ConfiguteTool.DevSetFrmCS
         }
 
         /// <summary>
-        /// 把结构体列车转换成字节数组,为了实现 一次性下发信息
+        /// 把结构体列表转换成字节数组,为了实现 一次性下发信息
         /// </summary>
         /// <param name="TypeInfos"></param>
         /// <returns></returns>
-        private byte[] GetALarmTypeBytes(DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T[] TypeInfos)
+        private byte[] GetAlarmTypeBytes(DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T[] TypeInfos)
         {
-            int CmmdTypeInfosTotleNum = TypeInfos.Length;
+            int CmmdTypeInfosTotalNum = TypeInfos.Length;
             List<byte> AllData = new List<byte>();
-            for (int i = 0; i < CmmdTypeInfosTotleNum; i++)
+            for (int i = 0; i < CmmdTypeInfosTotalNum; i++)
             {
                 DeviceStruct.CMD_LINKED_ALARM_TYPE_INFO_T CurrTypeInfo_t = TypeInfos[i];
                 byte[] CurrTypeInfo_t_Bytes = CommonFun.StructToBytesArray(CurrTypeInfo_t);

@@ -48,7 +48,6 @@ namespace ConfiguteTool.Phone
         }
         private byte GetCheckByte(byte[] DataField)
         {
-            byte ret = 0;
             int Sum = 0;
             foreach (byte item in DataField)
             {
@@ -56,9 +55,7 @@ namespace ConfiguteTool.Phone
             }
             // Modulo 255, not 256, so the check byte ranges from 0 to 254 and is never 0xFF. A sum
             // of exactly 255 gives 0.
-            int ret2 = Sum % 255;
-            ret = (byte)ret2;
-            return ret;
+            return (byte)(Sum % 255);
         }
         /// <summary>
         /// Emits one byte per character, each from 0 to 15, rather than packing two digits into a
@@ -225,9 +222,9 @@ namespace ConfiguteTool.Phone
         /// frame as SelPhoneSwitchSta, and 0x10 and 0x11 send the same frames as SelDialMode and
         /// SelDialCount.
         /// </summary>
-        public bool SelPhoneNum(byte NumerIndex)
+        public bool SelPhoneNum(byte NumberIndex)
         {
-            byte[] Context = new byte[] { (byte)NumerIndex };
+            byte[] Context = new byte[] { NumberIndex };
             byte[] Cmd = GetCmdBytes(0xDD, Context);
             return TcpClient_CS.SendNet485Cmd(terminalIP, DSTPORT, Cmd);
         }
@@ -252,7 +249,7 @@ namespace ConfiguteTool.Phone
             byte[] Cmd = GetCmdBytes(0xCC, Context);
             return TcpClient_CS.SendNet485Cmd(terminalIP, DSTPORT, Cmd);
         }
-        public bool SetPhoneNum(byte NumerIndex, string PhoneNumber, string CidUser, string CidNumber)
+        public bool SetPhoneNum(byte NumberIndex, string PhoneNumber, string CidUser, string CidNumber)
         {
             List<byte> ContextList = new List<byte>();
 
@@ -280,7 +277,7 @@ namespace ConfiguteTool.Phone
             byte[] CidNumberByte = GetHexBytes(CidNumber);
             // Content is the index, 18 phone bytes, 4 user bytes and 4 number bytes: 27 bytes in
             // all, so Len is 33.
-            ContextList.Add(NumerIndex);
+            ContextList.Add(NumberIndex);
             ContextList.AddRange(PhoneNumByte);
             ContextList.AddRange(CidUserByte);
             ContextList.AddRange(CidNumberByte);
@@ -380,19 +377,19 @@ namespace ConfiguteTool.Phone
         /// <summary>
         /// Same length rule as CheckCidAccount, but only digits are allowed.
         /// </summary>
-        public bool CheckCidNumber(string CidAccount)
+        public bool CheckCidNumber(string CidNumber)
         {
             bool bRet = true;
-            if (CidAccount == "")
+            if (CidNumber == "")
             {
                 return false;
             }
-            if (CidAccount.Length > 4)
+            if (CidNumber.Length > 4)
             {
                 return false;
             }
             byte tempbyte;
-            foreach (char cc in CidAccount)
+            foreach (char cc in CidNumber)
             {
                 tempbyte = (byte)cc;
                 if (tempbyte < 48 || tempbyte > 57)

@@ -36,7 +36,7 @@ namespace ConfiguteTool.Phone
         /// <summary>
         /// 设置数据处理回调
         /// </summary>
-        public void SetSendCB(delOperateData OperateData)
+        public void SetOperateDataCB(delOperateData OperateData)
         {
             operateData_cb = OperateData;
         }
