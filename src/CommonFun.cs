@@ -475,18 +475,14 @@ namespace ConfiguteTool
 
         public static String BytesToStr(Byte[] StrBytes)
         {
-            String StrConvert = null;
             // The device uses the GB2312 code page, so these byte fields are decoded and encoded
             // with it instead of UTF-8.
-            StrConvert = System.Text.Encoding.GetEncoding("gb2312").GetString(StrBytes);
-            return StrConvert;
+            return System.Text.Encoding.GetEncoding("gb2312").GetString(StrBytes);
         }
 
         public static byte[] StrToBytes(String StrConvert)
         {
-            Byte[] StrBytes;
-            StrBytes = System.Text.Encoding.GetEncoding("gb2312").GetBytes(StrConvert);
-            return StrBytes;
+            return System.Text.Encoding.GetEncoding("gb2312").GetBytes(StrConvert);
         }
 
         /// <summary>

@@ -211,8 +211,7 @@ namespace ConfiguteTool
                 string FilePathName = path + p;
                 if (!File.Exists(FilePathName))
                 {
-                    StreamWriter SW;
-                    SW = File.CreateText(FilePathName);
+                    StreamWriter SW = File.CreateText(FilePathName);
                     SW.WriteLine("[" + DateTime.Now.ToString() + "]   " + Content);
                     SW.Close();
                     SW.Dispose();

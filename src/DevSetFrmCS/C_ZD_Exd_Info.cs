@@ -16,8 +16,7 @@ namespace ConfiguteTool.DevSetFrmCS
             DeviceStruct.CMDHDR_T HdrCmd = new DeviceStruct.CMDHDR_T();
             HdrCmd.iVer = DeviceStruct.DEV_HEAD_VERSION;
             HdrCmd.iCmdType = 0x00000134;
-            DeviceStruct.ZD_ExtendInfo Exdinfo;
-            Exdinfo = new DeviceStruct.ZD_ExtendInfo();
+            DeviceStruct.ZD_ExtendInfo Exdinfo = new DeviceStruct.ZD_ExtendInfo();
             // The read request is the header alone, with no payload.
             HdrCmd.iLength = 0;
             byte[] SendData = CommonFun.StructToBytesArray(HdrCmd);
@@ -33,7 +32,6 @@ namespace ConfiguteTool.DevSetFrmCS
             DeviceStruct.CMD_ZD_ExtendInfo_T tmp;
             try
             {
-                tmp = new DeviceStruct.CMD_ZD_ExtendInfo_T();
                 // A reply that cannot be converted is reported the same way as no reply.
                 tmp = (DeviceStruct.CMD_ZD_ExtendInfo_T)CommonFun.BytesToStruct(RecData, typeof(DeviceStruct.CMD_ZD_ExtendInfo_T));
                 Exdinfo = tmp.Exdinfo;
@@ -60,8 +58,7 @@ namespace ConfiguteTool.DevSetFrmCS
             {
                 return 3;
             }
-            int retVal = TcpClient_CS.SendData_W(DstIP, DeviceStruct.IDST_PORT, DataBuf);
-            return retVal;
+            return TcpClient_CS.SendData_W(DstIP, DeviceStruct.IDST_PORT, DataBuf);
         }
 
         /// <summary>
@@ -74,8 +71,7 @@ namespace ConfiguteTool.DevSetFrmCS
             byte[] DataBuf = null;
             try
             {
-                DeviceStruct.CMD_ZD_ExtendInfo_T tmpPara;
-                tmpPara = new DeviceStruct.CMD_ZD_ExtendInfo_T();
+                DeviceStruct.CMD_ZD_ExtendInfo_T tmpPara = new DeviceStruct.CMD_ZD_ExtendInfo_T();
                 DeviceStruct.CMDHDR_T tmpHead = new DeviceStruct.CMDHDR_T();
                 tmpHead.iVer = DeviceStruct.DEV_HEAD_VERSION;
                 tmpHead.iCmdType = 0x00000135;
