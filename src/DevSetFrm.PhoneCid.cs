@@ -451,39 +451,39 @@ namespace ConfiguteTool
         /// </summary>
         private void ProcCidCmd(Byte[] DataBytes)
         {
-            DeviceStruct.TRANSFER_DATA_T pt=new DeviceStruct.TRANSFER_DATA_T();
+            DeviceStruct.TRANSFER_DATA_T TransData=new DeviceStruct.TRANSFER_DATA_T();
             // The received bytes must cover the whole marshaled TRANSFER_DATA_T, or the reply is
             // dropped.
-            if (DataBytes == null || DataBytes.Length < Marshal.SizeOf(pt.GetType()))
+            if (DataBytes == null || DataBytes.Length < Marshal.SizeOf(TransData.GetType()))
                 return;
-            pt = (DeviceStruct.TRANSFER_DATA_T)
-                            CommonFun.BytesToStruct(DataBytes,pt.GetType());
+            TransData = (DeviceStruct.TRANSFER_DATA_T)
+                            CommonFun.BytesToStruct(DataBytes,TransData.GetType());
 
         
-            Byte[] ss = pt.DataBuffer;
+            Byte[] DataBuffer = TransData.DataBuffer;
             // Index 4 is the highest byte read before the per-case checks, so at least 5 bytes are
             // required.
-            if (ss == null || ss.Length < 5)
+            if (DataBuffer == null || DataBuffer.Length < 5)
                 return;
-            Byte DataType = ss[3];
+            Byte DataType = DataBuffer[3];
             switch (DataType)
             {
                 case 0xcc:      //设置应答
                     {
-                        if (ss.Length < 6)
+                        if (DataBuffer.Length < 6)
                             return;
                         // Status 0 shows promptlist[0] and anything else shows promptlist[1]. Both
                         // messages append the raw command and status bytes.
-                        if (ss[5] == 0)
-                            MessageBox.Show(promptlist[0] + ",命令位：" + ss[4].ToString() + "；状态位：" + ss[5].ToString());
+                        if (DataBuffer[5] == 0)
+                            MessageBox.Show(promptlist[0] + ",命令位：" + DataBuffer[4].ToString() + "；状态位：" + DataBuffer[5].ToString());
                         else
-                            MessageBox.Show(promptlist[1] + ",命令位：" + ss[4].ToString() + "；状态位：" + ss[5].ToString());
+                            MessageBox.Show(promptlist[1] + ",命令位：" + DataBuffer[4].ToString() + "；状态位：" + DataBuffer[5].ToString());
                         
                         break;
                     }
                 case 0xdd:      //获取应答
                     {
-                        Byte CmdByte = ss[4];
+                        Byte CmdByte = DataBuffer[4];
                         String[] phoneCid = null;
                         switch (CmdByte)
                         {
@@ -496,10 +496,10 @@ namespace ConfiguteTool
                                 {
                                     // The switch state reply needs byte 6 as well, so at least 7
                                     // bytes.
-                                    if (ss.Length < 7)
+                                    if (DataBuffer.Length < 7)
                                         return;
-                                    Byte SwitchSta = ss[5];
-                                    Byte WorkSta = ss[6];
+                                    Byte SwitchSta = DataBuffer[5];
+                                    Byte WorkSta = DataBuffer[6];
                                     if (phoneCID_c == null)
                                         return;
                                     // ConvertPhoneSta takes both state bytes and the prompt texts.
@@ -512,7 +512,7 @@ namespace ConfiguteTool
                                 break;
                             case 0x0a:      //获取主号码
                                 {
-                                    phoneCid = GetPhoneCidInfo(ss);
+                                    phoneCid = GetPhoneCidInfo(DataBuffer);
                                     if (phoneCid == null)
                                         return;
                                     edtPhoneNum1.Text = phoneCid[0];
@@ -522,7 +522,7 @@ namespace ConfiguteTool
                                 break;
                             case 0x0b:      //获取偏号码1
                                 {
-                                    phoneCid = GetPhoneCidInfo(ss);
+                                    phoneCid = GetPhoneCidInfo(DataBuffer);
                                     if (phoneCid == null)
                                         return;
                                     edtPhoneNum2.Text = phoneCid[0];
@@ -532,7 +532,7 @@ namespace ConfiguteTool
                                 break;
                             case 0x0c:      //获取偏号码2
                                 {
-                                    phoneCid = GetPhoneCidInfo(ss);
+                                    phoneCid = GetPhoneCidInfo(DataBuffer);
                                     if (phoneCid == null)
                                         return;
                                     edtPhoneNum3.Text = phoneCid[0];
@@ -542,9 +542,9 @@ namespace ConfiguteTool
                                 break;
                             case 0x10:      //获取拨号方式
                                 {
-                                    if (ss.Length < 6)
+                                    if (DataBuffer.Length < 6)
                                         return;
-                                    Byte DialMode = ss[5];
+                                    Byte DialMode = DataBuffer[5];
                                     if (DialMode > 1)
                                         DialMode = 0;
                                     cbxCidDialMode.SelectedIndex = DialMode;
@@ -552,9 +552,9 @@ namespace ConfiguteTool
                                 break;
                             case 0x11:    //获取拨号次数
                                 {
-                                    if (ss.Length < 6)
+                                    if (DataBuffer.Length < 6)
                                         return;
-                                    Byte DialCount = ss[5];
+                                    Byte DialCount = DataBuffer[5];
                                     // NumericUpDown rejects a value outside its Minimum and
                                     // Maximum, so the control's range must cover every count the
                                     // device can report (0–255).

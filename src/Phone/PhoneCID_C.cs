@@ -213,8 +213,8 @@ namespace ConfiguteTool.Phone
         }
         public bool SelPhoneSwitchSta()
         {
-            byte[] Context = new byte[] { 0x00 };
-            byte[] Cmd = GetCmdBytes(0xDD, Context);
+            byte[] Content = new byte[] { 0x00 };
+            byte[] Cmd = GetCmdBytes(0xDD, Content);
             return TcpClient_CS.SendNet485Cmd(terminalIP, DSTPORT, Cmd);
         }
         /// <summary>
@@ -224,34 +224,34 @@ namespace ConfiguteTool.Phone
         /// </summary>
         public bool SelPhoneNum(byte NumberIndex)
         {
-            byte[] Context = new byte[] { NumberIndex };
-            byte[] Cmd = GetCmdBytes(0xDD, Context);
+            byte[] Content = new byte[] { NumberIndex };
+            byte[] Cmd = GetCmdBytes(0xDD, Content);
             return TcpClient_CS.SendNet485Cmd(terminalIP, DSTPORT, Cmd);
         }
         public bool SelDialMode()
         {
-            byte[] Context = new byte[] { 0x10 };
-            byte[] Cmd = GetCmdBytes(0xDD, Context);
+            byte[] Content = new byte[] { 0x10 };
+            byte[] Cmd = GetCmdBytes(0xDD, Content);
             return TcpClient_CS.SendNet485Cmd(terminalIP, DSTPORT, Cmd);
         }
         public bool SelDialCount()
         {
-            byte[] Context = new byte[] { 0x11 };
-            byte[] Cmd = GetCmdBytes(0xDD, Context);
+            byte[] Content = new byte[] { 0x11 };
+            byte[] Cmd = GetCmdBytes(0xDD, Content);
             return TcpClient_CS.SendNet485Cmd(terminalIP, DSTPORT, Cmd);
         }
         public bool ResetPhoneSwitch()
         {
             // Uses the same content and op code as RestartPhoneCid, so both send an identical
             // frame.
-            byte[] Context = new byte[] { 0x06, 0x08 };
+            byte[] Content = new byte[] { 0x06, 0x08 };
 
-            byte[] Cmd = GetCmdBytes(0xCC, Context);
+            byte[] Cmd = GetCmdBytes(0xCC, Content);
             return TcpClient_CS.SendNet485Cmd(terminalIP, DSTPORT, Cmd);
         }
         public bool SetPhoneNum(byte NumberIndex, string PhoneNumber, string CidUser, string CidNumber)
         {
-            List<byte> ContextList = new List<byte>();
+            List<byte> ContentList = new List<byte>();
 
 
             // 17 digits plus the terminator fill the 18-byte phone field. The CID strings must be
@@ -277,42 +277,42 @@ namespace ConfiguteTool.Phone
             byte[] CidNumberByte = GetHexBytes(CidNumber);
             // Content is the index, 18 phone bytes, 4 user bytes and 4 number bytes: 27 bytes in
             // all, so Len is 33.
-            ContextList.Add(NumberIndex);
-            ContextList.AddRange(PhoneNumByte);
-            ContextList.AddRange(CidUserByte);
-            ContextList.AddRange(CidNumberByte);
-            byte[] Cmd = GetCmdBytes(0xCC, ContextList.ToArray());
+            ContentList.Add(NumberIndex);
+            ContentList.AddRange(PhoneNumByte);
+            ContentList.AddRange(CidUserByte);
+            ContentList.AddRange(CidNumberByte);
+            byte[] Cmd = GetCmdBytes(0xCC, ContentList.ToArray());
             return TcpClient_CS.SendNet485Cmd(terminalIP, DSTPORT, Cmd);
         }
         public bool SetDialMode(byte DialMode)
         {
-            List<byte> ContextList = new List<byte>();
+            List<byte> ContentList = new List<byte>();
             // 0x10 selects the dial mode and 0x11 the dial count, the same selectors SelDialMode
             // and SelDialCount query. The value byte is sent unchecked.
-            ContextList.Add(0x10);
-            ContextList.Add(DialMode);
-            byte[] Cmd = GetCmdBytes(0xCC, ContextList.ToArray());
+            ContentList.Add(0x10);
+            ContentList.Add(DialMode);
+            byte[] Cmd = GetCmdBytes(0xCC, ContentList.ToArray());
             return TcpClient_CS.SendNet485Cmd(terminalIP, DSTPORT, Cmd);
 
         }
         public bool SetDialCount(byte DialCount)
         {
-            List<byte> ContextList = new List<byte>();
-            ContextList.Add(0x11);
-            ContextList.Add(DialCount);
-            byte[] Cmd = GetCmdBytes(0xCC, ContextList.ToArray());
+            List<byte> ContentList = new List<byte>();
+            ContentList.Add(0x11);
+            ContentList.Add(DialCount);
+            byte[] Cmd = GetCmdBytes(0xCC, ContentList.ToArray());
             return TcpClient_CS.SendNet485Cmd(terminalIP, DSTPORT, Cmd);
         }
         public bool SendCidAlarm()
         {
-            byte[] Context = new byte[] { 0x08 };
-            byte[] Cmd = GetCmdBytes(0xCC, Context);
+            byte[] Content = new byte[] { 0x08 };
+            byte[] Cmd = GetCmdBytes(0xCC, Content);
             return TcpClient_CS.SendNet485Cmd(terminalIP, DSTPORT, Cmd);
         }
         public bool RestartPhoneCid()
         {
-            byte[] Context = new byte[] { 0x06, 0x08 };
-            byte[] Cmd = GetCmdBytes(0xCC, Context);
+            byte[] Content = new byte[] { 0x06, 0x08 };
+            byte[] Cmd = GetCmdBytes(0xCC, Content);
             return TcpClient_CS.SendNet485Cmd(terminalIP, DSTPORT, Cmd);
         }
         #region data check
